@@ -1,0 +1,9 @@
+namespace LegalPdf.Helper
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal class RegExHelper
+    {
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using NetHozlapCommon.Data;
+
+namespace NetHozlapCommon.Data.SysTableSchema
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18034")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false, ElementName = "Message")]
+    public class rt_InformationSourceExpenses : BaseSysTable
+    {
+        [System.Xml.Serialization.XmlElementAttribute("Table")]
+        public List<MessageTable> Rows { get; set; }
+
+        public rt_InformationSourceExpenses()
+        {
+            Rows = new List<MessageTable>();
+        }
+
+        public override void Persist(RdTables tableName)
+        {
+            using (DataAccess da = new DataAccess())
+            {
+                int cnt = 0;
+
+                /*** CREATE TABLE ***/
+                LocalRepository.CreateTable(tableName.ToString(), "InformationSourceExpensesID INT NOT NULL PRIMARY KEY, EntityID INT,InterfaceExpensesCode INT", true);
+
+                /*** FILL IN TABLE ***/
+                foreach (MessageTable row in this.Rows)
+                {
+                    cnt++;
+                    string cmd = new InsertCommand(tableName.ToString())
+                    {
+                        Items =
+                        {
+                            new InsertItem() { Field = "InformationSourceExpensesID", Value = row.InformationSourceExpensesID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
+                            new InsertItem() { Field = "EntityID", Value = row.EntityID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
+                            new InsertItem() { Field = "InterfaceExpensesCode", Value = row.InterfaceExpensesCode.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
+                        },
+                    }.ToString();
+
+                    Console.Write("\r{0}/{1}\t{2}", cnt.ToString(), this.Rows.Count.ToString(), tableName.ToString());
+                    da.BulkExecute(cmd);
+                }
+
+                da.BulkCommit();
+            }
+        }
+
+        public class MessageTable
+        {
+            public int InformationSourceExpensesID { get; set; }
+
+            public int EntityID { get; set; }
+
+            public int InterfaceExpensesCode { get; set; }
+        }
+    }
+}

@@ -1,0 +1,61 @@
+#pragma warning disable 1591
+
+namespace TorneRel.Data.SysTableSchema
+{
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using TorneRel.Model;
+using TorneRel.Data;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18034")]
+	[System.SerializableAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false, ElementName="Message")]
+	public class rt_MotionTypePermittedByCaseType : BaseSysTable
+	{
+		[System.Xml.Serialization.XmlElement("Table") ]
+		public List<MessageTable> Rows { get; set; }
+
+		public rt_MotionTypePermittedByCaseType()
+		{
+			Rows = new List<MessageTable>();
+		}
+
+
+		public class MessageTable
+		{
+
+			public int MotionTypeID { get; set; }
+
+			public int CaseTypeID { get; set; }
+		}
+		public override void Persist(RdTables tableName)
+		{
+			using (var loDa = new DataAccess())
+			{
+				int cnt = 0;
+				LocalRepository.CreateTable(tableName.ToString(), @"MotionTypeID INT NOT NULL, CaseTypeID INT", true);
+				foreach (var row in Rows)
+				{
+					cnt++;
+					var lcs = new InsertCommand(tableName.ToString())
+					{
+						Items = {
+						new InsertItem(){Field="MotionTypeID",Value=row.MotionTypeID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
+						new InsertItem(){Field="CaseTypeID",Value=row.CaseTypeID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
+						}
+					}.ToString();
+
+					Console.Write($"\r{cnt.ToString()}/{Rows.Count.ToString()}\t{tableName.ToString()}");
+					loDa.BulkExecute(lcs);
+					
+				}
+				loDa.BulkCommit();
+			}
+		}
+	}
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,25 @@
+namespace NetHozlapCommon.PDFMotionView.Motion_V2
+{
+    public class Create_PDF_174
+    {
+        /// <summary>
+        /// Builds this form with no motion flag set. It copies header, asker and predicate and
+        /// stamps today's date and the attorney name.
+        /// </summary>
+        public object InsertPdfP174(ObroRix.ViewModel.BaseMotion baseModel, string AttorneyPowerName)
+        {
+            return new ObroRix.ViewModel.P174()
+            {
+                Header = baseModel.Header,
+                Asker = baseModel.Asker,
+                Predicate = baseModel.Predicate,
+                Arguments =
+                {
+                    DateCreated = System.DateTime.Now.ToString("dd/MM/yyyy"),
+                    FullName = AttorneyPowerName
+                }
+            };
+
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace NetHozlapCommon.PDFMotionView.Motion_V2
+{
+    public class Create_PDF_407
+    {
+        /// <summary>
+        /// Builds this form with the 110 motion flag set. Header, asker and predicate are shared
+        /// references to the base model's objects.
+        /// </summary>
+        public object InsertPdfP407_110(ObroRix.ViewModel.BaseMotion baseModel, string AttorneyPowerName)
+        {
+            return new ObroRix.ViewModel.P407
+            {
+                Header = baseModel.Header,
+                Asker = baseModel.Asker,
+                Predicate = baseModel.Predicate,
+                IsMotion110 = true,
+                Arguments =
+                {
+                    DateCreated = System.DateTime.Now.ToString("dd/MM/yyyy"),
+                    FullName = AttorneyPowerName
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using ObroRix.ViewModel;
+
+namespace NetHozlapCommon.PDFMotionView.Motion_V2
+{
+    public class Create_PDF_502
+    {
+        /// <summary>
+        /// Builds this form with the 101 motion flag set. Header, asker and predicate are shared
+        /// references, and the current date is stamped.
+        /// </summary>
+        public object InsertPdfP502_101(ObroRix.ViewModel.BaseMotion baseModel, string AttorneyPowerName)
+        {
+            return new P502()
+            {
+                Header = baseModel.Header,
+                Asker = baseModel.Asker,
+                Predicate = baseModel.Predicate,
+                IsMotion101 = true,
+                Arguments =
+                {
+                    DateCreated = System.DateTime.Now.ToString("dd/MM/yyyy"),
+                    FullName = AttorneyPowerName
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using ObroRix.ViewModel;
+
+namespace NetHozlapCommon.PDFMotionView.Motions
+{
+    public class MotionExtensionOfTimeExecutionOfTheDeed
+    {
+        /// <summary>
+        /// Fills form P218 for motion 135. The nested Arguments initializer needs P218 to have
+        /// created its Arguments object already.
+        /// </summary>
+        public object InsertPdfP218_135(BaseMotion baseModel,
+                                         UImotion.UIOpenMotion.UIModelMotion AttorneyPower)
+        {
+
+            var model = new ObroRix.ViewModel.P218
+            {
+
+                Header = baseModel.Header,
+                Asker = baseModel.Asker,
+                Predicate = baseModel.Predicate,
+                IsMotion135 = true,
+
+                Arguments =
+                {
+
+                    Arguments = string.Empty,
+                    Signature = AttorneyPower.AttorneyPower.Name
+
+                }
+
+            };
+
+            return model;
+        }       
+
+    }
+}

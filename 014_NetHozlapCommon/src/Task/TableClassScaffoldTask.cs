@@ -1,0 +1,13 @@
+namespace NetHozlapCommon.Task
+{
+    public class TableClassScaffoldTask
+    {
+        /// <summary>
+        /// The class holds no state or behaviour; the constructor does nothing.
+        /// </summary>
+        public TableClassScaffoldTask()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,106 @@
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
+{
+    partial class MotionDebitOrderPayment
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionDebitOrderPayment));
+            this.input1 = new Input();
+            this.input2 = new Input();
+            this.SuspendLayout();
+            // 
+            // input1
+            // 
+            this.input1.BackColor = System.Drawing.Color.Transparent;
+            this.input1.BorderVisible = true;
+            this.input1.Caption = "סכום צו חיוב חודשי";
+            this.input1.CaptionLength = 15;
+            this.input1.DataField = null;
+            this.input1.FilePathFilter = null;
+            this.input1.FilePathMultiselect = false;
+            this.input1.FilePathTitle = null;
+            this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input1.InputType = Input.InputTypes.Text;
+            this.input1.Location = new System.Drawing.Point(283, 26);
+            this.input1.Margin = new System.Windows.Forms.Padding(4);
+            this.input1.Name = "input1";
+            this.input1.ReadOnly = false;
+            this.input1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input1.SelectedKeyValueItem = ((System.Collections.Generic.KeyValuePair<int, string>)(resources.GetObject("input1.SelectedKeyValueItem")));
+            this.input1.ShowToolTipIcon = false;
+            this.input1.Size = new System.Drawing.Size(410, 30);
+            this.input1.TabIndex = 0;
+            this.input1.TextLength = 20;
+            this.input1.ToolTipText = null;
+            this.input1.Value = "";
+            this.input1.WaterMarkText = "";
+            // 
+            // input2
+            // 
+            this.input2.BackColor = System.Drawing.Color.Transparent;
+            this.input2.BorderVisible = true;
+            this.input2.Caption = "הערות";
+            this.input2.CaptionLength = 15;
+            this.input2.DataField = null;
+            this.input2.FilePathFilter = null;
+            this.input2.FilePathMultiselect = false;
+            this.input2.FilePathTitle = "";
+            this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input2.InputType = Input.InputTypes.MultiLine;
+            this.input2.Location = new System.Drawing.Point(16, 64);
+            this.input2.Margin = new System.Windows.Forms.Padding(4);
+            this.input2.Name = "input2";
+            this.input2.ReadOnly = false;
+            this.input2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input2.SelectedKeyValueItem = ((System.Collections.Generic.KeyValuePair<int, string>)(resources.GetObject("input2.SelectedKeyValueItem")));
+            this.input2.ShowToolTipIcon = false;
+            this.input2.Size = new System.Drawing.Size(677, 71);
+            this.input2.TabIndex = 1;
+            this.input2.TextLength = 48;
+            this.input2.ToolTipText = null;
+            this.input2.Value = "";
+            this.input2.WaterMarkText = "";
+            // 
+            // MotionDebitOrderPayment
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.input2);
+            this.Controls.Add(this.input1);
+            this.Name = "MotionDebitOrderPayment";
+            this.Size = new System.Drawing.Size(744, 162);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Input input1;
+        private Input input2;
+    }
+}

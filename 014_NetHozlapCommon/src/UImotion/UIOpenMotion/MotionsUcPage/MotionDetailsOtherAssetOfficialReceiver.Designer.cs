@@ -1,0 +1,418 @@
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
+{
+    partial class MotionDetailsOtherAssetOfficialReceiver
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.input6 = new Input();
+            this.input4 = new Input();
+            this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.input5 = new Input();
+            this.input7 = new Input();
+            this.input10 = new Input();
+            this.input8 = new Input();
+            this.input9 = new Input();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.input11 = new Input();
+            this.input1 = new Input();
+            this.input2 = new Input();
+            this.link = new System.Windows.Forms.LinkLabel();
+            this.listView = new System.Windows.Forms.ListView();
+            this.button1 = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // input6
+            // 
+            this.input6.BackColor = System.Drawing.Color.Transparent;
+            this.input6.BorderVisible = true;
+            this.input6.Caption = "סניף";
+            this.input6.CaptionLength = 5;
+            this.input6.DataField = null;
+            this.input6.FilePathFilter = null;
+            this.input6.FilePathMultiselect = false;
+            this.input6.FilePathTitle = "";
+            this.input6.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input6.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input6.InputType = Input.InputTypes.TEXT;
+            this.input6.Location = new System.Drawing.Point(321, 242);
+            this.input6.Margin = new System.Windows.Forms.Padding(4);
+            this.input6.Name = "input6";
+            this.input6.ReadOnly = false;
+            this.input6.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input6.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input6.ShowToolTipIcon = false;
+            this.input6.Size = new System.Drawing.Size(213, 30);
+            this.input6.TabIndex = 5;
+            this.input6.TextLength = 10;
+            this.input6.ToolTipText = null;
+            this.input6.Value = "";
+            this.input6.WaterMarkText = "";
+            // 
+            // input4
+            // 
+            this.input4.BackColor = System.Drawing.Color.Transparent;
+            this.input4.BorderVisible = true;
+            this.input4.Caption = "זיהוי";
+            this.input4.CaptionLength = 5;
+            this.input4.DataField = null;
+            this.input4.FilePathFilter = null;
+            this.input4.FilePathMultiselect = false;
+            this.input4.FilePathTitle = "";
+            this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input4.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input4.InputType = Input.InputTypes.TEXT;
+            this.input4.Location = new System.Drawing.Point(321, 204);
+            this.input4.Margin = new System.Windows.Forms.Padding(4);
+            this.input4.Name = "input4";
+            this.input4.ReadOnly = false;
+            this.input4.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input4.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input4.ShowToolTipIcon = false;
+            this.input4.Size = new System.Drawing.Size(311, 30);
+            this.input4.TabIndex = 3;
+            this.input4.TextLength = 20;
+            this.input4.ToolTipText = null;
+            this.input4.Value = "";
+            this.input4.WaterMarkText = "";
+            // 
+            // checkBox2
+            // 
+            this.checkBox2.AutoSize = true;
+            this.checkBox2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.checkBox2.Location = new System.Drawing.Point(712, 209);
+            this.checkBox2.Name = "checkBox2";
+            this.checkBox2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.checkBox2.Size = new System.Drawing.Size(137, 23);
+            this.checkBox2.TabIndex = 2;
+            this.checkBox2.Text = "האם גורם חדש";
+            this.checkBox2.UseVisualStyleBackColor = true;
+            // 
+            // input5
+            // 
+            this.input5.BackColor = System.Drawing.Color.Transparent;
+            this.input5.BorderVisible = true;
+            this.input5.Caption = "בנק";
+            this.input5.CaptionLength = 5;
+            this.input5.DataField = null;
+            this.input5.FilePathFilter = null;
+            this.input5.FilePathMultiselect = false;
+            this.input5.FilePathTitle = "";
+            this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input5.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input5.InputType = Input.InputTypes.TEXT;
+            this.input5.Location = new System.Drawing.Point(542, 242);
+            this.input5.Margin = new System.Windows.Forms.Padding(4);
+            this.input5.Name = "input5";
+            this.input5.ReadOnly = false;
+            this.input5.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input5.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input5.ShowToolTipIcon = false;
+            this.input5.Size = new System.Drawing.Size(311, 30);
+            this.input5.TabIndex = 4;
+            this.input5.TextLength = 20;
+            this.input5.ToolTipText = null;
+            this.input5.Value = "";
+            this.input5.WaterMarkText = "";
+            // 
+            // input7
+            // 
+            this.input7.BackColor = System.Drawing.Color.Transparent;
+            this.input7.BorderVisible = true;
+            this.input7.Caption = "חשבון";
+            this.input7.CaptionLength = 5;
+            this.input7.DataField = null;
+            this.input7.FilePathFilter = null;
+            this.input7.FilePathMultiselect = false;
+            this.input7.FilePathTitle = "";
+            this.input7.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input7.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input7.InputType = Input.InputTypes.TEXT;
+            this.input7.Location = new System.Drawing.Point(7, 242);
+            this.input7.Margin = new System.Windows.Forms.Padding(4);
+            this.input7.Name = "input7";
+            this.input7.ReadOnly = false;
+            this.input7.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input7.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input7.ShowToolTipIcon = false;
+            this.input7.Size = new System.Drawing.Size(262, 30);
+            this.input7.TabIndex = 6;
+            this.input7.TextLength = 15;
+            this.input7.ToolTipText = null;
+            this.input7.Value = "";
+            this.input7.WaterMarkText = "";
+            // 
+            // input10
+            // 
+            this.input10.BackColor = System.Drawing.Color.Transparent;
+            this.input10.BorderVisible = true;
+            this.input10.Caption = "תוקף";
+            this.input10.CaptionLength = 5;
+            this.input10.DataField = null;
+            this.input10.FilePathFilter = null;
+            this.input10.FilePathMultiselect = false;
+            this.input10.FilePathTitle = "";
+            this.input10.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input10.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input10.InputType = Input.InputTypes.TEXT;
+            this.input10.Location = new System.Drawing.Point(7, 323);
+            this.input10.Margin = new System.Windows.Forms.Padding(4);
+            this.input10.Name = "input10";
+            this.input10.ReadOnly = false;
+            this.input10.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input10.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input10.ShowToolTipIcon = false;
+            this.input10.Size = new System.Drawing.Size(262, 30);
+            this.input10.TabIndex = 9;
+            this.input10.TextLength = 15;
+            this.input10.ToolTipText = null;
+            this.input10.Value = "";
+            this.input10.WaterMarkText = "";
+            // 
+            // input8
+            // 
+            this.input8.BackColor = System.Drawing.Color.Transparent;
+            this.input8.BorderVisible = true;
+            this.input8.Caption = "סוג";
+            this.input8.CaptionLength = 5;
+            this.input8.DataField = null;
+            this.input8.FilePathFilter = null;
+            this.input8.FilePathMultiselect = false;
+            this.input8.FilePathTitle = "";
+            this.input8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input8.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input8.InputType = Input.InputTypes.TEXT;
+            this.input8.Location = new System.Drawing.Point(542, 323);
+            this.input8.Margin = new System.Windows.Forms.Padding(4);
+            this.input8.Name = "input8";
+            this.input8.ReadOnly = false;
+            this.input8.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input8.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input8.ShowToolTipIcon = false;
+            this.input8.Size = new System.Drawing.Size(311, 30);
+            this.input8.TabIndex = 7;
+            this.input8.TextLength = 20;
+            this.input8.ToolTipText = null;
+            this.input8.Value = "";
+            this.input8.WaterMarkText = "";
+            // 
+            // input9
+            // 
+            this.input9.BackColor = System.Drawing.Color.Transparent;
+            this.input9.BorderVisible = true;
+            this.input9.Caption = "סכום";
+            this.input9.CaptionLength = 5;
+            this.input9.DataField = null;
+            this.input9.FilePathFilter = null;
+            this.input9.FilePathMultiselect = false;
+            this.input9.FilePathTitle = "";
+            this.input9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input9.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input9.InputType = Input.InputTypes.TEXT;
+            this.input9.Location = new System.Drawing.Point(321, 323);
+            this.input9.Margin = new System.Windows.Forms.Padding(4);
+            this.input9.Name = "input9";
+            this.input9.ReadOnly = false;
+            this.input9.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input9.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input9.ShowToolTipIcon = false;
+            this.input9.Size = new System.Drawing.Size(213, 30);
+            this.input9.TabIndex = 8;
+            this.input9.TextLength = 10;
+            this.input9.ToolTipText = null;
+            this.input9.Value = "";
+            this.input9.WaterMarkText = "";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.label4.Location = new System.Drawing.Point(709, 180);
+            this.label4.Name = "label4";
+            this.label4.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.label4.Size = new System.Drawing.Size(144, 19);
+            this.label4.TabIndex = 81;
+            this.label4.Text = "פרטי כונס נכסים:";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.label1.Location = new System.Drawing.Point(749, 287);
+            this.label1.Name = "label1";
+            this.label1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.label1.Size = new System.Drawing.Size(104, 19);
+            this.label1.TabIndex = 82;
+            this.label1.Text = "פרטי ערובה:";
+            // 
+            // input11
+            // 
+            this.input11.BackColor = System.Drawing.Color.Transparent;
+            this.input11.BorderVisible = true;
+            this.input11.Caption = "נימוקי הבקשה";
+            this.input11.CaptionLength = 12;
+            this.input11.DataField = null;
+            this.input11.FilePathFilter = null;
+            this.input11.FilePathMultiselect = false;
+            this.input11.FilePathTitle = "";
+            this.input11.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input11.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input11.InputType = Input.InputTypes.MULTILINE;
+            this.input11.Location = new System.Drawing.Point(7, 361);
+            this.input11.Margin = new System.Windows.Forms.Padding(4);
+            this.input11.Name = "input11";
+            this.input11.ReadOnly = false;
+            this.input11.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input11.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input11.ShowToolTipIcon = false;
+            this.input11.Size = new System.Drawing.Size(850, 61);
+            this.input11.TabIndex = 10;
+            this.input11.TextLength = 75;
+            this.input11.ToolTipText = null;
+            this.input11.Value = "";
+            this.input11.WaterMarkText = "";
+            // 
+            // input1
+            // 
+            this.input1.BackColor = System.Drawing.Color.Transparent;
+            this.input1.BorderVisible = true;
+            this.input1.Caption = "סוג נכס אחר";
+            this.input1.CaptionLength = 12;
+            this.input1.DataField = null;
+            this.input1.FilePathFilter = null;
+            this.input1.FilePathMultiselect = false;
+            this.input1.FilePathTitle = "";
+            this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input1.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input1.InputType = Input.InputTypes.TEXT;
+            this.input1.Location = new System.Drawing.Point(478, 4);
+            this.input1.Margin = new System.Windows.Forms.Padding(4);
+            this.input1.Name = "input1";
+            this.input1.ReadOnly = false;
+            this.input1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input1.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input1.ShowToolTipIcon = false;
+            this.input1.Size = new System.Drawing.Size(380, 30);
+            this.input1.TabIndex = 0;
+            this.input1.TextLength = 20;
+            this.input1.ToolTipText = null;
+            this.input1.Value = "";
+            this.input1.WaterMarkText = "";
+            // 
+            // input2
+            // 
+            this.input2.BackColor = System.Drawing.Color.Transparent;
+            this.input2.BorderVisible = true;
+            this.input2.Caption = "תאור נכס אחר";
+            this.input2.CaptionLength = 12;
+            this.input2.DataField = null;
+            this.input2.FilePathFilter = null;
+            this.input2.FilePathMultiselect = false;
+            this.input2.FilePathTitle = "";
+            this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.input2.InputType = Input.InputTypes.TEXT;
+            this.input2.Location = new System.Drawing.Point(8, 4);
+            this.input2.Margin = new System.Windows.Forms.Padding(4);
+            this.input2.Name = "input2";
+            this.input2.ReadOnly = false;
+            this.input2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.input2.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>();
+            this.input2.ShowToolTipIcon = false;
+            this.input2.Size = new System.Drawing.Size(380, 30);
+            this.input2.TabIndex = 1;
+            this.input2.TextLength = 20;
+            this.input2.ToolTipText = null;
+            this.input2.Value = "";
+            this.input2.WaterMarkText = "";
+            // 
+            // link
+            // 
+            this.link.AutoSize = true;
+            this.link.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.link.Location = new System.Drawing.Point(5, 40);
+            this.link.Name = "link";
+            this.link.Size = new System.Drawing.Size(93, 16);
+            this.link.TabIndex = 87;
+            this.link.TabStop = true;
+            this.link.Text = "הוסף לרשימה";
+            this.link.Click += new System.EventHandler(this.link_Click);
+            // 
+            // listView
+            // 
+            this.listView.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.listView.Location = new System.Drawing.Point(8, 59);
+            this.listView.Name = "listView";
+            this.listView.RightToLeftLayout = true;
+            this.listView.Size = new System.Drawing.Size(850, 111);
+            this.listView.TabIndex = 86;
+            this.listView.UseCompatibleStateImageBehavior = false;
+            // 
+            // button1
+            // 
+            this.button1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.button1.Location = new System.Drawing.Point(8, 176);
+            this.button1.Name = "button1";
+            this.button1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.button1.Size = new System.Drawing.Size(152, 30);
+            this.button1.TabIndex = 85;
+            this.button1.Text = "הסר מרשימה";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // MotionDetailsOtherAssetOfficialReceiver
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.link);
+            this.Controls.Add(this.listView);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.input2);
+            this.Controls.Add(this.input1);
+            this.Controls.Add(this.input11);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.input10);
+            this.Controls.Add(this.input8);
+            this.Controls.Add(this.input9);
+            this.Controls.Add(this.input7);
+            this.Controls.Add(this.input5);
+            this.Controls.Add(this.checkBox2);
+            this.Controls.Add(this.input6);
+            this.Controls.Add(this.input4);
+            this.Name = "MotionDetailsOtherAssetOfficialReceiver";
+            this.Size = new System.Drawing.Size(868, 432);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        private Input input6;
+        private Input input4;
+        private System.Windows.Forms.CheckBox checkBox2;
+        private Input input5;
+        private Input input10;
+        private Input input8;
+        private Input input9;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label1;
+        private Input input11;
+        private Input input1;
+        private Input input2;
+        private System.Windows.Forms.LinkLabel link;
+        private System.Windows.Forms.ListView listView;
+        private System.Windows.Forms.Button button1;
+        protected internal Input input7;
+    }
+}

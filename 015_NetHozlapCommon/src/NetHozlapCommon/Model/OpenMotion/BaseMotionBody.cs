@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace NetHozlapCommon.Model.OpenMotion
+{
+    /// <summary>
+    /// An empty body type with no members.
+    /// </summary>
+    public class BaseMotionBody
+    {
+        public BaseMotionBody()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace NetZalvinexCommon.Model.Events.Entity
+{
+    /// <summary>
+    /// Has no fields, so it carries only the two shared methods.
+    /// </summary>
+    public class BeeriWithAttachment
+    {
+        public bool MustUpdate()
+        {
+            return true;
+        }
+
+        public string GetPreviewString(string sql)
+        {
+            return "";
+        }
+    }
+}
