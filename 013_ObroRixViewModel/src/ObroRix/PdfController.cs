@@ -19,7 +19,7 @@ namespace ObroRix
             Dictionary<string, string> retList = new Dictionary<string, string>();
             PdfReader reader = new PdfReader(pdfPath);
 
-            foreach (DictionaryEntry k in reader.AcroFields.Fields)
+            foreach (var k in reader.AcroFields.Fields)
             {
                 retList.Add(k.Key.ToString(), string.Empty);
             }
@@ -37,7 +37,7 @@ namespace ObroRix
 
             iTextSharp.text.pdf.AcroFields af = reader.AcroFields;
 
-            foreach (DictionaryEntry f in af.Fields)
+            foreach (var f in af.Fields)
             {
                 ObroRix.Model.PDFFieldType fieldType = ObroRix.Model.PDFFieldType.GetPDFFieldType(af.GetFieldType(f.Key.ToString()));
                 if (fieldType is Model.PDFCheckBoxFieldType)
@@ -103,7 +103,7 @@ namespace ObroRix
         {
             PdfDictionary valueItem = item.GetValue(0);
 
-            PdfDictionary pdfDicitonary = valueItem.GetAsDict(PdfName.AP);
+            PdfDictionary pdfDicitonary = valueItem.GetAsDict(PdfName.Ap);
             if (pdfDicitonary != null)
             {
                 PdfDictionary normalDict = pdfDicitonary.GetAsDict(PdfName.N);
@@ -117,7 +117,7 @@ namespace ObroRix
                 }
             }
 
-            PdfName pdfName = valueItem.GetAsName(PdfName.AS);
+            PdfName pdfName = valueItem.GetAsName(PdfName.As);
             if (pdfName != null)
             {
                 return pdfName.ToString().Substring(1);

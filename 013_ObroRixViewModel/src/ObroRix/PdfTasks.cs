@@ -11,7 +11,7 @@ namespace ObroRix
     /// <summary>
     /// Builds a field-name to value map from a view model's Display attributes and fills a template
     /// with it. PdfFields and _TableCounter are never reset, so use one instance per document; a
-    /// second fill re-adds the same keys and Dictionary.Add throws.
+    /// second fill keeps the first fill's values.
     /// </summary>
     public class PdfTasks
     {
@@ -92,9 +92,10 @@ namespace ObroRix
             // handle List Boolean
             if (GetDisplayAttributeValueOfNameArgument(propertyInfo) == "l")
             {
-                // "l" requires exactly List<P300.CodeAgents> and "l1" requires
-                // List<P213.CodeAgents>; any other type fails the cast.
-                AddListBooleanToPdfFields(propertyInfo.GetValue(PdfViewModel, null));
+                // "l" bool lists are List<P300.CodeAgents> and "l1" lists List<P213.CodeAgents>;
+                // P7's "l" case tables have no AgentsID and are passed over.
+                if (propertyInfo.GetValue(PdfViewModel, null) is List<ObroRix.ViewModel.P300.CodeAgents>)
+                    AddListBooleanToPdfFields(propertyInfo.GetValue(PdfViewModel, null));
                 return;
             }
 
@@ -106,7 +107,7 @@ namespace ObroRix
 
 
             //Go into recomendation tree
-            if (propertyInfo.PropertyType != typeof(int) && propertyInfo.PropertyType != typeof(bool) && propertyInfo.PropertyType != typeof(string) && propertyInfo.PropertyType != typeof(DateTime) && propertyInfo.PropertyType != typeof(System.Single))
+            if (propertyInfo.PropertyType != typeof(int) && propertyInfo.PropertyType != typeof(bool) && propertyInfo.PropertyType != typeof(string) && propertyInfo.PropertyType != typeof(DateTime) && propertyInfo.PropertyType != typeof(System.Single) && propertyInfo.PropertyType != typeof(double))
 
             {
                 // A property of any other type counts as a nested object, whatever its Display
@@ -123,13 +124,15 @@ namespace ObroRix
 
         /// <summary>
         /// bool becomes "Yes" or "No". DateTime.MinValue becomes empty. Other values use ToString,
-        /// where "_" means blank. A null value or a key already added throws and is rethrown with
-        /// the property and field names.
+        /// where "_" and null mean blank. A field name met again keeps its first value (P212's A31/A32
+        /// are also the predicate's). Errors are rethrown with the property and field names.
         /// </summary>
         private void AddPropertyToPdfFields(PropertyInfo info, string attrArgumentName, object PdfViewModel)
         {
             try
             {
+                if (PdfFields.ContainsKey(attrArgumentName))
+                    return;
                 if (info.PropertyType == typeof(bool))
                 {
                     PdfFields.Add(attrArgumentName, (bool)info.GetValue(PdfViewModel, null) ? "Yes" : "No");
@@ -144,7 +147,7 @@ namespace ObroRix
                 else
                 {
                     // add all other fields
-                    string val = info.GetValue(PdfViewModel, null).ToString();
+                    string val = Convert.ToString(info.GetValue(PdfViewModel, null));
                     PdfFields.Add(attrArgumentName, ((val == "_") ? "" : val));
                 }
 
