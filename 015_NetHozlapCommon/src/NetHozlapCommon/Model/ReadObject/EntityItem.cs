@@ -1,4 +1,4 @@
-using NetHozlapCommon.Model.Events.Entity.PaymentsFromMasav;
+using static NetHozlapCommon.Model.Events.Entity.PaymentsFromMasav;
 
 namespace NetHozlapCommon.Model.ReadObject
 {/// <summary>

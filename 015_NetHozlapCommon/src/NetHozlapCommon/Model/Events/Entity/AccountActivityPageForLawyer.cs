@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using FendeNex.Shared.Enum;
+using NetHozlapCommon.Shared.Enum;
 
 namespace NetHozlapCommon.Model.Events.Entity
 {

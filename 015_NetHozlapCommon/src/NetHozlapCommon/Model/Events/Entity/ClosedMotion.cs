@@ -1,5 +1,5 @@
 using System.ComponentModel.DataAnnotations;
-using FendeNex.Shared.Enum;
+using NetHozlapCommon.Shared.Enum;
 
 namespace NetHozlapCommon.Model.Events.Entity
 {

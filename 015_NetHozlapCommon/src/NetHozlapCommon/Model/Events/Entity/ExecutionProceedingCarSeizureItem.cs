@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using FendeNex.Shared.Model.Events.Entity;
+using NetHozlapCommon.Shared.Model.Events.Entity;
 
 #endregion Using Directives
 

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using FendeNex.Shared;
-using FendeNex.Shared.DataTypes;
+using NetHozlapCommon.Shared;
+using NetHozlapCommon.Shared.DataTypes;
 using NetHozlapCommon.Model.Argility;
 using NetHozlapCommon.Model.Events.Data_Types;
 

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
     /// <summary>
     /// Has no fields, so it carries only the two shared methods.

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
     /// <summary>
     /// OrderId is a string while the status is a lookup id into rt_InfoOrderStatusType.

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
     /// <summary>
     /// Empty GroupName and Description mark these fields as plain values with no lookup table.

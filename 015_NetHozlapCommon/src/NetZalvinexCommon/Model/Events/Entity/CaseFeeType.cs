@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
     /// <summary>
     /// ConclusiveDate defaults to DateTime.MinValue when not set.

@@ -1,11 +1,11 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using FendeNex.Shared;
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Shared;
+    using NetHozlapCommon.Model.Common.Entity;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Collections.Generic;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
 
     /// <summary>
     /// Outgoing Masav charge. The data nests three levels deep: receipts, then payment requests,

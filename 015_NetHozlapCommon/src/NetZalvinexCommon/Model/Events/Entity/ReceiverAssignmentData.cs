@@ -1,9 +1,9 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Model.Common.Entity;
     using System;
     using System.ComponentModel.DataAnnotations;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
     using System.Collections.Generic;
 
     /// <summary>

@@ -1,8 +1,8 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Model.Common.Entity;
     using System.ComponentModel.DataAnnotations;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
 
     /// <summary>
     /// Delayed funds returned to a debtor, identified by their ordinal number in the case.

@@ -1,9 +1,9 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using FendeNex.Shared;
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Shared;
+    using NetHozlapCommon.Model.Common.Entity;
     using System.ComponentModel.DataAnnotations;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
 
     /// <summary>
     /// Delayed funds moved to the same debtor in a different case.

@@ -1,12 +1,12 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using FendeNex.Shared;
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Shared;
+    using NetHozlapCommon.Model.Common.Entity;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Collections.Generic;
     using System.Xml.Serialization;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
 
     /// <summary>
     /// A case that was rejected, with its text reason and a list of coded reason ids.

@@ -1,10 +1,10 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using FendeNex.Shared;
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Shared;
+    using NetHozlapCommon.Model.Common.Entity;
     using System;
     using System.ComponentModel.DataAnnotations;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
 
     /// <summary>
     /// Court reply to an order, giving the court case and any deposit held.

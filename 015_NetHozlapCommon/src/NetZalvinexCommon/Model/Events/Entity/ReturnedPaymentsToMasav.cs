@@ -1,10 +1,10 @@
-namespace NetZalvinexCommon.Model.Events.Entity
+namespace NetHozlapCommon.Model.Events.Entity
 {
-    using FendeNex.Shared;
-    using NetZalvinexCommon.Model.Common.Entity;
+    using NetHozlapCommon.Shared;
+    using NetHozlapCommon.Model.Common.Entity;
     using System;
     using System.ComponentModel.DataAnnotations;
-    using NetZalvinexCommon.Model.Common.Validation;
+    using NetHozlapCommon.Model.Common.Validation;
 
     /// <summary>
     /// A Masav payment that was returned. It inherits every field and the receipts list of
