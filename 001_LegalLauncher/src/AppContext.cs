@@ -8,6 +8,9 @@ namespace Legal.Launcher
 {
     public class AppContext : ApplicationContext
     {
+        // Held for the life of the process, so the one-instance lock is not released.
+        private static InstanceLock InstanceMutex;
+
         private NotifyIcon _Tray;
 
         private NotifyIcon Tray
@@ -390,20 +393,20 @@ namespace Legal.Launcher
         public AppContext()
         {
             ThreadExit += AppContext_ThreadExit;
-            // A named system-wide mutex keeps the launcher to one instance. The flag comes back
-            // false when the name already exists, which means another copy is running.
-            Mutex NewMutex = new Mutex(false, "Legal.Launcher", out bool bMutexWasCreated);
+            // A system-wide lock (a file lock, as Mono's named mutex is per process) keeps the launcher
+            // to one instance. The flag comes back false when another copy holds it.
+            InstanceLock NewMutex = new InstanceLock("Legal.Launcher", out bool bMutexWasCreated);
 
             if (!bMutexWasCreated)
             {
                 NewMutex = null;
-                // This second-instance path returns before any menu item or tray icon is built, so
-                // the extra copy never shows an icon.
-                Application.Exit();
+                // This second-instance path ends the process before any menu item or tray icon is
+                // built, so the extra copy never shows an icon.
+                Environment.Exit(0);
                 return;
             }
 
-            NewMutex = null;
+            InstanceMutex = NewMutex;
             mnuClockNew = new ToolStripMenuItem("שעון חיוב חדש");
             mnuSep0 = new ToolStripSeparator();
             mnuPopSearch = new ToolStripMenuItem("חיפוש ליגל");

@@ -161,7 +161,7 @@ namespace Legal.Launcher
             }
             bool bRetVal = Conversions.ToBoolean(ClockResult);
 
-            OpenNewBillFromClock = true;
+            OpenNewBillFromClock = bRetVal;
             return OpenNewBillFromClock;
         }
 
@@ -232,11 +232,11 @@ namespace Legal.Launcher
             return GetActIDFromFile;
         }
 
-        public int GetActTeurFromActID(int ActID)
+        public string GetActTeurFromActID(int ActID)
         {
             // Copy-back is requested, but ActID is passed by value here, so the caller never sees
             // a change.
-            int GetActTeurFromActID = Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oj, null, "bDocs", new object[] {}, null, null, null), null, "GetActTeurFromActID", new object[] {ActID}, null, null, new bool[] { true }));
+            string GetActTeurFromActID = Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oj, null, "bDocs", new object[] {}, null, null, null), null, "GetActTeurFromActID", new object[] {ActID}, null, null, new bool[] { true }));
             return GetActTeurFromActID;
         }
 
