@@ -187,7 +187,7 @@ namespace LegalOutlook
                     // The attachment is added from the path adjusted for this computer, but the
                     // display name comes from the stored path. Only the file name part of that
                     // path is used, so both give the same name.
-                    fixedPathForLocalComputer = Events.GetFixedPathForLocalComputer(filePath);
+                    fixedPathForLocalComputer = LegalNetLib.Core.Events.GetFixedPathForLocalComputer(filePath);
                     if (flag)
                     {
                         displayName = Path.GetFileNameWithoutExtension(filePath);
@@ -235,7 +235,7 @@ namespace LegalOutlook
                 for (index = 0; index <= lastIndex; index++)
                 {
                     path = Conversions.ToString(NewLateBinding.LateIndexGet(paths, new object[] { index }, null));
-                    string fixedPathForLocalComputer = Events.GetFixedPathForLocalComputer(path);
+                    string fixedPathForLocalComputer = LegalNetLib.Core.Events.GetFixedPathForLocalComputer(path);
                     if (flag)
                     {
                         object docs = NewLateBinding.LateGet(jumper, null, "bDocs", new object[0], null, null, null);

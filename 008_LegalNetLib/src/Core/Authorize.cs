@@ -47,11 +47,11 @@ namespace LegalNetLib.Core
             if (key == enumAuthKey.AuthReportsDeny)
                 keyName = "AuthReportsDeny";
             if (key == enumAuthKey.AuthOptionsDeny)
-                keyName = "AuthAlertRetainer";
-            if (key == enumAuthKey.BlockInOutEdit)
                 keyName = "AuthOptionsDeny";
-            if (key == enumAuthKey.AuthAlertRetainer)
+            if (key == enumAuthKey.BlockInOutEdit)
                 keyName = "BlockInOutEdit";
+            if (key == enumAuthKey.AuthAlertRetainer)
+                keyName = "AuthAlertRetainer";
             if (key == enumAuthKey.AuthDisableCourtCalendaerEdit)
                 keyName = "AuthDisableCourtCalendaerEdit";            
 

@@ -109,6 +109,7 @@ namespace LegalNetLib.Core
             {
                 description = string.Empty;
             }
+            if (db == null) { db = new DataAccess(); }
             ActDocument doc = new Models.ActDocument()
             {
                 ActKindID = actKindID,

@@ -1,10 +1,10 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Stubs.OleDb;
 
 namespace LegalNetLib.Data
 {
-    class DataConnectOLEDB : IDataConnect, IDisposable
+    partial class DataConnectOLEDB : IDataConnect, IDisposable
     {
         OleDbConnection OLEconnect = null;
         OleDbTransaction BulkTransaction = null;
@@ -45,11 +45,11 @@ namespace LegalNetLib.Data
         public System.Data.IDataReader ExecuteReader(string SQL, int commandTimeout = 0)
         {
             SQL = ConvertToAnsiSQL(SQL);
-            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
-            if (commandTimeout > 0) { command.CommandTimeout = commandTimeout; }
+            Stubs.OleDb.OleDbCommand command = new Stubs.OleDb.OleDbCommand();
             command = OLEconnect.CreateCommand();
+            if (commandTimeout > 0) { command.CommandTimeout = commandTimeout; }
             command.CommandText = SQL.ToString();
-            System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader(System.Data.CommandBehavior.Default);
+            Stubs.OleDb.OleDbDataReader reader = command.ExecuteReader(System.Data.CommandBehavior.Default);
             command.Dispose();
             command = null;
             return reader;
@@ -59,7 +59,7 @@ namespace LegalNetLib.Data
         {
             int retVal = 0;
             SQL = ConvertToAnsiSQL(SQL);
-            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
+            Stubs.OleDb.OleDbCommand command = new Stubs.OleDb.OleDbCommand();
             command = OLEconnect.CreateCommand();
             command.CommandText = SQL.ToString();
             command.ExecuteNonQuery();
@@ -78,9 +78,9 @@ namespace LegalNetLib.Data
         public string ExecuteScalar(string SQL, int commandTimeout = 0)
         {
             SQL = ConvertToAnsiSQL(SQL);
-            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
-            if (commandTimeout > 0) { command.CommandTimeout = commandTimeout; }
+            Stubs.OleDb.OleDbCommand command = new Stubs.OleDb.OleDbCommand();
             command = OLEconnect.CreateCommand();
+            if (commandTimeout > 0) { command.CommandTimeout = commandTimeout; }
             command.CommandText = SQL.ToString();
             object result = command.ExecuteScalar();
             string ret = "";
@@ -97,11 +97,11 @@ namespace LegalNetLib.Data
         {
             sql = ConvertToAnsiSQL(sql);
 
-            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
+            Stubs.OleDb.OleDbCommand command = new Stubs.OleDb.OleDbCommand();
             command = OLEconnect.CreateCommand();
             command.CommandText = sql.ToString();
 
-            System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(command);
+            Stubs.OleDb.OleDbDataAdapter adapter = new Stubs.OleDb.OleDbDataAdapter(command);
             System.Data.DataSet dataSet = new System.Data.DataSet();
             adapter.Fill(dataSet);
             command.Dispose();

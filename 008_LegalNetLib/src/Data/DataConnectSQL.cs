@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 
 namespace LegalNetLib.Data
 {
-    internal class DataConnectSQL : IDataConnect, System.IDisposable
+    internal partial class DataConnectSQL : IDataConnect, System.IDisposable
     {
         public string LastError = string.Empty;
 

@@ -37,9 +37,8 @@ namespace LegalNetLib.UIForms
 
         private void matterDocs1_DocDblClick(object sender, DVDocSelectedEventArgs e)
         {
-            // SelectedDocuments is left as it was on a double-click, so it may be null or hold an
-            // earlier selection.
             Datamodel.Document = e.Document;
+            Datamodel.SelectedDocuments = new List<ActDocument> { e.Document };
 
             DialogResult = DialogResult.OK;
             Close();
@@ -68,7 +67,7 @@ namespace LegalNetLib.UIForms
 
         private void frmOpenDoc_Shown(object sender, EventArgs e)
         {
-            SetForegroundWindow(this.Handle);
+            this.Activate();
             // LoadData runs on a thread-pool thread so that showing the dialog is not blocked.
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {

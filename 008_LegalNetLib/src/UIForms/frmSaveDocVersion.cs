@@ -79,7 +79,7 @@ namespace LegalNetLib.UIForms
         private void frmOpenDoc_Shown(object sender, EventArgs e)
         {
             // Brings the dialog in front of other application windows once it is first shown.
-            SetForegroundWindow(this.Handle);
+            this.Activate();
             // The tree loads off the UI thread so the form paints before the matter data arrives.
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
