@@ -1,4 +1,4 @@
-using TelveraJumpr;
+using static LegalGoogleCalSync.TelveraJumpr;
 
 namespace LegalGoogleCalSync
 {

@@ -289,7 +289,7 @@ namespace LegalGoogleCalSync
     /// </summary>
     public class LegalTimerSync
     {
-        private string WebApiDomain = "https://webapi.example/";
+        private string WebApiDomain = System.Configuration.ConfigurationManager.AppSettings["WebApiDomain"];
 
         private TelveraJumpr tj = new TelveraJumpr();
         public void SyncLegalTask(bool isDailySync = true, bool onlyNewTimers = true)
@@ -577,6 +577,21 @@ namespace LegalGoogleCalSync
 
         public static void DaySpanTrasnferToServerLocal()
         {
+            try
+            {
+                Console.WriteLine("DaySpan Transfer to local server...");
+
+                TelveraJumpr tj = new TelveraJumpr();
+
+                if (tj.DaySpanIsEnabled)
+                    tj.DaySpanTransferToServerLocal();
+
+                tj.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("error--" + ex.Message);
+            }
         }
 
         public static void NetSyncCaseSend()

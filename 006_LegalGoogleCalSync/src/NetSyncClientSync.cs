@@ -31,7 +31,7 @@ namespace LegalGoogleCalSync
 		public NetSyncClientSync()
 		{
 			// Paths below are appended directly to this value, so it must keep its trailing slash.
-			NetSyncDomain = "https://netsync.example/";
+			NetSyncDomain = System.Configuration.ConfigurationManager.AppSettings["NetSyncDomain"];
 			tj = new TelveraJumpr();
 		}
 
@@ -428,10 +428,9 @@ namespace LegalGoogleCalSync
 			int msg_size = 100;
 			int numItems = telvera_data.Cases.Items.Count;
 			int Count_Rows = telvera_data.Cases.Items.Count;
-			// One message is allotted per 100 cases, plus one. For 250 cases that is 250/100+1 = 3
-			// messages of 100, 100 and 50 items. For exactly 200 cases it is also 3, and the last
-			// message carries no items because GetRange(200, 0) returns an empty list.
-			int messagesCount = Count_Rows / msg_size + 1;
+			// One message is allotted per started 100 cases. For 250 cases that is 3 messages of
+			// 100, 100 and 50 items; for exactly 200 cases it is 2.
+			int messagesCount = (Count_Rows + msg_size - 1) / msg_size;
 			var msgs = new NetSyncTelvera.CourtCases[messagesCount];
 			var texts = new List<string>();
 

@@ -3,7 +3,7 @@ namespace LegalGoogleCalSync
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.OleDb;
+    using Stubs.OleDb;
     using System.Text;
     using System.Web;
     using System.Xml;
@@ -517,7 +517,7 @@ namespace LegalGoogleCalSync
         ////////////////////////////////////    CONNECT TO NETSYNC DB  START    /////////////////////////////////////////////
         ////////////////////////////////////    CONNECT TO NETSYNC DB  START    /////////////////////////////////////////////
 
-        private System.Data.OleDb.OleDbConnection Dc;
+        private Stubs.OleDb.OleDbConnection Dc;
         private string ConStr = "";
 
         private NetSyncTelvera.CaseFilter Filter;
@@ -700,7 +700,7 @@ namespace LegalGoogleCalSync
         {
             try
             {
-                this.Dc = new System.Data.OleDb.OleDbConnection(ConnectinoString);
+                this.Dc = new Stubs.OleDb.OleDbConnection(ConnectinoString);
                 this.Dc.Open();
                 this.Dc.Close();
                 this.Dc = null;
@@ -718,7 +718,7 @@ namespace LegalGoogleCalSync
         private void Connect()
         {
             this.Disconnect();
-            this.Dc = new System.Data.OleDb.OleDbConnection(this.ConStr);
+            this.Dc = new Stubs.OleDb.OleDbConnection(this.ConStr);
             this.Dc.Open();
         }
 
@@ -765,8 +765,8 @@ namespace LegalGoogleCalSync
             try
             {
                 this.Connect();
-                System.Data.OleDb.OleDbCommand myCmd = new System.Data.OleDb.OleDbCommand(sqlstr, this.Dc);
-                System.Data.OleDb.OleDbDataReader myReader = myCmd.ExecuteReader();
+                Stubs.OleDb.OleDbCommand myCmd = new Stubs.OleDb.OleDbCommand(sqlstr, this.Dc);
+                Stubs.OleDb.OleDbDataReader myReader = myCmd.ExecuteReader();
                 myCmd.Dispose();
                 return myReader;
             }
@@ -785,7 +785,7 @@ namespace LegalGoogleCalSync
         internal System.Data.IDataReader ExecuteReaderByTable(String sqlstr)
         {
             this.Connect();
-            System.Data.OleDb.OleDbDataAdapter myAdapter = new System.Data.OleDb.OleDbDataAdapter(sqlstr, this.Dc);
+            Stubs.OleDb.OleDbDataAdapter myAdapter = new Stubs.OleDb.OleDbDataAdapter(sqlstr, this.Dc);
             System.Data.DataSet myDataSet = new System.Data.DataSet();
             myAdapter.Fill(myDataSet);
             this.DbRowCount = myDataSet.Tables[0].Rows.Count;

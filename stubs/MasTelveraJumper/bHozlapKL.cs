@@ -41,7 +41,8 @@ namespace MasTelveraJumper
         {
             int actId = Store.Insert("acts", "CaseID", caseId, "Teur", name, "Kind", "Motion", "MotionTypeID", motionTypeId,
                 "Creditor", creditor, "Debtor", debtor, "Cost", cost, "Date", DateTime.Now);
-            return actId + Store.Col + FileAct(actId, caseId, pdf);
+            // No PDF given (014's motion PDF path): the host names the act's new file, which the caller then writes.
+            return actId + Store.Col + FileAct(actId, caseId, string.IsNullOrEmpty(pdf) ? "Motion" + motionTypeId + ".pdf" : pdf);
         }
 
         /// <summary>Files an open-case form as a new act of the case; returns "actId!@!pdfFile" (the PDF to write, in LookupPdfFolder).</summary>

@@ -349,6 +349,7 @@ namespace GooglaCalSyncV3
                         task.ItemTarget.CaseNum = task.ItemSource.CaseNum;
                         task.ItemTarget.CaseCustName = task.ItemSource.CaseCustName;
                         task.ItemTarget.Lsender = task.ItemSource.Lsender;
+                        task.ItemTarget.Bpostponed = task.ItemSource.Bpostponed;
 
                         UpdateItemToGCal(task.ItemTarget);
                         break;
@@ -560,7 +561,6 @@ namespace GooglaCalSyncV3
 
                             EventsResource.ListRequest l = Service.Events.List(GoogleCalendarId);
 
-                            int iMax = l.MaxResults;
                             l.PageToken = nextPageToken;
                             l.ShowDeleted = true;
                             l.ShowHiddenInvitations = true;

@@ -6,7 +6,7 @@ using Google.Apis.Auth.OAuth2;
 using Google.Apis.Services;
 using Google.Apis.Calendar.v3.Data;
 using System.Threading.Tasks;
-using TelveraRepository;
+using static GooglaCalSyncV3.TelveraRepository;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 
@@ -57,9 +57,9 @@ namespace GooglaCalSyncV3
         public string ActTeurVirtual
         {
             // Title is built from ActTeur with each double space collapsed to one; when Bpostponed
-            // is false the title is prefixed with the Hebrew "cancelled" marker, so only
-            // Bpostponed rows keep the plain text. ActTeur must be non-null here.
-            get { if (Bpostponed) return ActTeur.Replace("  ", " ");
+            // is true the title is prefixed with the Hebrew "cancelled" marker, as GetTitleText
+            // does. ActTeur must be non-null here.
+            get { if (!Bpostponed) return ActTeur.Replace("  ", " ");
                 return "*בוטל* " + ActTeur.Replace("  ", " "); }
         }
         public DateTime ActStartTime { get; set; }
@@ -119,8 +119,8 @@ namespace GooglaCalSyncV3
             IsDeletedInLegal = Helper.nzBool(splitted[19]);
 
             string strActStartDate = splitted[8];
-            string strActEndDate = splitted[9];
-            string strActStartTime = splitted[10];
+            string strActStartTime = splitted[9];
+            string strActEndDate = splitted[10];
             string strActEndTime = splitted[11];            
 
             DateTime nActStartTime, nActEndTime;

@@ -131,10 +131,9 @@ namespace GooglaCalSyncV3
         List<ModelLegalCalendarRow> ConvertLegalCalendarToList(string LegalCal)
         {
             var listConverted = new List<ModelLegalCalendarRow>();
-            // StringSplitOptions.None keeps empty pieces, so a trailing delimiter or "a!$!!$!b"
-            // yields rows built from empty strings; each piece is passed to ModelLegalCalendarRow
-            // as is.
-            var lines = LegalCal.Split(new[] { NEW_LINE }, StringSplitOptions.None);
+            // Empty pieces (a trailing delimiter or "a!$!!$!b") are dropped; each remaining piece
+            // is passed to ModelLegalCalendarRow as is.
+            var lines = LegalCal.Split(new[] { NEW_LINE }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var line in lines)
             {
                 ModelLegalCalendarRow temp = new ModelLegalCalendarRow(line);
@@ -157,7 +156,7 @@ namespace GooglaCalSyncV3
         List<ModelLegalCalendarRow> ConvertLegalCalendarBINToList(string LegalCal)
         {
             var listConverted = new List<ModelLegalCalendarRow>();
-            var lines = LegalCal.Split(new[] { NEW_LINE }, StringSplitOptions.None);
+            var lines = LegalCal.Split(new[] { NEW_LINE }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var line in lines)
             {
                 // The second argument marks each row as coming from the deleted items list rather
@@ -230,7 +229,7 @@ namespace GooglaCalSyncV3
         {
             // Minutes are the finest unit kept, so 14:37:59 is stored as 14:37 and read back as
             // 14:37:00.
-            oj.bGoogle.SetCalendarLastSyncTime(dateLastSyncSuccess.ToString("dd/MM/yyyy HH:mm"));
+            oj.bGoogle.SetCalendarLastSyncTime(dateLastSyncSuccess.ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public DateTime GetCalendarLastSyncTime()
@@ -347,17 +346,17 @@ namespace GooglaCalSyncV3
         void InitTelveraJumper()
         {
             IsError = false;
-            // The COM object is located by its ProgID; when the desktop program is not registered
-            // the type is null and the repository is left with IsError set and oj null, so callers
+            // The COM object is created by its ProgID; when the desktop program is not registered
+            // the creation fails and the repository is left with IsError set and oj null, so callers
             // must check IsError before using any other member.
-            Type tt = Type.GetTypeFromProgID("MasTelveraJumper.TelveraJumper");
+            object tt; try { tt = Microsoft.VisualBasic.Interaction.CreateObject("MasTelveraJumper.TelveraJumper"); } catch (Exception) { tt = null; }
             if (tt == null) // no legal ?
             {
                 IsError = true;
                 oj = null;
                 return;
             }
-            oj = Activator.CreateInstance(tt);
+            oj = tt;
             // Init returning false is treated the same as a missing registration: oj is dropped so
             // no half-initialised object is used.
             bool result = oj.Init(true);
