@@ -90,7 +90,7 @@ namespace NetHozlapCommon.DocSign
             // Writing the content  
             iTextSharp.text.pdf.PdfContentByte Canvas = Writer.DirectContent;
             iTextSharp.text.pdf.BaseFont BaseFont = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
-            Canvas.SetColorFill(iTextSharp.text.Color.DARK_GRAY);
+            Canvas.SetColorFill(iTextSharp.text.BaseColor.DarkGray);
             Canvas.SetFontAndSize(BaseFont, 8);
             Canvas.BeginText();
             String Text = "Some random blablablabla...";
@@ -143,8 +143,7 @@ namespace NetHozlapCommon.DocSign
 
         public void ConvertDocToPdf(string docFileName, string pdfFileName)
         {
-            Type wordtype = Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046"));
-            Microsoft.Office.Interop.Word.Application word = (Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(wordtype);
+            Microsoft.Office.Interop.Word.Application word = (Microsoft.Office.Interop.Word.Application)Microsoft.VisualBasic.Interaction.CreateObject("Word.Application");
             Microsoft.Office.Interop.Word.Documents docs;
             docs = word.Documents;
             object filename = docFileName;
@@ -274,9 +273,9 @@ namespace NetHozlapCommon.DocSign
             document.Open();
 
             var fontStyle = iTextSharp.text.pdf.BaseFont.CreateFont(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "david.ttf"), "Identity-H", true);
-            var fontH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.Color.BLACK);
-            var fontH2 = new iTextSharp.text.Font(fontStyle, 16f, 0, iTextSharp.text.Color.BLACK);
-            var klafH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.Color.WHITE);
+            var fontH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.BaseColor.Black);
+            var fontH2 = new iTextSharp.text.Font(fontStyle, 16f, 0, iTextSharp.text.BaseColor.Black);
+            var klafH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.BaseColor.White);
 
             iTextSharp.text.pdf.PdfPTable headerTable = new iTextSharp.text.pdf.PdfPTable(1);
             iTextSharp.text.pdf.PdfPCell ArialH2 = new iTextSharp.text.pdf.PdfPCell(new Phrase("|", klafH1));
@@ -329,9 +328,9 @@ namespace NetHozlapCommon.DocSign
             document.Open();
 
             var fontStyle = iTextSharp.text.pdf.BaseFont.CreateFont(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "david.ttf"), "Identity-H", true);
-            var fontH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.Color.BLACK);
-            var fontH2 = new iTextSharp.text.Font(fontStyle, 24f, 0, iTextSharp.text.Color.BLACK);
-            var klafH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.Color.WHITE);
+            var fontH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.BaseColor.Black);
+            var fontH2 = new iTextSharp.text.Font(fontStyle, 24f, 0, iTextSharp.text.BaseColor.Black);
+            var klafH1 = new iTextSharp.text.Font(fontStyle, 36f, 0, iTextSharp.text.BaseColor.White);
 
             iTextSharp.text.pdf.PdfPCell ArialH2 = new iTextSharp.text.pdf.PdfPCell(new Phrase("|", klafH1));
             ArialH2.RunDirection = iTextSharp.text.pdf.PdfWriter.RUN_DIRECTION_RTL;
@@ -396,11 +395,13 @@ namespace NetHozlapCommon.DocSign
             Org.BouncyCastle.X509.X509Certificate[] chain = new[] { certParser.ReadCertificate(cert.RawData) };
 
             //Create certification.
+            // The package's Close(dic) leaves the output stream open, so it is kept here and closed after signing.
+            var output = new FileStream(outputPdfPath, FileMode.Create, FileAccess.Write);
             iTextSharp.text.pdf.PdfSignatureAppearance appearance =
-                iTextSharp.text.pdf.PdfStamper.CreateSignature(new PdfReader(sourcePdfPath), new FileStream(outputPdfPath, FileMode.Create, FileAccess.Write), '\0')
+                iTextSharp.text.pdf.PdfStamper.CreateSignature(new PdfReader(sourcePdfPath), output, '\0')
                     .SignatureAppearance;
 
-            appearance.SetCrypto(null, chain, null, iTextSharp.text.pdf.PdfSignatureAppearance.WINCER_SIGNED);
+            appearance.SetCrypto(null, chain, null, iTextSharp.text.pdf.PdfSignatureAppearance.WincerSigned);
 
             if (visibleSignature)
             {
@@ -413,7 +414,7 @@ namespace NetHozlapCommon.DocSign
             if (addGraphicSignature)
             {
                 appearance.Render = iTextSharp.text.pdf.PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
-                appearance.SignatureGraphic = iTextSharp.text.Image.GetInstance(Resources.ajax_loader, ImageFormat.Bmp);
+                appearance.SignatureGraphic = iTextSharp.text.Image.GetInstance((byte[])new ImageConverter().ConvertTo(Resources.ajax_loader, typeof(byte[])));
             }
             else
             {
@@ -423,11 +424,11 @@ namespace NetHozlapCommon.DocSign
             appearance.CertificationLevel = iTextSharp.text.pdf.PdfSignatureAppearance.CERTIFIED_FORM_FILLING_AND_ANNOTATIONS;
 
             // Put a signature dictionary entry on the page annotation for the signature field.
-            var PdfDictionary = new iTextSharp.text.pdf.PdfSignature(iTextSharp.text.pdf.PdfName.ADOBE_PPKMS,
-                iTextSharp.text.pdf.PdfName.ADBE_PKCS7_SHA1)
+            var PdfDictionary = new iTextSharp.text.pdf.PdfSignature(iTextSharp.text.pdf.PdfName.AdobePpkms,
+                iTextSharp.text.pdf.PdfName.AdbePkcs7Sha1)
             {
                 Date = new iTextSharp.text.pdf.PdfDate(appearance.SignDate),
-                Name = iTextSharp.text.pdf.PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN"),
+                Name = iTextSharp.text.pdf.PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN"),
             };
 
             if (appearance.Reason != null)
@@ -446,8 +447,8 @@ namespace NetHozlapCommon.DocSign
             var contentEstimated = 6000;
 
             // Preallocate excluded byte-range for the signature content (must have!).
-            var exclusions = new Hashtable();
-            exclusions[iTextSharp.text.pdf.PdfName.CONTENTS] = (contentEstimated * 2) + 2;
+            var exclusions = new System.util.NullValueDictionary<iTextSharp.text.pdf.PdfName, int>();
+            exclusions[iTextSharp.text.pdf.PdfName.Contents] = (contentEstimated * 2) + 2;
             appearance.PreClose(exclusions);
 
             //Override SHA1 class to use the .net version
@@ -475,8 +476,9 @@ namespace NetHozlapCommon.DocSign
             var dic2 = new iTextSharp.text.pdf.PdfDictionary();
 
             Array.Copy(encodedSignedCms, 0, outc, 0, encodedSignedCms.Length);
-            dic2.Put(iTextSharp.text.pdf.PdfName.CONTENTS, new iTextSharp.text.pdf.PdfString(outc).SetHexWriting(true));
+            dic2.Put(iTextSharp.text.pdf.PdfName.Contents, new iTextSharp.text.pdf.PdfString(outc).SetHexWriting(true));
             appearance.Close(dic2);
+            output.Close();
 
            
             return true;
@@ -493,7 +495,7 @@ namespace NetHozlapCommon.DocSign
             var reader = new PdfReader(sourcePdfPath);
             var pdfStamper = iTextSharp.text.pdf.PdfStamper.CreateSignature(reader, outputStream, '\0');
             iTextSharp.text.pdf.PdfSignatureAppearance signatureAppearance = pdfStamper.SignatureAppearance;
-            signatureAppearance.SetCrypto(myPrivateKey, chainBouncyCastle, null, iTextSharp.text.pdf.PdfSignatureAppearance.WINCER_SIGNED);
+            signatureAppearance.SetCrypto(myPrivateKey, chainBouncyCastle, null, iTextSharp.text.pdf.PdfSignatureAppearance.WincerSigned);
 
             pdfStamper.Close();
 
@@ -506,7 +508,7 @@ namespace NetHozlapCommon.DocSign
             akp = null;
             SignerNetHozlap myDocSigner = new SignerNetHozlap();
             X509Certificate2 cert = myDocSigner.GetCertificate("");
-            Pkcs12Store pkcs12 = new Pkcs12Store(new MemoryStream(cert.Export(X509ContentType.Pfx)), "".ToCharArray());
+            Pkcs12Store pkcs12 = new Pkcs12StoreBuilder().Build(); pkcs12.Load(new MemoryStream(cert.Export(X509ContentType.Pfx)), "".ToCharArray());
             Org.BouncyCastle.X509.X509Certificate certBouncyCastle = DotNetUtilities.FromX509Certificate(cert);
             chain = new[] { certBouncyCastle };
             
@@ -833,11 +835,11 @@ namespace NetHozlapCommon.DocSign
             int startingPage = 1, bool addOfTotal = false, string folioPrefix = "", string folioSuffix = "",
             FolioPosition folioPosition = FolioPosition.BottomRight, FolioType folioType = FolioType.Numeric,
             string folioFont = "Helvetica", FolioFace folioFace = FolioFace.Roman, float folioSize = 10f,
-            iTextSharp.text.Color color = null)
+            iTextSharp.text.BaseColor color = null)
         {
             if (color == null)
             {
-                color = iTextSharp.text.Color.BLACK;
+                color = iTextSharp.text.BaseColor.Black;
             }
 
             var passwordBytes = new ASCIIEncoding().GetBytes(password);
@@ -861,7 +863,7 @@ namespace NetHozlapCommon.DocSign
                 iTextSharp.text.pdf.PdfContentByte under = stamper.GetUnderContent(i);
                 under.BeginText();
                 under.SetFontAndSize(bf, folioSize);
-                under.SetRGBColorFill(color.R, color.G, color.B);
+                under.SetRgbColorFill(color.R, color.G, color.B);
                 iTextSharp.text.Rectangle pageSize = reader.GetPageSizeWithRotation(i);
                 float textSize = under.GetEffectiveStringWidth(text, false);
                 float x = 3.0f;

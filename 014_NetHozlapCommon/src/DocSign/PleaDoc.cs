@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using NetHozlapCommon.Shared;
+using X509Certificate2UI = Stubs.X509Certificate2UI.X509Certificate2UI;
 
 namespace NetHozlapCommon.DocSign
 {
@@ -385,7 +386,7 @@ namespace NetHozlapCommon.DocSign
             if (certFilterCollection.Count == 1 & bCertFoundByLawyerID)
                 certColl = certFilterCollection;
             else
-                certColl = System.Security.Cryptography.X509Certificates.X509Certificate2UI.SelectFromCollection(certFilterCollection,
+                certColl = X509Certificate2UI.SelectFromCollection(certFilterCollection,
                                                                                                                   "בחר תעודה לחתימה", subTitle,
                                                                                             System.Security.Cryptography.X509Certificates.X509SelectionFlag.SingleSelection);
             if (certColl.Count == 0)
@@ -761,7 +762,7 @@ namespace NetHozlapCommon.DocSign
             if (certFilterCollection.Count == 1 & bCertFoundByLawyerID)
                 certColl = certFilterCollection;
             else
-                certColl = System.Security.Cryptography.X509Certificates.X509Certificate2UI.SelectFromCollection(certFilterCollection,
+                certColl = X509Certificate2UI.SelectFromCollection(certFilterCollection,
                                                                                                                   "בחר תעודה לחתימה", subTitle,
                                                                                             System.Security.Cryptography.X509Certificates.X509SelectionFlag.SingleSelection);
             // An empty collection means the user cancelled the dialog. The signing callers then

@@ -141,7 +141,7 @@ namespace NetHozlapCommon.PDFMotionView
                 WaitScreenMaker.SetSmallCaption("פותח טופס לעריכה...");
 
                 // This opens the filled copy, not the template.
-                FileIO.OpenFile(telveraFileName, string.Empty, false);
+                Shared.FileIO.OpenFile(telveraFileName, string.Empty, false);
                 WaitScreenMaker.Hide();
             }
             catch (Exception ex)

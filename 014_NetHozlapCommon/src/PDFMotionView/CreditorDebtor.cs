@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.Data.SysTable;
-using DataUI.Data;
 using DataUI;
 
 namespace NetHozlapCommon.PDFMotionView
@@ -129,7 +128,7 @@ namespace NetHozlapCommon.PDFMotionView
         {
             Wiz.WizCancel -= new EventHandler<DataUI.DataPanels.WizardPanel.EventArgsTab>(Wiz_WizCancel);
             Wiz.WizFinish -= new DataUI.DataPanels.WizardPanel.WizardEventDelegate(Wiz_WizFinish);
-            Wiz.AfterWizPageFinish -= new DataUI.DataPanels.WizardPanel.WizardEventDelegate(Wiz_BeforeWizPageFinish);
+            Wiz.BeforeWizPageFinish -= new DataUI.DataPanels.WizardPanel.WizardEventDelegate(Wiz_BeforeWizPageFinish);
             Wiz.Dispose(); this.Close();
         }
 

@@ -104,7 +104,7 @@ namespace NetHozlapCommon.PDFMotionView
         {
             Wiz.WizCancel -= new EventHandler<DataUI.DataPanels.WizardPanel.EventArgsTab>(Wiz_WizCancel);
             Wiz.WizFinish -= new DataUI.DataPanels.WizardPanel.WizardEventDelegate(Wiz_WizFinish);
-            Wiz.AfterWizPageFinish -= new DataUI.DataPanels.WizardPanel.WizardEventDelegate(Wiz_BeforeWizPageFinish);
+            Wiz.BeforeWizPageFinish -= new DataUI.DataPanels.WizardPanel.WizardEventDelegate(Wiz_BeforeWizPageFinish);
             Wiz.Dispose(); this.Close();
         }
 

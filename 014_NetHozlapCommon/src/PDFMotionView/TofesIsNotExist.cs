@@ -26,7 +26,7 @@ namespace NetHozlapCommon.PDFMotionView
             InitializeComponent();
             // If the motion type has no entry, FirstOrDefault yields a pair with a null Value, and
             // BindWizPanel then falls back to its default title.
-            BindWizPanel(SysTable.MotionType.motionType.FirstOrDefault(m => m.Key == motionType).Value);
+            BindWizPanel(Data.SysTable.MotionType.motionType.FirstOrDefault(m => m.Key == motionType).Value);
 
             this.Text = "  פעולה בתקשורת כלים שלובים" + CaseHozNum;
             // A null or empty errorMessage keeps the designer's default text about the missing
@@ -92,7 +92,7 @@ namespace NetHozlapCommon.PDFMotionView
         {
             this.Wiz.WizCancel -= Wiz_WizCancel;
             this.Wiz.WizFinish -= Wiz_WizFinish;
-            this.Wiz.AfterWizPageFinish -= Wiz_BeforeWizPageFinish;
+            this.Wiz.BeforeWizPageFinish -= Wiz_BeforeWizPageFinish;
             this.Wiz.Dispose();
             this.Close();
         }

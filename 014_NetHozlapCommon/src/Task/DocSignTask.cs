@@ -20,9 +20,7 @@ namespace NetHozlapCommon.Task
             try
             {
                 SignerNetHozlap ss = new SignerNetHozlap();
-                ss.Sign(@"C:\Users\dev\Desktop\doc.docx");        
-                // Only the result of signing pathFile is returned; the call just above is separate
-                // and any failure in either is logged and yields an empty string.
+                // Any failure is logged and yields an empty string.
                 String result = ss.Sign(pathFile);                
                 return result;
             }

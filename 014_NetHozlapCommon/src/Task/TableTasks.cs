@@ -17,10 +17,10 @@ namespace NetHozlapCommon.Task
         {
             using (TableTasks tableTask = new TableTasks())
             {
-                var request = tableTask.GetRequestString(SysTableSchema.RdTables.DistributionCaseConnectionLink);
+                var request = tableTask.GetRequestString(SysTableSchema.RdTables.rt_DistributionCaseConnectionLink);
                 SystemTableInterfaceService interfaceService = new SystemTableInterfaceService();
                 var r = interfaceService.GetResponse(request, "", 0);
-                tableTask.SaveTableToDB(SysTableSchema.RdTables.BankBranch);
+                tableTask.SaveTableToDB(SysTableSchema.RdTables.dt_BankBranch);
                 Transform.Desrialize<rt_SysTable>(r);
 
             }
@@ -63,115 +63,115 @@ namespace NetHozlapCommon.Task
             // table uses the generic rt_SysTable form.
             switch (tableName)
             {
-                case RdTables.BankBranch:
+                case RdTables.dt_BankBranch:
                     res = Transform.Desrialize<dt_BankBranch>(rString);
                     break;
-                case RdTables.LegalEntityTypeAuthenticationType:
+                case RdTables.dt_LegalEntityTypeAuthenticationType:
                     res = Transform.Desrialize<dt_LegalEntityTypeAuthenticationType>(rString);
                     break;
-                case RdTables.LimitationType:
+                case RdTables.rt_LimitationType:
                     res = Transform.Desrialize<rt_LimitationType>(rString);
                     break;
-                case RdTables.CityZipCodeRange:
+                case RdTables.rt_CityZipCodeRange:
                     res = Transform.Desrialize<rt_CityZipCodeRange>(rString);
                     break;
-                case RdTables.DistributionType:
+                case RdTables.rt_DistributionType:
                     res = Transform.Desrialize<rt_DistributionType>(rString);
                     break;
-                case RdTables.DocumentType:
+                case RdTables.rt_DocumentType:
                     res = Transform.Desrialize<rt_DocumentType>(rString);
                     break;
-                case RdTables.MotionDocType:
+                case RdTables.rt_MotionDocType:
                     res = Transform.Desrialize<rt_MotionDocType>(rString);
                     break;
-                case RdTables.MotionType:
+                case RdTables.rt_MotionType:
                     res = Transform.Desrialize<rt_MotionType>(rString);
                     break;
-                case RdTables.MotionTypePermittedByCaseType:
+                case RdTables.rt_MotionTypePermittedByCaseType:
                     res = Transform.Desrialize<rt_MotionTypePermittedByCaseType>(rString);
                     break;
-                case RdTables.SeizureHolders:
+                case RdTables.rt_SeizureHolders:
                     res = Transform.Desrialize<rt_SeizureHolders>(rString);
                     break;
-                case RdTables.SeizurePropertyType:
+                case RdTables.rt_SeizurePropertyType:
                     res = Transform.Desrialize<rt_SeizurePropertyType>(rString);
                     break;
-                case RdTables.FinancialDebtFundType:
+                case RdTables.rt_FinancialDebtFundType:
                     res = Transform.Desrialize<rt_FinancialDebtFundType>(rString);
                     break;
-                case RdTables.SAPPaymentMethodType:
+                case RdTables.rt_SAPPaymentMethodType:
                     res = Transform.Desrialize<rt_SAPPaymentMethodType>(rString);
                     break;
-                case RdTables.RequiredDocRules:
+                case RdTables.rt_RequiredDocRules:
                     res = Transform.Desrialize<rt_RequiredDocRules>(rString);
                     break;
-                case RdTables.DebtFundChangeReason:
+                case RdTables.rt_DebtFundChangeReason:
                     res = Transform.Desrialize<rt_DebtFundChangeReason>(rString);
                     break;
-                case RdTables.TransmissionResult:
+                case RdTables.rt_TransmissionResult:
                     res = Transform.Desrialize<rt_TransmissionResult>(rString);
                     break;
-                case RdTables.CasePathTypes:
+                case RdTables.rt_CasePathTypes:
                     res = Transform.Desrialize<rt_CasePathTypes>(rString);
                     break;
-                case RdTables.FinancialIndexRates:
+                case RdTables.dt_FinancialIndexRates:
                     res = Transform.Desrialize<dt_FinancialIndexRates>(rString);
                     break;
-                case RdTables.FinancialInterestRates:
+                case RdTables.dt_FinancialInterestRates:
                     res = Transform.Desrialize<dt_FinancialInterestRates>(rString);
                     break;
-                case RdTables.InfoTypeToInfoSource:
+                case RdTables.rt_InfoTypeToInfoSource:
                     res = Transform.Desrialize<rt_InfoTypeToInfoSource>(rString);
                     break;
-                case RdTables.FinancialFeesList:
+                case RdTables.dt_FinancialFeesList:
                     res = Transform.Desrialize<dt_FinancialFeesList>(rString);
                     break;
-                case RdTables.FinancialLawyerFees:
+                case RdTables.dt_FinancialLawyerFees:
                     res = Transform.Desrialize<dt_FinancialLawyerFees>(rString);
                     break;
-                case RdTables.InformationSource:
+                case RdTables.rt_InformationSource:
                     res = Transform.Desrialize<rt_InformationSource>(rString);
                     break;
-                case RdTables.RelevantThirdPartyFinancialAssetType:
+                case RdTables.rt_RelevantThirdPartyFinancialAssetType:
                     res = Transform.Desrialize<rt_RelevantThirdPartyFinancialAssetType>(rString);
                     break;
-                case RdTables.InformationSourceExpenses:
+                case RdTables.rt_InformationSourceExpenses:
                     res = Transform.Desrialize<rt_InformationSourceExpenses>(rString);
                     break;
-                case RdTables.EntityAnswerStatus:
+                case RdTables.rt_EntityAnswerStatus:
                     res = Transform.Desrialize<rt_EntityAnswerStatus>(rString);
                     break;
-                case RdTables.FinancialAssetType:
+                case RdTables.rt_FinancialAssetType:
                     res = Transform.Desrialize<rt_FinancialAssetType>(rString);
                     break;
-                case RdTables.ProgressiveInterest:
+                case RdTables.rt_ProgressiveInterest:
                     res = Transform.Desrialize<rt_ProgressiveInterest>(rString);
                     break;
-                case RdTables.MasavReturnReason:
+                case RdTables.rt_MasavReturnReason:
                     res = Transform.Desrialize<rt_MasavReturnReason>(rString);
                     break;
-                case RdTables.CaseType:
+                case RdTables.rt_CaseType:
                     res = Transform.Desrialize<rt_CaseType>(rString);
                     break;
-                case RdTables.CaseDocType:
+                case RdTables.rt_CaseDocType:
                     res = Transform.Desrialize<rt_CaseDocType>(rString);
                     break;
-                case RdTables.SubMotionTypePermittedByMotionType:
+                case RdTables.rt_SubMotionTypePermittedByMotionType:
                     res = Transform.Desrialize<rt_SubMotionTypePermittedByMotionType>(rString);
                     break;
-                case RdTables.SeizureHolderLink:
+                case RdTables.rt_SeizureHolderLink:
                     res = Transform.Desrialize<rt_SeizureHolderLink>(rString);
                     break;
-                case RdTables.CheckReturnReason:
+                case RdTables.rt_CheckReturnReason:
                     res = Transform.Desrialize<rt_CheckReturnReason>(rString);
                     break;
-                case RdTables.DebtorCloseReason:
+                case RdTables.rt_DebtorCloseReason:
                     res = Transform.Desrialize<rt_DebtorCloseReason>(rString);
                     break;
-                case RdTables.CaseCloseReason:
+                case RdTables.rt_CaseCloseReason:
                     res = Transform.Desrialize<rt_CaseCloseReason>(rString);
                     break;
-                case RdTables.FinancialInterestType:
+                case RdTables.rt_FinancialInterestType:
                     res = Transform.Desrialize<rt_FinancialInterestType>(rString);
                     break;
                 default:

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.IO;
-using Xml2CSharp;
 using NetHozlapCommon.Model.Events.Entity;
 using NetHozlapCommon.Data;
+using ItemsTable = NetHozlapCommon.Data.ItemsTable;
 using NetHozlapCommon.Shared;
 using System.Data;
 using NetHozlapCommon.Task;
@@ -16,7 +16,7 @@ namespace NetHozlapCommon.TaskHelper
     class EventEntityPersistor
     {
             private string LicenseNumber;
-            private Xml2CSharp.BasicEvent EventDetails;
+            private BasicEvent EventDetails;
             private int EventRowID;
             private string caseNumber;
 
@@ -26,7 +26,7 @@ namespace NetHozlapCommon.TaskHelper
             private string entityIndexTargetCaseSequenceNum = string.Empty;
 
 
-        public EventEntityPersistor(string licenseNumber, Xml2CSharp.BasicEvent pEventDetails, int pEventRowID, string pCaseNumber)
+        public EventEntityPersistor(string licenseNumber, BasicEvent pEventDetails, int pEventRowID, string pCaseNumber)
         {
                 LicenseNumber = licenseNumber;
                 EventDetails = pEventDetails;
@@ -70,7 +70,7 @@ namespace NetHozlapCommon.TaskHelper
                 System.Console.Write("\rEntity {0}/{1}", i.ToString(), cntEntities.ToString());
 
                 NetHozlapCommon.Model.Events.Entity.EntityList entityTypeName = GetEntityTypeFromXml(xmlNode);
-                if (entityTypeName != NetHozlapCommon.Model.Events.Entity.EntityList.Unknown)
+                if (entityTypeName != NetHozlapCommon.Model.Events.Entity.EntityList.EmptyOrMissingEntity)
                 {
                     Type entityType = Type.GetType("NetHozlapCommon.Model.Events.Entity." + entityTypeName.ToString() + ", NetHozlapCommon.Model");
                     
@@ -149,7 +149,7 @@ namespace NetHozlapCommon.TaskHelper
                 System.Console.Write("\rEntity {0}/{1}", (counter++).ToString(), entityList1.Count.ToString());
 
                 NetHozlapCommon.Model.Events.Entity.EntityList entityTypeName = GetEntityTypeFromXml(xmlNode);
-                if (entityTypeName != NetHozlapCommon.Model.Events.Entity.EntityList.Unknown)
+                if (entityTypeName != NetHozlapCommon.Model.Events.Entity.EntityList.EmptyOrMissingEntity)
                 {
                     Type entityType = Type.GetType("NetHozlapCommon.Model.Events.Entity." + entityTypeName.ToString() + ", NetHozlapCommon.Model");
                     if (entityType == null)
@@ -587,7 +587,7 @@ namespace NetHozlapCommon.TaskHelper
                 String test = node.Attributes[0].Value;
                 return (NetHozlapCommon.Model.Events.Entity.EntityList)Enum.Parse(typeof(NetHozlapCommon.Model.Events.Entity.EntityList), test);
             } catch (Exception) {
-                return NetHozlapCommon.Model.Events.Entity.EntityList.Unknown;
+                return NetHozlapCommon.Model.Events.Entity.EntityList.EmptyOrMissingEntity;
             }
         }
 

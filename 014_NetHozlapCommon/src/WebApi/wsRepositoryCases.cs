@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
+using NetHozlapCommon.Data.ItemsTable;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;

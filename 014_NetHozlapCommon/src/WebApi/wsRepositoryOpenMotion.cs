@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
+using SubmissionTaskData = NetHozlapCommon.Model.Events.Entity.SubmissionTaskData;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;

@@ -1,4 +1,5 @@
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Data.SysTable;
 using System.Linq;
 
 namespace NetHozlapCommon.WebApi

@@ -189,8 +189,8 @@ namespace NetHozlapCommon.Data
                 // IDENTITY.
                 sb.AppendLine("CREATE TABLE EntityDB(dbID INT NOT NULL PRIMARY KEY,");
                 sb.AppendLine("DateCreated DATETIME, DateChanged DATETIME, EntityType varchar(200), EntityTypeName varchar(50), Entity TEXT, StatusID INT,");
-                sb.AppendLine("LicenseNumber varchar(50), EventRowID INT, CaseNumber varchar(250), IsDocInStorage BIT DEFAULT(0), DocEmptyStatus INT DEFAULT(0)");
-                sb.AppendLine("DocUrl varchar(200),ProcessID bigint, SourceCaseSequenceNum varchar(25),TargetCaseSequenceNum varchar(25),MotionTypeID INT DEFAULT(0)");
+                sb.AppendLine("LicenseNumber varchar(50), EventRowID INT, CaseNumber varchar(250), IsDocInStorage BIT DEFAULT(0), DocEmptyStatus INT DEFAULT(0),");
+                sb.AppendLine("DocUrl varchar(200),ProcessID bigint, SourceCaseSequenceNum varchar(25),TargetCaseSequenceNum varchar(25),MotionTypeID INT DEFAULT(0),");
                 sb.AppendLine("EntityFile varchar(200),ReportId INT,IsDocReleased BIT DEFAULT(0),IsEntityUpdated BIT DEFAULT(0),EntityIDUpdated INT,OrderID varchar(15)");
                 sb.AppendLine(")");
                 ExecuteNonQuery(sb.ToString());
@@ -233,7 +233,7 @@ namespace NetHozlapCommon.Data
                 sb.AppendLine("DateCreated DATETIME, EntityDbID INT, ItemType varchar(200), Item TEXT,");
                 sb.AppendLine("LicenseNumber varchar(50), CaseNumber varchar(250), EventRowID INT,");
                 sb.AppendLine("ProcessID bigint, SourceCaseSequenceNum varchar(25),DateDownloaded DATE,BankClearingPaymentId bigint, MasavOrdinal INT,");
-                sb.AppendLine("ReceiptSum varchar(10), OrdinalNumber INT");
+                sb.AppendLine("ReceiptSum varchar(10), OrdinalNumber INT, BankNum INT, BankBranch INT, BankAccount varchar(50)");
                 sb.AppendLine(")");
 
                 ExecuteNonQuery(sb.ToString());
@@ -345,7 +345,7 @@ namespace NetHozlapCommon.Data
                 sb.AppendLine("DateCreated DATETIME, DateOpenCaseCreated DATETIME, DateFileOutCreated DATETIME,");
                 sb.AppendLine("DateWriteResponseOpenCase DATETIME,DateReceiveWriteOpenCase DATETIME, IsSendToHozlap INT DEFAULT(0), SourceCaseNumber varchar(50),");
                 sb.AppendLine("CaseNumber varchar(50), CaseTypeID varchar(10), ErrorMessage varchar(max),");
-                sb.AppendLine("ResponseFlagType INT DEFAULT(0),FileID INT,Description varchar(100)");
+                sb.AppendLine("ResponseFlagType INT DEFAULT(0),FileID INT,Description varchar(100),");
                 sb.AppendLine("IgnoreDuplicateInDay BIT DEFAULT(0),FileOutNumerator varchar(15)");
                 sb.AppendLine(@"");
                 sb.AppendLine(")");
@@ -384,7 +384,7 @@ namespace NetHozlapCommon.Data
             if (!ExistTable("SpecialOverride"))
             {
                 sb = new StringBuilder();
-                sb.AppendLine("CREATE TABLE SpecialOverride(ID INT NOT NULL PRIMARY KEY,");
+                sb.AppendLine("CREATE TABLE SpecialOverride(ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,");
                 sb.AppendLine("LicenseNumber varchar(50), IsMasavSkipDuplicateCheck INT DEFAULT(0),");
                 sb.AppendLine(@")");
                 ExecuteNonQuery(sb.ToString());
@@ -528,11 +528,12 @@ namespace NetHozlapCommon.Data
         }
 
         /// <summary>
-        /// Throws NullReferenceException if no BulkExecute call has happened since the last commit
-        /// or rollback.
+        /// Does nothing when no BulkExecute call has happened since the last commit or rollback
+        /// (e.g. Persist of an empty reference table).
         /// </summary>
         public void BulkCommit()
         {
+            if (BulkTransaction == null) return;
             BulkTransaction.Commit();
             BulkTransaction.Dispose();
             BulkTransaction = null;

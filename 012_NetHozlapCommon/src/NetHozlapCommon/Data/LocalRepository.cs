@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using NetHozlapCommon.Model.Events.Shared;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.Model.WebApi;
 using System.IO;
@@ -54,7 +53,12 @@ namespace NetHozlapCommon.Data
             LastEventRowID,
             LastFileEventsRowID,
             MainFolder,
-            BigFileCacheFolder
+            BigFileCacheFolder,
+            // The keys the 014 tasks read and write; UserID is the same RegDB row as UserId (the database is case-insensitive).
+            EventNum,
+            NextEntityIdForEventEntity,
+            NextFileId,
+            UserID = UserId
         }
 
         public static string GetValue(LocalRepository.RepositoryKey item)
@@ -271,7 +275,7 @@ namespace NetHozlapCommon.Data
                     String.Format("SELECT TOP 1 Entity FROM EntityDB WHERE dbID = {0}", dbID.ToString()), 0);
                 if (string.IsNullOrEmpty(entity_serial)) return default(T);
 
-                T tmp = Helper.Desrialize<T>(entity_serial);
+                T tmp = (T)Helper.DesrializeJson(entity_serial, typeof(T));
                 return tmp;
             }
         }
@@ -290,7 +294,7 @@ ORDER BY dbID",
 
                 while (reader.Read())
                 {
-                    T tmp = Helper.Desrialize<T>(reader["Entity"].ToString());
+                    T tmp = (T)Helper.DesrializeJson(reader["Entity"].ToString(), typeof(T));
                     l.Add(tmp);
                 }
 
@@ -312,7 +316,7 @@ ORDER BY dbID",
 
                 while (reader.Read())
                 {
-                    T tmp = Helper.Desrialize<T>(reader["Entity"].ToString());
+                    T tmp = (T)Helper.DesrializeJson(reader["Entity"].ToString(), typeof(T));
                     l.Add(tmp);
                 }
 
@@ -331,7 +335,7 @@ ORDER BY dbID",
 
                 while (reader.Read())
                 {
-                    T tmp = Helper.Desrialize<T>(reader["Entity"].ToString());
+                    T tmp = (T)Helper.DesrializeJson(reader["Entity"].ToString(), typeof(T));
                     l.Add(tmp);
                 }
 
@@ -715,7 +719,7 @@ ORDER BY dbID", eventRowID.ToString()), 0);
 
             using (DataAccess db = new DataAccess())
             {
-                DateTime dtNow = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(DateTime.Now, "Israel Standard Time");
+                DateTime dtNow = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(DateTime.Now, "Asia/Jerusalem"); // Mono knows the IANA id of "Israel Standard Time"
                 TimeSpan dinnerTimeStart = new TimeSpan(16, 0, 0);
                 TimeSpan dinnerTimeEnd = new TimeSpan(17, 0, 0);
 
@@ -959,8 +963,7 @@ ORDER BY dbID", eventRowID.ToString()), 0);
 
                 string sql = string.Format(@"SELECT COUNT(*) FROM LogDB WHERE Title = 'SIGN' AND DateCreated BETWEEN '{0}' AND '{1}'", Helper.ToMsSqlDateTime(dateStart), Helper.ToMsSqlDateTime(dateEnd));
 
-                var tmp = db.ExecuteScalar(sql, 0);
-                return Helper.nzInt(db.ExecuteScalar(String.Format("SELECT TOP 1 DateCreated FROM LogDB"), 0));
+                return Helper.nzInt(db.ExecuteScalar(sql, 0));
             }
         }
 

@@ -987,9 +987,7 @@ namespace NetHozlapCommon.Data
         /// </summary>
         private void InitTelveraJumper()
         {
-            Type telveraJumper = Type.GetTypeFromProgID("MasTelveraJumper.TelveraJumper");
-
-            this.oj = Activator.CreateInstance(telveraJumper);
+            this.oj = Microsoft.VisualBasic.Interaction.CreateObject("MasTelveraJumper.TelveraJumper");
             bool initResult = this.oj.Init(true);
 
         }

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Data.Common;
 
 
-namespace TorneRel.Data
+namespace NetHozlapCommon.Data
 {
     public class BaseCommandItem
     {
@@ -13,7 +13,13 @@ namespace TorneRel.Data
             dtNumeric,
             dtDate,
             dtDateTime,
+            // The names the 014 event writers use for the same types.
+            dbString = dtText, Text = dtText, dbNumeric = dtNumeric, Numeric = dtNumeric,
+            dbDate = dtDate, Date = dtDate, dbDateTime = dtDateTime,
         }
+
+        // A date item is Helper.ToMsSqlDateTime of a midnight value (".fff" in the NetHozlapCommon.Shared helper).
+        static readonly string[] DateFormats = { "yyyyMMdd 00:00:00.00", "yyyyMMdd 00:00:00.000" };
 
         public string Field;
         public string Value;
@@ -38,7 +44,7 @@ namespace TorneRel.Data
                     return Field;
                 case enmDataTypes.dtDate:
                     DateTime tmpDate;
-                    if (DateTime.TryParseExact(Value, "yyyyMMdd 00:00:00.00", CultureInfo.InvariantCulture, DateTimeStyles.None, out tmpDate))
+                    if (DateTime.TryParseExact(Value, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out tmpDate))
                     {
                         return Field;
                     }
@@ -70,7 +76,7 @@ namespace TorneRel.Data
                     return "'" + Value.Replace("'", "''") + "'";
                 case enmDataTypes.dtDate:
                     DateTime tmpDate;
-                    if (DateTime.TryParseExact(Value, "yyyyMMdd 00:00:00.00", CultureInfo.InvariantCulture, DateTimeStyles.None, out tmpDate)
+                    if (DateTime.TryParseExact(Value, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out tmpDate)
                         && tmpDate == DateTime.Parse("0001/01/01"))
                     {
                         return "NULL";

@@ -2,7 +2,7 @@ using System.Linq;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Shared;
-using static  NetHozlapCommon.UImotion.UIOpenMotion;
+using NetHozlapCommon.UImotion.UIOpenMotion;
 
 namespace NetHozlapCommon.PDFMotionView.Motion_V2
 {
@@ -22,7 +22,7 @@ namespace NetHozlapCommon.PDFMotionView.Motion_V2
                         : string.Empty,
                 UnitName =
                     (model.CurrentCase.UnitId != null)
-                        ? SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(model.CurrentCase.UnitId)).Value ?? string.Empty
+                        ? Data.SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(model.CurrentCase.UnitId)).Value ?? string.Empty
                         : string.Empty,
                 IsMotion56 = true,
                 SideNumber =

@@ -1,7 +1,7 @@
 using System;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.Shared;
 
 namespace NetHozlapCommon.PDFMotionView.Motion_V2

@@ -1,6 +1,6 @@
 using System.Linq;
 using ObroRix.ViewModel;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.UImotion.UIOpenMotion;
 
 namespace NetHozlapCommon.PDFMotionView.Motions

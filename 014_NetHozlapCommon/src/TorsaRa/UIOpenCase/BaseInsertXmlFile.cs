@@ -1,13 +1,13 @@
-using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using NetHozlapCommon.Shared;
 using ObroRix.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.Model.OpenCase;
 
-namespace NetHozlapCommon.TorsaRa.UIOpenCase
+namespace NetHozlapCommon.UImotion.UIOpenCase
 {
     /// <summary>
     /// יצירת המודל OpenCase

@@ -1,4 +1,4 @@
-namespace NetHozlapCommon.TorsaRa.UIOpenCase
+namespace NetHozlapCommon.UImotion.UIOpenCase
 {
     /// <summary>
     /// Debtor node with an extra phone number.

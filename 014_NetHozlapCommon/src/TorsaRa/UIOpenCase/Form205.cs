@@ -11,7 +11,7 @@ using NetHozlapCommon.Shared.email;
 using NetHozlapCommon.Shared.sms;
 using iTextSharp.text.pdf;
 
-namespace NetHozlapCommon.TorsaRa.UIOpenCase
+namespace NetHozlapCommon.UImotion.UIOpenCase
 {
     public class Form205 : Form
     {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using NetHozlapCommon.WebApi;
 
-namespace NetHozlapCommon.TorsaRa.UIOpenCase
+namespace NetHozlapCommon.UImotion.UIOpenCase
 {
     public partial class Form207 : Form
     {

@@ -1,14 +1,14 @@
     using System;
     using System.Collections.Generic;
     using NetHozlapCommon.Data;
-    using NetHozlapCommon.Data.TelveraRepository;
+    using static NetHozlapCommon.Data.TelveraRepository;
     using NetHozlapCommon.Model.OpenCase;
-    using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+    using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
     using NetHozlapCommon.Shared;
     using System.Linq;
     using System.Windows.Forms;
 
-    namespace NetHozlapCommon.TorsaRa.UIOpenCase
+    namespace NetHozlapCommon.UImotion.UIOpenCase
     {
         public partial class Form209 : Form
         {

@@ -2,7 +2,7 @@ using NetHozlapCommon.Data;
 using NetHozlapCommon.data.DataLimitationMechanism;
 using NetHozlapCommon.Data.LiteDb;
 using NetHozlapCommon.Data.LiteDb.GPE;
-using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DataUI;
-using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using DataUI.DataPanels;
 using System.Web.Services;
 using NetHozalp;
 using NetHozlapCommon.Data;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapData;
 using NHozShared.Guests;
 
@@ -73,7 +73,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // its events.
             this.Wiz.WizCancel -= Wiz_WizCancel;
             this.Wiz.WizFinish -= Wiz_WizFinish;
-            this.Wiz.AfterWizPageFinish -= Wiz_BeforeWizPageFinish;
+            this.Wiz.BeforeWizPageFinish -= Wiz_BeforeWizPageFinish;
             this.Wiz.Dispose();
             this.Close();
         }

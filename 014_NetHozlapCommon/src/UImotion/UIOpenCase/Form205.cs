@@ -2,7 +2,7 @@ using DataUI.EventControlArgs;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model.OpenCase;
-using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

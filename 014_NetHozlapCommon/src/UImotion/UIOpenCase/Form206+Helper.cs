@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using NetHozlapCommon.Data.ServiceDataProvider;
-using NetHozlapCommon.Data.TelveraRepository;
-using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+using static NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using NetHozlapCommon.Model.OpenCase.ModelPersistence;
 using System.Text.RegularExpressions;
 using System;

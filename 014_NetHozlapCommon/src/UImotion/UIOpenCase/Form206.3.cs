@@ -152,7 +152,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // Handlers are removed before the panel is disposed and the form closed.
             this.Wiz.WizCancel -= new EventHandler<WizardPanel.EventArgsTab>(this.Wiz_WizCancel);
             this.Wiz.WizFinish -= new WizardPanel.WizardEventDelegate(this.Wiz_WizFinish);
-            this.Wiz.AfterWizPageFinish -= new WizardPanel.WizardEventDelegate(this.Wiz_BeforeWizPageFinish);
+            this.Wiz.BeforeWizPageFinish -= new WizardPanel.WizardEventDelegate(this.Wiz_BeforeWizPageFinish);
             this.Wiz.Dispose();
             this.Close();
         }

@@ -10,7 +10,7 @@ using ObroRix.ViewModel;
 using ObroRix;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.DocSign;
-using NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
+using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using System.Web.Services.Description;
 using NetHozlapCommon.Shared;
 using DBot6;

@@ -66,7 +66,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // method is itself reached from WizCancel.
             Wiz.WizCancel -= new EventHandler<WizardPanel.EventArgsTab>(Wiz_WizCancel);
             Wiz.WizFinish -= new WizardPanel.WizardEventDelegate(Wiz_WizFinish);
-            Wiz.AfterWizPageFinish -= new WizardPanel.WizardEventDelegate(Wiz_BeforeWizPageFinish);
+            Wiz.BeforeWizPageFinish -= new WizardPanel.WizardEventDelegate(Wiz_BeforeWizPageFinish);
 
             Wiz.Dispose();
             this.Close();

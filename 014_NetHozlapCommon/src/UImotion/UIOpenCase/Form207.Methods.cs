@@ -7,7 +7,7 @@ using NetHozlapCommon.Model.OpenCase;
 using DataUI;
 using System.Text.RegularExpressions;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.Model.Telvera;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase

@@ -1,4 +1,4 @@
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion
 {

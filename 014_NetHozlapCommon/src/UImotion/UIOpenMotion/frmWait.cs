@@ -55,7 +55,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
 			Thread.Sleep(100);
 			// The loop runs until the first timer tick, about 750 ms after showing, or until
 			// HideWait clears waitForLoad.
-			Task.Factory.StartNew(() =>
+			System.Threading.Tasks.Task.Factory.StartNew(() =>
 				{
 					while (waitForLoad)
 					{

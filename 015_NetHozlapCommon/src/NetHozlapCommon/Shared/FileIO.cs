@@ -183,7 +183,9 @@ namespace NetHozlapCommon.Shared
         /// <summary>Opens the file with its shell program (arguments passed on); waitForExit blocks until that program ends.</summary>
         public static void OpenFile(string fileName, string arguments = "", bool waitForExit = false)
         {
-            Process p = Process.Start(new ProcessStartInfo(fileName, arguments) { UseShellExecute = true });
+            // Mono's shell-execute fails on Linux (Access denied) even where xdg-open is present: the file goes to xdg-open there.
+            Process p = Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + fileName + "\"")
+                : new ProcessStartInfo(fileName, arguments) { UseShellExecute = true });
             if (waitForExit && p != null)
                 p.WaitForExit();
         }

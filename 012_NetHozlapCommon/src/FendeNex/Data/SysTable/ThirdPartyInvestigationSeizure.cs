@@ -1,7 +1,7 @@
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using System.Collections.Generic;
 
-namespace FendeNex.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// Fixed lookup of third parties (banks, insurers, pension funds, card companies and others)

@@ -199,7 +199,7 @@ namespace NetHozlapCommon.Data.ItemsTable
 			};
 			if (loadParties)
 			{
-				item.Creditors = partySide.GetCasePartyList(Helper.nzStr(dr["CaseNumber"]));
+				item.Creditors = partySide.GetCasePartyList(Helper.nzStr(dr["CaseNumber"]), true);
 				item.Debitors = partySide.GetCasePartyList(Helper.nzStr(dr["CaseNumber"]), false);
 			}
 			

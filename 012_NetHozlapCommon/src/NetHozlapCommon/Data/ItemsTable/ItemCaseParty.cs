@@ -4,7 +4,6 @@ using NetHozlapCommon.Shared;
 using NetHozlapCommon.Model.Events.Entity;
 using NetHozlapCommon.Model.Events;
 using NetHozlapCommon.Data;
-using NetHozlapCommon.Model.Data;
 
 namespace NetHozlapCommon.Data.ItemsTable
 {

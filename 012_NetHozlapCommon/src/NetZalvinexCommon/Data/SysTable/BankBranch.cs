@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using NetZalvinexCommon.Shared;
+using NetHozlapCommon.Shared;
 
-namespace NetZalvinexCommon.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// Same loader/row split as Bank. BankBranchId and BranchName are the row fields, and db is set

@@ -1,11 +1,10 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using NetZalvinexCommon.Shared;
-using NetZalvinexCommon.Model.SysTable;
-using NetZalvinexCommon.Model;
+using NetHozlapCommon.Shared;
+using NetHozlapCommon.Model;
 
-namespace NetZalvinexCommon.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// Row and loader in one type, as with Bank. Only an instance built with connectDB true holds a

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-namespace NetZalvinexCommon.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     public class CaseDocType
     {
-        public static Dictionary<Int32, Int32> caseDocType = new Dictionary<int, int>
+        // Keys repeat (a case type has several document types), so it is a list of pairs like MotionDocType.motionDocType.
+        public static List<KeyValuePair<Int32, Int32>> caseDocType = new List<KeyValuePair<int, int>>
         {
             { 1, 51 },
             { 1, 60 },
@@ -110,5 +111,13 @@ namespace NetZalvinexCommon.Data.SysTable
             { 22, 51 },
             { 22, 285}
         };
+    }
+
+    static class CaseDocTypePairs
+    {
+        public static void Add(this List<KeyValuePair<int, int>> list, int key, int value)
+        {
+            list.Add(new KeyValuePair<int, int>(key, value));
+        }
     }
 }

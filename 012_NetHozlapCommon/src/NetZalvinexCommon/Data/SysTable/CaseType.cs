@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace NetZalvinexCommon.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     public class CaseType
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace NetZalvinexCommon.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// Lookup from document type code to display text. The values in CaseDocType and MotionDocType

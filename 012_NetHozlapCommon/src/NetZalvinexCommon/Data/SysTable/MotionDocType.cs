@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace NetZalvinexCommon.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// Maps each key code to every document type code that goes with it. It is a list of pairs

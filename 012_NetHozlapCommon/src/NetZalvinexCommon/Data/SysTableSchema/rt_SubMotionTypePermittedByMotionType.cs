@@ -1,9 +1,8 @@
-using NetZalvinexCommon.Shared;
-using NetZalvinexCommon.Model.SysTableModel;
+using NetHozlapCommon.Shared;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System;
-namespace NetZalvinexCommon.Data.SysTableSchema
+namespace NetHozlapCommon.Data.SysTableSchema
 {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false, ElementName = "Message")]
@@ -20,7 +19,7 @@ namespace NetZalvinexCommon.Data.SysTableSchema
             Rows = new List<MessageTable>();
         }
 
-        public override void Persist(Shared.RdTables tableName)
+        public override void Persist(RdTables tableName)
         {
             using (var DB = new DataAccess())
             {

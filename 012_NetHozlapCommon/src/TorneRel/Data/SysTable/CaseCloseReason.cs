@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 
-using TorneRel.Shared;
+using NetHozlapCommon.Shared;
 using System.Data.Common;
 using System.Data;
 
-namespace TorneRel.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// סיבת סגירה

@@ -1,10 +1,10 @@
-using TorneRel.Shared;
+using NetHozlapCommon.Shared;
 using System;
 using System.Data.Common;
 using System.Collections.Generic;
 using System.Data;
 
-namespace TorneRel.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// סיבת סגירה לפי סוג תיק

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace TorneRel.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// מאפיין יוזם אירוע

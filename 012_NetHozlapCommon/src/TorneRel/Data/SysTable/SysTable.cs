@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace TorneRel.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     /// <summary>
     /// מרצה סוג חוב

@@ -1,7 +1,7 @@
 using System;
-using TorneRel.Shared;
+using NetHozlapCommon.Shared;
 
-namespace TorneRel.Data.SysTable
+namespace NetHozlapCommon.Data.SysTable
 {
     public class _SysTableCacheHelper :IDisposable
     {

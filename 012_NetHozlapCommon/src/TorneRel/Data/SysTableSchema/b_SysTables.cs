@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System;
 using System.Xml.Serialization;
 
-namespace TorneRel.Data.SysTableSchema
+namespace NetHozlapCommon.Data.SysTableSchema
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18034")]
     [System.SerializableAttribute()]
@@ -37,13 +37,13 @@ namespace TorneRel.Data.SysTableSchema
                 {
                     i = i + 1;
 
-                    string sqlstr = new Shared.Command.InsertCommand(tableName.ToString())
+                    string sqlstr = new InsertCommand(tableName.ToString())
                     {
                         Items = 
                         {                            
-                            new Shared.Command.InsertItem { Field = "casetypeid", Value = item.casetypeid.ToString(), DataType = Shared.Command.BaseCommandItem.enmDataTypes.dtNumeric},
-                            new Shared.Command.InsertItem { Field = "documenttypeid", Value = item.documenttypeid.ToString(), DataType = Shared.Command.BaseCommandItem.enmDataTypes.dtNumeric},
-                            new Shared.Command.InsertItem { Field = "IsMandatory", Value = item.IsMandatory.ToString(), DataType = Shared.Command.BaseCommandItem.enmDataTypes.dtNumeric},
+                            new InsertItem { Field = "casetypeid", Value = item.casetypeid.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
+                            new InsertItem { Field = "documenttypeid", Value = item.documenttypeid.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
+                            new InsertItem { Field = "IsMandatory", Value = item.IsMandatory.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
                         }
                     }.ToString();
                     #region CONSOLE_WRITE_LINE
@@ -89,13 +89,13 @@ namespace TorneRel.Data.SysTableSchema
                 {
                     i = i + 1;
 
-                    string sqlstr = new Shared.Command.InsertCommand(tableName.ToString())
+                    string sqlstr = new InsertCommand(tableName.ToString())
                     {
                         Items = 
                         {                            
-                            new Shared.Command.InsertItem { Field = "CaseTypeID", Value = item.CaseTypeID.ToString(), DataType = Shared.Command.BaseCommandItem.enmDataTypes.dtNumeric},
-                            new Shared.Command.InsertItem { Field = "CaseTypeName", Value = item.CaseTypeName.ToString(), DataType = Shared.Command.BaseCommandItem.enmDataTypes.dtText},
-                            new Shared.Command.InsertItem { Field = "IsLoanPermitted", Value = item.IsLoanPermitted.ToString(), DataType = Shared.Command.BaseCommandItem.enmDataTypes.dtNumeric},
+                            new InsertItem { Field = "CaseTypeID", Value = item.CaseTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
+                            new InsertItem { Field = "CaseTypeName", Value = item.CaseTypeName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText},
+                            new InsertItem { Field = "IsLoanPermitted", Value = item.IsLoanPermitted.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
                         }
                     }.ToString();
                     #region CONSOLE_WRITE_LINE

@@ -1,13 +1,13 @@
 #pragma warning disable 1591
 
-namespace TorneRel.Data.SysTableSchema
+namespace NetHozlapCommon.Data.SysTableSchema
 {
 using System;
-using TorneRel.Shared;
+using NetHozlapCommon.Shared;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using TorneRel.Model;
-using TorneRel.Data;
+using NetHozlapCommon.Model;
+using NetHozlapCommon.Data;
 
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18034")]
 	[System.SerializableAttribute()]

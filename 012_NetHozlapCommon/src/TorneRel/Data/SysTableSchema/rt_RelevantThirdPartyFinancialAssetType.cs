@@ -1,10 +1,10 @@
 #pragma warning disable 1591
 
-namespace TorneRel.Data.SysTableSchema
+namespace NetHozlapCommon.Data.SysTableSchema
 {
 using System;
-using TorneRel.Model;
-using TorneRel.Data;
+using NetHozlapCommon.Model;
+using NetHozlapCommon.Data;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 

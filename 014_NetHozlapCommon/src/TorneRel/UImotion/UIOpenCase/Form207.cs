@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace TorneRel.UImotion.UIOpenCase
+namespace NetHozlapCommon.UImotion.UIOpenCase
 {
     public partial class Form207 : Form
     {
@@ -20,68 +20,68 @@ namespace TorneRel.UImotion.UIOpenCase
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.linkLabel2 = new System.Windows.Forms.LinkLabel();
-            this.input43 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input43 = new NetHozlapCommon.Input();
             this.label1 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
             this.listBox1 = new System.Windows.Forms.ListBox();
-            this.input9 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input8 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input7 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input6 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input5 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input4 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input3 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input2 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input1 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input9 = new NetHozlapCommon.Input();
+            this.input8 = new NetHozlapCommon.Input();
+            this.input7 = new NetHozlapCommon.Input();
+            this.input6 = new NetHozlapCommon.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input4 = new NetHozlapCommon.Input();
+            this.input3 = new NetHozlapCommon.Input();
+            this.input2 = new NetHozlapCommon.Input();
+            this.input1 = new NetHozlapCommon.Input();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
-            this.input44 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input44 = new NetHozlapCommon.Input();
             this.label9 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.button2 = new System.Windows.Forms.Button();
             this.listBox2 = new System.Windows.Forms.ListBox();
-            this.input10 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input11 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input12 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input13 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input14 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input15 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input16 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input17 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input18 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input10 = new NetHozlapCommon.Input();
+            this.input11 = new NetHozlapCommon.Input();
+            this.input12 = new NetHozlapCommon.Input();
+            this.input13 = new NetHozlapCommon.Input();
+            this.input14 = new NetHozlapCommon.Input();
+            this.input15 = new NetHozlapCommon.Input();
+            this.input16 = new NetHozlapCommon.Input();
+            this.input17 = new NetHozlapCommon.Input();
+            this.input18 = new NetHozlapCommon.Input();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.checkBox4 = new System.Windows.Forms.CheckBox();
             this.checkBox3 = new System.Windows.Forms.CheckBox();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.input19 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input19 = new NetHozlapCommon.Input();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.label10 = new System.Windows.Forms.Label();
-            this.input39 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input39 = new NetHozlapCommon.Input();
             this.listView1 = new System.Windows.Forms.ListView();
             this.label8 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.input34 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input35 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input36 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input31 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input34 = new NetHozlapCommon.Input();
+            this.input35 = new NetHozlapCommon.Input();
+            this.input36 = new NetHozlapCommon.Input();
+            this.input31 = new NetHozlapCommon.Input();
             this.button4 = new System.Windows.Forms.Button();
-            this.input30 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input28 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input26 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input30 = new NetHozlapCommon.Input();
+            this.input28 = new NetHozlapCommon.Input();
+            this.input26 = new NetHozlapCommon.Input();
             this.tabPage9 = new System.Windows.Forms.TabPage();
             this.tabPage10 = new System.Windows.Forms.TabPage();
             this.checkBox7 = new System.Windows.Forms.CheckBox();
             this.checkBox6 = new System.Windows.Forms.CheckBox();
             this.checkBox5 = new System.Windows.Forms.CheckBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.input42 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input33 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input32 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input27 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input22 = new TorneRel.UImotion.UIOpenCase.Component.Input();
-            this.input29 = new TorneRel.UImotion.UIOpenCase.Component.Input();
+            this.input42 = new NetHozlapCommon.Input();
+            this.input33 = new NetHozlapCommon.Input();
+            this.input32 = new NetHozlapCommon.Input();
+            this.input27 = new NetHozlapCommon.Input();
+            this.input22 = new NetHozlapCommon.Input();
+            this.input29 = new NetHozlapCommon.Input();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
             this.btnSendPdf = new System.Windows.Forms.Button();
@@ -196,7 +196,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input43.FilePathMultiselect = false;
             this.input43.FilePathTitle = null;
             this.input43.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input43.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input43.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input43.Location = new System.Drawing.Point(509, 20);
             this.input43.Margin = new System.Windows.Forms.Padding(4);
             this.input43.Name = "input43";
@@ -268,7 +268,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input9.FilePathMultiselect = false;
             this.input9.FilePathTitle = null;
             this.input9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input9.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input9.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input9.Location = new System.Drawing.Point(47, 133);
             this.input9.Margin = new System.Windows.Forms.Padding(4);
             this.input9.Name = "input9";
@@ -294,7 +294,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input8.FilePathMultiselect = false;
             this.input8.FilePathTitle = null;
             this.input8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input8.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input8.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input8.Location = new System.Drawing.Point(47, 171);
             this.input8.Margin = new System.Windows.Forms.Padding(4);
             this.input8.Name = "input8";
@@ -320,7 +320,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input7.FilePathMultiselect = false;
             this.input7.FilePathTitle = null;
             this.input7.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input7.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input7.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input7.Location = new System.Drawing.Point(47, 57);
             this.input7.Margin = new System.Windows.Forms.Padding(4);
             this.input7.Name = "input7";
@@ -346,7 +346,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input6.FilePathMultiselect = false;
             this.input6.FilePathTitle = null;
             this.input6.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input6.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input6.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input6.Location = new System.Drawing.Point(47, 20);
             this.input6.Margin = new System.Windows.Forms.Padding(4);
             this.input6.Name = "input6";
@@ -372,7 +372,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input5.FilePathMultiselect = false;
             this.input5.FilePathTitle = null;
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input5.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input5.Location = new System.Drawing.Point(509, 209);
             this.input5.Margin = new System.Windows.Forms.Padding(4);
             this.input5.Name = "input5";
@@ -398,7 +398,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input4.FilePathMultiselect = false;
             this.input4.FilePathTitle = null;
             this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input4.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input4.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input4.Location = new System.Drawing.Point(509, 133);
             this.input4.Margin = new System.Windows.Forms.Padding(4);
             this.input4.Name = "input4";
@@ -424,7 +424,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input3.FilePathMultiselect = false;
             this.input3.FilePathTitle = null;
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input3.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input3.Location = new System.Drawing.Point(509, 171);
             this.input3.Margin = new System.Windows.Forms.Padding(4);
             this.input3.Name = "input3";
@@ -450,7 +450,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input2.FilePathMultiselect = false;
             this.input2.FilePathTitle = null;
             this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input2.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input2.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input2.Location = new System.Drawing.Point(509, 95);
             this.input2.Margin = new System.Windows.Forms.Padding(4);
             this.input2.Name = "input2";
@@ -476,7 +476,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input1.FilePathMultiselect = false;
             this.input1.FilePathTitle = null;
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input1.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input1.Location = new System.Drawing.Point(509, 57);
             this.input1.Margin = new System.Windows.Forms.Padding(4);
             this.input1.Name = "input1";
@@ -540,7 +540,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input44.FilePathMultiselect = false;
             this.input44.FilePathTitle = null;
             this.input44.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input44.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input44.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input44.Location = new System.Drawing.Point(509, 19);
             this.input44.Margin = new System.Windows.Forms.Padding(4);
             this.input44.Name = "input44";
@@ -612,7 +612,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input10.FilePathMultiselect = false;
             this.input10.FilePathTitle = null;
             this.input10.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input10.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input10.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input10.Location = new System.Drawing.Point(47, 133);
             this.input10.Margin = new System.Windows.Forms.Padding(4);
             this.input10.Name = "input10";
@@ -638,7 +638,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input11.FilePathMultiselect = false;
             this.input11.FilePathTitle = null;
             this.input11.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input11.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input11.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input11.Location = new System.Drawing.Point(49, 172);
             this.input11.Margin = new System.Windows.Forms.Padding(4);
             this.input11.Name = "input11";
@@ -664,7 +664,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input12.FilePathMultiselect = false;
             this.input12.FilePathTitle = null;
             this.input12.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input12.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input12.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input12.Location = new System.Drawing.Point(47, 57);
             this.input12.Margin = new System.Windows.Forms.Padding(4);
             this.input12.Name = "input12";
@@ -690,7 +690,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input13.FilePathMultiselect = false;
             this.input13.FilePathTitle = null;
             this.input13.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input13.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input13.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input13.Location = new System.Drawing.Point(47, 19);
             this.input13.Margin = new System.Windows.Forms.Padding(4);
             this.input13.Name = "input13";
@@ -716,7 +716,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input14.FilePathMultiselect = false;
             this.input14.FilePathTitle = null;
             this.input14.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input14.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input14.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input14.Location = new System.Drawing.Point(509, 209);
             this.input14.Margin = new System.Windows.Forms.Padding(4);
             this.input14.Name = "input14";
@@ -742,7 +742,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input15.FilePathMultiselect = false;
             this.input15.FilePathTitle = null;
             this.input15.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input15.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input15.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input15.Location = new System.Drawing.Point(509, 133);
             this.input15.Margin = new System.Windows.Forms.Padding(4);
             this.input15.Name = "input15";
@@ -768,7 +768,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input16.FilePathMultiselect = false;
             this.input16.FilePathTitle = null;
             this.input16.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input16.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input16.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input16.Location = new System.Drawing.Point(509, 171);
             this.input16.Margin = new System.Windows.Forms.Padding(4);
             this.input16.Name = "input16";
@@ -794,7 +794,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input17.FilePathMultiselect = false;
             this.input17.FilePathTitle = null;
             this.input17.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input17.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input17.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input17.Location = new System.Drawing.Point(509, 95);
             this.input17.Margin = new System.Windows.Forms.Padding(4);
             this.input17.Name = "input17";
@@ -820,7 +820,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input18.FilePathMultiselect = false;
             this.input18.FilePathTitle = null;
             this.input18.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input18.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input18.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input18.Location = new System.Drawing.Point(509, 57);
             this.input18.Margin = new System.Windows.Forms.Padding(4);
             this.input18.Name = "input18";
@@ -909,7 +909,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input19.FilePathMultiselect = false;
             this.input19.FilePathTitle = null;
             this.input19.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input19.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input19.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input19.Location = new System.Drawing.Point(74, 74);
             this.input19.Margin = new System.Windows.Forms.Padding(4);
             this.input19.Name = "input19";
@@ -964,7 +964,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input39.FilePathMultiselect = false;
             this.input39.FilePathTitle = null;
             this.input39.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input39.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input39.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input39.Location = new System.Drawing.Point(525, 31);
             this.input39.Margin = new System.Windows.Forms.Padding(4);
             this.input39.Name = "input39";
@@ -1022,7 +1022,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input34.FilePathMultiselect = false;
             this.input34.FilePathTitle = null;
             this.input34.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input34.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input34.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input34.Location = new System.Drawing.Point(1, 10);
             this.input34.Margin = new System.Windows.Forms.Padding(4);
             this.input34.Name = "input34";
@@ -1048,7 +1048,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input35.FilePathMultiselect = false;
             this.input35.FilePathTitle = null;
             this.input35.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input35.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input35.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input35.Location = new System.Drawing.Point(1, 49);
             this.input35.Margin = new System.Windows.Forms.Padding(4);
             this.input35.Name = "input35";
@@ -1074,7 +1074,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input36.FilePathMultiselect = false;
             this.input36.FilePathTitle = null;
             this.input36.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input36.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input36.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input36.Location = new System.Drawing.Point(1, 86);
             this.input36.Margin = new System.Windows.Forms.Padding(4);
             this.input36.Name = "input36";
@@ -1101,7 +1101,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input31.FilePathMultiselect = false;
             this.input31.FilePathTitle = null;
             this.input31.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input31.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input31.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input31.Location = new System.Drawing.Point(1, 124);
             this.input31.Margin = new System.Windows.Forms.Padding(4);
             this.input31.Name = "input31";
@@ -1138,7 +1138,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input30.FilePathMultiselect = false;
             this.input30.FilePathTitle = null;
             this.input30.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input30.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input30.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input30.Location = new System.Drawing.Point(525, 145);
             this.input30.Margin = new System.Windows.Forms.Padding(4);
             this.input30.Name = "input30";
@@ -1152,7 +1152,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input30.ToolTipText = null;
             this.input30.Value = "";
             this.input30.WaterMarkText = "";
-            this.input30.EventListChange += new TorneRel.UImotion.UIOpenCase.Component.Input.InputListChangeEventHandler(this.input30_EventListChange);
+            this.input30.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.input30_EventListChange);
             // 
             // input28
             // 
@@ -1165,7 +1165,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input28.FilePathMultiselect = false;
             this.input28.FilePathTitle = null;
             this.input28.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input28.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input28.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input28.Location = new System.Drawing.Point(525, 69);
             this.input28.Margin = new System.Windows.Forms.Padding(4);
             this.input28.Name = "input28";
@@ -1191,7 +1191,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input26.FilePathMultiselect = false;
             this.input26.FilePathTitle = null;
             this.input26.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input26.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input26.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input26.Location = new System.Drawing.Point(525, 107);
             this.input26.Margin = new System.Windows.Forms.Padding(4);
             this.input26.Name = "input26";
@@ -1293,7 +1293,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input42.FilePathMultiselect = false;
             this.input42.FilePathTitle = null;
             this.input42.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input42.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input42.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input42.Location = new System.Drawing.Point(492, 88);
             this.input42.Margin = new System.Windows.Forms.Padding(4);
             this.input42.Name = "input42";
@@ -1319,7 +1319,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input33.FilePathMultiselect = false;
             this.input33.FilePathTitle = null;
             this.input33.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input33.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input33.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input33.Location = new System.Drawing.Point(492, 50);
             this.input33.Margin = new System.Windows.Forms.Padding(4);
             this.input33.Name = "input33";
@@ -1345,7 +1345,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input32.FilePathMultiselect = false;
             this.input32.FilePathTitle = null;
             this.input32.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input32.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input32.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input32.Location = new System.Drawing.Point(63, 126);
             this.input32.Margin = new System.Windows.Forms.Padding(4);
             this.input32.Name = "input32";
@@ -1372,7 +1372,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input27.FilePathMultiselect = false;
             this.input27.FilePathTitle = null;
             this.input27.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input27.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input27.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input27.Location = new System.Drawing.Point(63, 164);
             this.input27.Margin = new System.Windows.Forms.Padding(4);
             this.input27.Name = "input27";
@@ -1399,7 +1399,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input22.FilePathMultiselect = false;
             this.input22.FilePathTitle = null;
             this.input22.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input22.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input22.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input22.Location = new System.Drawing.Point(63, 88);
             this.input22.Margin = new System.Windows.Forms.Padding(4);
             this.input22.Name = "input22";
@@ -1426,7 +1426,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input29.FilePathMultiselect = false;
             this.input29.FilePathTitle = null;
             this.input29.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input29.InputType = TorneRel.UImotion.UIOpenCase.Component.Input.InputTypes.Mandatory;
+            this.input29.InputType = NetHozlapCommon.Input.InputTypes.Mandatory;
             this.input29.Location = new System.Drawing.Point(63, 50);
             this.input29.Margin = new System.Windows.Forms.Padding(4);
             this.input29.Name = "input29";
@@ -1440,7 +1440,7 @@ namespace TorneRel.UImotion.UIOpenCase
             this.input29.ToolTipText = null;
             this.input29.Value = "";
             this.input29.WaterMarkText = "";
-            this.input29.EventListChange += new TorneRel.UImotion.UIOpenCase.Component.Input.InputListChangeEventHandler(this.input29_EventListChange);
+            this.input29.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.input29_EventListChange);
             // 
             // tabPage1
             // 

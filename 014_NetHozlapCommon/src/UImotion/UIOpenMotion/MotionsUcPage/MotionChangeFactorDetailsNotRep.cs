@@ -679,7 +679,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.inputDebtor2.Value = "";
             this.inputDebtor2.Visible = false;
             this.inputDebtor2.WaterMarkText = "";
-            this.inputDebtor2.EventListChange += new NetHozlapCommon.UImotion.UIOpenMotion.Input.InputListChangeEventHandler(this.inputDebtor2_EventListChange);
+            this.inputDebtor2.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.inputDebtor2_EventListChange);
             // 
             // inputCreditor1
             // 
@@ -706,7 +706,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.inputCreditor1.ToolTipText = null;
             this.inputCreditor1.Value = "";
             this.inputCreditor1.WaterMarkText = "";
-            this.inputCreditor1.EventListChange += new NetHozlapCommon.UImotion.UIOpenMotion.Input.InputListChangeEventHandler(this.inputCreditor1_EventListChange);
+            this.inputCreditor1.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.inputCreditor1_EventListChange);
             // 
             // input7
             // 

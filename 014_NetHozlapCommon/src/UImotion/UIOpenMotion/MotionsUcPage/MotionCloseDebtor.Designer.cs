@@ -29,8 +29,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
               System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionCloseDebtor));
-              this.input2 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-              this.input1 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
+              this.input2 = new NetHozlapCommon.Input();
+              this.input1 = new NetHozlapCommon.Input();
               this.label1 = new System.Windows.Forms.Label();
               this.SuspendLayout();
               // 
@@ -46,7 +46,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
               this.input2.FilePathTitle = "";
               this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
               this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-              this.input2.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.ItInputIsLongString;
+              this.input2.InputType = NetHozlapCommon.Input.InputTypes.ItInputIsLongString;
               this.input2.Location = new System.Drawing.Point(51, 67);
               this.input2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
               this.input2.Name = "input2";
@@ -72,7 +72,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
               this.input1.FilePathMultiselect = false;
               this.input1.FilePathTitle = null;
               this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-              this.input1.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.ItIsText;
+              this.input1.InputType = NetHozlapCommon.Input.InputTypes.ItIsText;
               this.input1.Location = new System.Drawing.Point(319, 29);
               this.input1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
               this.input1.Name = "input1";

@@ -29,9 +29,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
               System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionCloseDebtorCase));
-              this.input1 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-              this.input2 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-              this.input3 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
+              this.input1 = new NetHozlapCommon.Input();
+              this.input2 = new NetHozlapCommon.Input();
+              this.input3 = new NetHozlapCommon.Input();
               this.SuspendLayout();
               // 
               // input1
@@ -45,7 +45,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
               this.input1.FilePathMultiselect = false;
               this.input1.FilePathTitle = null;
               this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-              this.input1.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.ItIsText;
+              this.input1.InputType = NetHozlapCommon.Input.InputTypes.ItIsText;
               this.input1.Location = new System.Drawing.Point(16, 26);
               this.input1.Margin = new System.Windows.Forms.Padding(4);
               this.input1.Name = "input1";
@@ -59,7 +59,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
               this.input1.ToolTipText = null;
               this.input1.Value = "";
               this.input1.WaterMarkText = "";
-              this.input1.EventListChange += new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputListChangeEventHandler(this.input1_EventListChange);
+              this.input1.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.input1_EventListChange);
               // 
               // input2
               // 
@@ -73,7 +73,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
               this.input2.FilePathTitle = "";
               this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
               this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-              this.input2.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.ItInputIsLongString;
+              this.input2.InputType = NetHozlapCommon.Input.InputTypes.ItInputIsLongString;
               this.input2.Location = new System.Drawing.Point(16, 109);
               this.input2.Margin = new System.Windows.Forms.Padding(4);
               this.input2.Name = "input2";
@@ -99,7 +99,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
               this.input3.FilePathMultiselect = false;
               this.input3.FilePathTitle = null;
               this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-              this.input3.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.ItIsText;
+              this.input3.InputType = NetHozlapCommon.Input.InputTypes.ItIsText;
               this.input3.Location = new System.Drawing.Point(16, 64);
               this.input3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
               this.input3.Name = "input3";

@@ -9,7 +9,6 @@ using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.UImotion.UIInput;
 using NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
@@ -331,21 +330,21 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionDetailsCarOfficialReceiver));
-            this.input6 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input4 = new NetHozlapCommon.UImotion.UIInput.Input();
+            this.input6 = new NetHozlapCommon.Input();
+            this.input4 = new NetHozlapCommon.Input();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
-            this.input5 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input7 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input10 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input8 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input9 = new NetHozlapCommon.UImotion.UIInput.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input7 = new NetHozlapCommon.Input();
+            this.input10 = new NetHozlapCommon.Input();
+            this.input8 = new NetHozlapCommon.Input();
+            this.input9 = new NetHozlapCommon.Input();
             this.label4 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.input11 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input1 = new NetHozlapCommon.UImotion.UIInput.Input();
-            this.input2 = new NetHozlapCommon.UImotion.UIInput.Input();
+            this.input11 = new NetHozlapCommon.Input();
+            this.input1 = new NetHozlapCommon.Input();
+            this.input2 = new NetHozlapCommon.Input();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.input3 = new NetHozlapCommon.UImotion.UIInput.Input();
+            this.input3 = new NetHozlapCommon.Input();
             this.linkLabelAddCar = new System.Windows.Forms.LinkLabel();
             this.btnDelete = new System.Windows.Forms.Button();
             this.listView = new System.Windows.Forms.ListView();
@@ -363,7 +362,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input6.FilePathTitle = "";
             this.input6.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input6.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input6.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input6.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input6.Location = new System.Drawing.Point(480, 286);
             this.input6.Margin = new System.Windows.Forms.Padding(4);
             this.input6.Name = "input6";
@@ -390,7 +389,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input4.FilePathTitle = "";
             this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input4.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input4.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input4.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input4.Location = new System.Drawing.Point(480, 210);
             this.input4.Margin = new System.Windows.Forms.Padding(4);
             this.input4.Name = "input4";
@@ -429,7 +428,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.FilePathTitle = "";
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input5.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input5.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input5.Location = new System.Drawing.Point(480, 248);
             this.input5.Margin = new System.Windows.Forms.Padding(4);
             this.input5.Name = "input5";
@@ -456,7 +455,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input7.FilePathTitle = "";
             this.input7.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input7.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input7.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input7.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input7.Location = new System.Drawing.Point(480, 324);
             this.input7.Margin = new System.Windows.Forms.Padding(4);
             this.input7.Name = "input7";
@@ -483,7 +482,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input10.FilePathTitle = "";
             this.input10.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input10.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input10.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input10.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input10.Location = new System.Drawing.Point(10, 286);
             this.input10.Margin = new System.Windows.Forms.Padding(4);
             this.input10.Name = "input10";
@@ -510,7 +509,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input8.FilePathTitle = "";
             this.input8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input8.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input8.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input8.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input8.Location = new System.Drawing.Point(10, 210);
             this.input8.Margin = new System.Windows.Forms.Padding(4);
             this.input8.Name = "input8";
@@ -537,7 +536,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input9.FilePathTitle = "";
             this.input9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input9.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input9.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input9.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input9.Location = new System.Drawing.Point(10, 248);
             this.input9.Margin = new System.Windows.Forms.Padding(4);
             this.input9.Name = "input9";
@@ -586,7 +585,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input11.FilePathTitle = "";
             this.input11.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input11.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input11.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Multiline;
+            this.input11.InputType = NetHozlapCommon.Input.InputTypes.Multiline;
             this.input11.Location = new System.Drawing.Point(10, 360);
             this.input11.Margin = new System.Windows.Forms.Padding(4);
             this.input11.Name = "input11";
@@ -613,7 +612,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input1.FilePathTitle = "";
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input1.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input1.Location = new System.Drawing.Point(538, 9);
             this.input1.Margin = new System.Windows.Forms.Padding(4);
             this.input1.Name = "input1";
@@ -640,7 +639,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input2.FilePathTitle = "";
             this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input2.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input2.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input2.Location = new System.Drawing.Point(228, 9);
             this.input2.Margin = new System.Windows.Forms.Padding(4);
             this.input2.Name = "input2";
@@ -679,7 +678,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.FilePathTitle = "";
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input3.InputType = NetHozlapCommon.UImotion.UIInput.Input.InputTypes.Textbox;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.Textbox;
             this.input3.Location = new System.Drawing.Point(8, 142);
             this.input3.Margin = new System.Windows.Forms.Padding(4);
             this.input3.Name = "input3";

@@ -31,20 +31,20 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionDetailsRealEstateOfficialReceiver1));
             this.listView = new System.Windows.Forms.ListView();
             this.button1 = new System.Windows.Forms.Button();
-            this.input1 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
+            this.input1 = new NetHozlapCommon.Input();
             this.label4 = new System.Windows.Forms.Label();
-            this.input2 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-            this.input3 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-            this.input4 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
+            this.input2 = new NetHozlapCommon.Input();
+            this.input3 = new NetHozlapCommon.Input();
+            this.input4 = new NetHozlapCommon.Input();
             this.link = new System.Windows.Forms.LinkLabel();
-            this.input6 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-            this.input7 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-            this.input5 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-            this.input8 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
-            this.input9 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
+            this.input6 = new NetHozlapCommon.Input();
+            this.input7 = new NetHozlapCommon.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input8 = new NetHozlapCommon.Input();
+            this.input9 = new NetHozlapCommon.Input();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
-            this.input10 = new NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input();
+            this.input10 = new NetHozlapCommon.Input();
             this.checkBox3 = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
@@ -82,7 +82,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input1.FilePathTitle = "";
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input1.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input1.Location = new System.Drawing.Point(581, 136);
             this.input1.Margin = new System.Windows.Forms.Padding(4);
             this.input1.Name = "input1";
@@ -120,7 +120,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input2.FilePathTitle = "";
             this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input2.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input2.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input2.Location = new System.Drawing.Point(281, 136);
             this.input2.Margin = new System.Windows.Forms.Padding(4);
             this.input2.Name = "input2";
@@ -147,7 +147,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.FilePathTitle = "";
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input3.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input3.Location = new System.Drawing.Point(13, 136);
             this.input3.Margin = new System.Windows.Forms.Padding(4);
             this.input3.Name = "input3";
@@ -174,7 +174,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input4.FilePathTitle = "";
             this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input4.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input4.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input4.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input4.Location = new System.Drawing.Point(581, 174);
             this.input4.Margin = new System.Windows.Forms.Padding(4);
             this.input4.Name = "input4";
@@ -213,7 +213,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input6.FilePathTitle = "";
             this.input6.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input6.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input6.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input6.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input6.Location = new System.Drawing.Point(281, 174);
             this.input6.Margin = new System.Windows.Forms.Padding(4);
             this.input6.Name = "input6";
@@ -240,7 +240,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input7.FilePathTitle = "";
             this.input7.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input7.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input7.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input7.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input7.Location = new System.Drawing.Point(384, 14);
             this.input7.Margin = new System.Windows.Forms.Padding(4);
             this.input7.Name = "input7";
@@ -267,7 +267,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.FilePathTitle = "";
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input5.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input5.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input5.Location = new System.Drawing.Point(13, 14);
             this.input5.Margin = new System.Windows.Forms.Padding(4);
             this.input5.Name = "input5";
@@ -294,7 +294,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input8.FilePathTitle = "";
             this.input8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input8.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input8.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input8.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input8.Location = new System.Drawing.Point(15, 52);
             this.input8.Margin = new System.Windows.Forms.Padding(4);
             this.input8.Name = "input8";
@@ -321,7 +321,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input9.FilePathTitle = "";
             this.input9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input9.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input9.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input9.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input9.Location = new System.Drawing.Point(384, 52);
             this.input9.Margin = new System.Windows.Forms.Padding(4);
             this.input9.Name = "input9";
@@ -372,7 +372,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input10.FilePathTitle = "";
             this.input10.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input10.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input10.InputType = NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.Input.InputTypes.Text;
+            this.input10.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input10.Location = new System.Drawing.Point(15, 360);
             this.input10.Margin = new System.Windows.Forms.Padding(4);
             this.input10.Name = "input10";

@@ -19,17 +19,17 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 
         private void InitializeComponent()
         {
-            this.input3 = new DataUI.Input();
-            this.input1 = new DataUI.Input();
+            this.input3 = new NetHozlapCommon.Input();
+            this.input1 = new NetHozlapCommon.Input();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.input2 = new DataUI.Input();
+            this.input2 = new NetHozlapCommon.Input();
             this.checkBox3 = new System.Windows.Forms.CheckBox();
-            this.input7 = new DataUI.Input();
-            this.input5 = new DataUI.Input();
-            this.input6 = new DataUI.Input();
+            this.input7 = new NetHozlapCommon.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input6 = new NetHozlapCommon.Input();
             this.label1 = new System.Windows.Forms.Label();
-            this.input9 = new DataUI.Input();
-            this.input8 = new DataUI.Input();
+            this.input9 = new NetHozlapCommon.Input();
+            this.input8 = new NetHozlapCommon.Input();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -45,7 +45,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.FilePathTitle = "";
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input3.InputType = DataUI.Input.InputTypes.MultiLineTextBox;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.MultiLineTextBox;
             this.input3.Location = new System.Drawing.Point(23, 301);
             this.input3.Margin = new System.Windows.Forms.Padding(4);
             this.input3.Name = "input3";
@@ -72,7 +72,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input1.FilePathTitle = "";
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input1.InputType = DataUI.Input.InputTypes.TextBox;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input1.Location = new System.Drawing.Point(439, 79);
             this.input1.Margin = new System.Windows.Forms.Padding(4);
             this.input1.Name = "input1";
@@ -111,7 +111,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input2.FilePathTitle = "";
             this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input2.InputType = DataUI.Input.InputTypes.MultiLineTextBox;
+            this.input2.InputType = NetHozlapCommon.Input.InputTypes.MultiLineTextBox;
             this.input2.Location = new System.Drawing.Point(4, 80);
             this.input2.Margin = new System.Windows.Forms.Padding(4);
             this.input2.Name = "input2";
@@ -149,7 +149,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input7.FilePathMultiselect = false;
             this.input7.FilePathTitle = null;
             this.input7.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input7.InputType = DataUI.Input.InputTypes.TextBox;
+            this.input7.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input7.Location = new System.Drawing.Point(4, 42);
             this.input7.Margin = new System.Windows.Forms.Padding(4);
             this.input7.Name = "input7";
@@ -175,7 +175,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.FilePathMultiselect = false;
             this.input5.FilePathTitle = null;
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input5.InputType = DataUI.Input.InputTypes.TextBox;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input5.Location = new System.Drawing.Point(417, 42);
             this.input5.Margin = new System.Windows.Forms.Padding(4);
             this.input5.Name = "input5";
@@ -201,7 +201,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input6.FilePathMultiselect = false;
             this.input6.FilePathTitle = null;
             this.input6.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input6.InputType = DataUI.Input.InputTypes.TextBox;
+            this.input6.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input6.Location = new System.Drawing.Point(4, 4);
             this.input6.Margin = new System.Windows.Forms.Padding(4);
             this.input6.Name = "input6";
@@ -239,7 +239,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input9.FilePathTitle = "";
             this.input9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input9.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input9.InputType = DataUI.Input.InputTypes.TextBox;
+            this.input9.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input9.Location = new System.Drawing.Point(23, 41);
             this.input9.Margin = new System.Windows.Forms.Padding(4);
             this.input9.Name = "input9";
@@ -266,7 +266,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input8.FilePathTitle = "";
             this.input8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input8.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input8.InputType = DataUI.Input.InputTypes.TextBox;
+            this.input8.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input8.Location = new System.Drawing.Point(23, 4);
             this.input8.Margin = new System.Windows.Forms.Padding(4);
             this.input8.Name = "input8";

@@ -16,20 +16,20 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionFormalSaleOrder));
-            this.input3 = new DataUI.UserControls.Input();
+            this.input3 = new NetHozlapCommon.Input();
             this.label4 = new System.Windows.Forms.Label();
-            this.input6 = new DataUI.UserControls.Input();
-            this.input4 = new DataUI.UserControls.Input();
-            this.input2 = new DataUI.UserControls.Input();
-            this.input1 = new DataUI.UserControls.Input();
-            this.input5 = new DataUI.UserControls.Input();
-            this.input7 = new DataUI.UserControls.Input();
-            this.input8 = new DataUI.UserControls.Input();
+            this.input6 = new NetHozlapCommon.Input();
+            this.input4 = new NetHozlapCommon.Input();
+            this.input2 = new NetHozlapCommon.Input();
+            this.input1 = new NetHozlapCommon.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input7 = new NetHozlapCommon.Input();
+            this.input8 = new NetHozlapCommon.Input();
             this.radioButton2 = new System.Windows.Forms.RadioButton();
             this.radioButton3 = new System.Windows.Forms.RadioButton();
             this.radioButton1 = new System.Windows.Forms.RadioButton();
-            this.input9 = new DataUI.UserControls.Input();
-            this.input10 = new DataUI.UserControls.Input();
+            this.input9 = new NetHozlapCommon.Input();
+            this.input10 = new NetHozlapCommon.Input();
             this.SuspendLayout();
             // 
             // input3
@@ -44,7 +44,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.FilePathTitle = "";
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input3.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input3.Location = new System.Drawing.Point(39, 208);
             this.input3.Margin = new System.Windows.Forms.Padding(4);
             this.input3.Name = "input3";
@@ -82,7 +82,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input6.FilePathTitle = "";
             this.input6.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input6.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input6.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input6.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input6.Location = new System.Drawing.Point(418, 170);
             this.input6.Margin = new System.Windows.Forms.Padding(4);
             this.input6.Name = "input6";
@@ -109,7 +109,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input4.FilePathTitle = "";
             this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input4.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input4.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input4.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input4.Location = new System.Drawing.Point(418, 208);
             this.input4.Margin = new System.Windows.Forms.Padding(4);
             this.input4.Name = "input4";
@@ -136,7 +136,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input2.FilePathTitle = "";
             this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input2.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input2.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input2.Location = new System.Drawing.Point(39, 170);
             this.input2.Margin = new System.Windows.Forms.Padding(4);
             this.input2.Name = "input2";
@@ -163,7 +163,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input1.FilePathTitle = "";
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input1.InputType = DataUI.UserControls.Input.InputTypes.MultiLine;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.MultiLine;
             this.input1.Location = new System.Drawing.Point(39, 267);
             this.input1.Margin = new System.Windows.Forms.Padding(4);
             this.input1.Name = "input1";
@@ -190,7 +190,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.FilePathTitle = "";
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input5.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input5.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input5.Location = new System.Drawing.Point(39, 15);
             this.input5.Margin = new System.Windows.Forms.Padding(4);
             this.input5.Name = "input5";
@@ -217,7 +217,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input7.FilePathTitle = "";
             this.input7.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input7.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input7.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input7.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input7.Location = new System.Drawing.Point(296, 15);
             this.input7.Margin = new System.Windows.Forms.Padding(4);
             this.input7.Name = "input7";
@@ -244,7 +244,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input8.FilePathTitle = "";
             this.input8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input8.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input8.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input8.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input8.Location = new System.Drawing.Point(517, 15);
             this.input8.Margin = new System.Windows.Forms.Padding(4);
             this.input8.Name = "input8";
@@ -312,7 +312,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input9.FilePathTitle = "";
             this.input9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input9.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input9.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input9.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input9.Location = new System.Drawing.Point(369, 56);
             this.input9.Margin = new System.Windows.Forms.Padding(4);
             this.input9.Name = "input9";
@@ -340,7 +340,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input10.FilePathTitle = "";
             this.input10.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input10.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input10.InputType = DataUI.UserControls.Input.InputTypes.Text;
+            this.input10.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input10.Location = new System.Drawing.Point(369, 100);
             this.input10.Margin = new System.Windows.Forms.Padding(4);
             this.input10.Name = "input10";
@@ -380,19 +380,19 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.PerformLayout();
         }
 
-        private DataUI.UserControls.Input input3;
+        private NetHozlapCommon.Input input3;
         private System.Windows.Forms.Label label4;
-        private DataUI.UserControls.Input input6;
-        private DataUI.UserControls.Input input4;
-        private DataUI.UserControls.Input input2;
-        private DataUI.UserControls.Input input1;
-        private DataUI.UserControls.Input input5;
-        private DataUI.UserControls.Input input7;
-        private DataUI.UserControls.Input input8;
+        private NetHozlapCommon.Input input6;
+        private NetHozlapCommon.Input input4;
+        private NetHozlapCommon.Input input2;
+        private NetHozlapCommon.Input input1;
+        private NetHozlapCommon.Input input5;
+        private NetHozlapCommon.Input input7;
+        private NetHozlapCommon.Input input8;
         private System.Windows.Forms.RadioButton radioButton2;
         private System.Windows.Forms.RadioButton radioButton3;
         private System.Windows.Forms.RadioButton radioButton1;
-        private DataUI.UserControls.Input input9;
-        private DataUI.UserControls.Input input10;
+        private NetHozlapCommon.Input input9;
+        private NetHozlapCommon.Input input10;
     }
 }

@@ -12,12 +12,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         public MotionFormalSaleOrder()
         {
             InitializeComponent();
-            input6.InputType = DataUI.UserControls.Input.InputTypes.ComboBox;
+            input6.InputType = NetHozlapCommon.Input.InputTypes.ComboBox;
             input6.FillKeyValueItems(NetHozlapCommon.Data.SysTable.AuthenticationType.IdentificationType);
             // This preselects key 1 so the ID type above is non-zero as soon as an ID number is
             // typed.
             input6.SelectedKeyValueItem = new KeyValuePair<int, string>(1, "ת.ז."); input6.Text = "ת.ז.";
-            input10.InputType = DataUI.UserControls.Input.InputTypes.ComboBox;
+            input10.InputType = NetHozlapCommon.Input.InputTypes.ComboBox;
             input10.FillKeyValueItems(NetHozlapCommon.Data.SysTable.OtherAssetType.otherAssetType);
         }
 

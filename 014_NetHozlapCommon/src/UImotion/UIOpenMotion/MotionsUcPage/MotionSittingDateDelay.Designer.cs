@@ -29,10 +29,10 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionSittingDateDelay));
-            this.input3 = new NetHozlapCommon.UImotion.UIOpenMotion.Input();
-            this.input1 = new NetHozlapCommon.UImotion.UIOpenMotion.Input();
-            this.input5 = new NetHozlapCommon.UImotion.UIOpenMotion.Input();
-            this.input2 = new NetHozlapCommon.UImotion.UIOpenMotion.Input();
+            this.input3 = new NetHozlapCommon.Input();
+            this.input1 = new NetHozlapCommon.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input2 = new NetHozlapCommon.Input();
             this.SuspendLayout();
             // 
             // input3
@@ -47,7 +47,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.FilePathTitle = "";
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input3.InputType = NetHozlapCommon.UImotion.UIOpenMotion.Input.InputTypes.Text;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input3.Location = new System.Drawing.Point(430, 66);
             this.input3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.input3.Name = "input3";
@@ -74,7 +74,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input1.FilePathTitle = "";
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input1.InputType = NetHozlapCommon.UImotion.UIOpenMotion.Input.InputTypes.MultiLineText;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.MultiLineText;
             this.input1.Location = new System.Drawing.Point(34, 142);
             this.input1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.input1.Name = "input1";
@@ -101,7 +101,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.FilePathTitle = "";
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input5.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input5.InputType = NetHozlapCommon.UImotion.UIOpenMotion.Input.InputTypes.Text;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input5.Location = new System.Drawing.Point(34, 28);
             this.input5.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.input5.Name = "input5";
@@ -115,7 +115,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.ToolTipText = "";
             this.input5.Value = "";
             this.input5.WaterMarkText = "";
-            this.input5.EventListChange += new NetHozlapCommon.UImotion.UIOpenMotion.Input.InputListChangeEventHandler(this.input5_EventListChange);
+            this.input5.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.input5_EventListChange);
             // 
             // input2
             // 
@@ -129,7 +129,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input2.FilePathTitle = "";
             this.input2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input2.InputType = NetHozlapCommon.UImotion.UIOpenMotion.Input.InputTypes.Text;
+            this.input2.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input2.Location = new System.Drawing.Point(430, 104);
             this.input2.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.input2.Name = "input2";

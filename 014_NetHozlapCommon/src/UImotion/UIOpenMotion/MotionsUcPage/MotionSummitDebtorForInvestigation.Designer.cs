@@ -29,12 +29,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionSummitDebtorForInvestigation));
-            this.input4 = new NetHozlapCommon.UImotion.UIOpenMotion.Input();
+            this.input4 = new NetHozlapCommon.Input();
             this.radioButton1 = new System.Windows.Forms.RadioButton();
             this.radioButton2 = new System.Windows.Forms.RadioButton();
             this.radioButton3 = new System.Windows.Forms.RadioButton();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.input1 = new NetHozlapCommon.UImotion.UIOpenMotion.Input();
+            this.input1 = new NetHozlapCommon.Input();
             this.SuspendLayout();
             // 
             // input4
@@ -49,7 +49,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input4.FilePathTitle = "";
             this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input4.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input4.InputType = NetHozlapCommon.UImotion.UIOpenMotion.Input.InputTypes.MultiLineText;
+            this.input4.InputType = NetHozlapCommon.Input.InputTypes.MultiLineText;
             this.input4.Location = new System.Drawing.Point(57, 99);
             this.input4.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.input4.Name = "input4";
@@ -126,7 +126,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             this.input1.FilePathMultiselect = false;
             this.input1.FilePathTitle = null;
             this.input1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.input1.InputType = NetHozlapCommon.UImotion.UIOpenMotion.Input.InputTypes.Text;
+            this.input1.InputType = NetHozlapCommon.Input.InputTypes.Text;
             this.input1.Location = new System.Drawing.Point(57, 57);
             this.input1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.input1.Name = "input1";

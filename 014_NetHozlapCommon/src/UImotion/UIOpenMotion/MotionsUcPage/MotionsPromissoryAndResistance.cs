@@ -231,11 +231,11 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
             var resources = new ComponentResourceManager(typeof(MotionsPromissoryAndResistance));
-            this.input3 = new NetHozlapCommon.UImotion.Input();
-            this.input4 = new NetHozlapCommon.UImotion.Input();
-            this.input5 = new NetHozlapCommon.UImotion.Input();
-            this.input1 = new NetHozlapCommon.UImotion.Input();
-            this.input2 = new NetHozlapCommon.UImotion.Input();
+            this.input3 = new NetHozlapCommon.Input();
+            this.input4 = new NetHozlapCommon.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input1 = new NetHozlapCommon.Input();
+            this.input2 = new NetHozlapCommon.Input();
             this.SuspendLayout();
             // 
             // input3

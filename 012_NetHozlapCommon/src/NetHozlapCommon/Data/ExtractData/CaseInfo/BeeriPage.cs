@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
-using NetHozlapCommon.Data.LawyerLogin;
 using NetHozlapCommon.Shared;
 
 namespace NetHozlapCommon.Data.ExtractData.CaseInfo

@@ -1,4 +1,3 @@
-using NetHozlapCommon.Data.LawyerLogin;
 
 namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 {

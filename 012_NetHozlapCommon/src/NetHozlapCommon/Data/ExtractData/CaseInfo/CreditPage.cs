@@ -1,4 +1,3 @@
-using NetHozlapCommon.Data.LawyerLogin;
 using NetHozlapCommon.Model.Events.Entity;
 using NetHozlapCommon.Shared;
 using System;

@@ -4,10 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using NetHozlapCommon.Data;
-using NetHozlapCommon.Model.Event;
 using NetHozlapCommon.Model.Events.Entity;
-using NetHozlapCommon.Model.DataTable;
-using NetHozlapCommon.Model.CommunicationsWithServers;
 
 namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 {

@@ -1,4 +1,3 @@
-using NetHozlapCommon.Data.LawyerLogin;
 using NetHozlapCommon.Shared;
 using System;
 using System.Collections.Generic;

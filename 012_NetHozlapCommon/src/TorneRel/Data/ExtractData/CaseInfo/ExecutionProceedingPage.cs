@@ -4,16 +4,16 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Text;
-using TorneRel.Data.SysTable;
-using TorneRel.Model.Events.Entity;
-using TorneRel.Model.ViewHelpers;
-using TorneRel.Shared;
+using NetHozlapCommon.Data.SysTable;
+using NetHozlapCommon.Model.Events.Entity;
+using NetHozlapCommon.Model.ViewHelpers;
+using NetHozlapCommon.Shared;
 
-namespace TorneRel.Data.ExtractData.CaseInfo
+namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 {
     public class ExecutionProceedingPage
     {
-        private const string MODEL_ASSEMBLY = ", TorneRel.Model";
+        private const string MODEL_ASSEMBLY = ", NetHozlapCommon.Model";
 
         #region general Methods
         /// <summary>
@@ -72,11 +72,11 @@ namespace TorneRel.Data.ExtractData.CaseInfo
 
             try
             {
-                entityCurrent = Helper.DesrializeJson(caseCurrent.First().obj, Type.GetType("TorneRel.Model.Events.Entity.ExecutionProceeding, TorneRel.Model", true));
+                entityCurrent = Helper.DesrializeJson(caseCurrent.First().obj, Type.GetType("NetHozlapCommon.Model.Events.Entity.ExecutionProceeding, NetHozlapCommon.Model", true));
             }
             catch (Exception)
             {
-                entityCurrent = Helper.DesrializeJson(caseCurrent.First().obj, Type.GetType("TorneRel.Model.Events.Entity.ExecutionProceedingOLD, TorneRel.Model", true));
+                entityCurrent = Helper.DesrializeJson(caseCurrent.First().obj, Type.GetType("NetHozlapCommon.Model.Events.Entity.ExecutionProceedingOLD, NetHozlapCommon.Model", true));
             }
             entityList.Add(entityCurrent);
             sb.Append(CreateHtmlString(entityList.Cast<object>().ToList(), caseCurrent.First().DocUrl));
@@ -86,7 +86,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
             PreviewGetDictionary previewForDisplay = new PreviewGetDictionary();
             // create execution procceding report
             var first = true;
-            foreach (var item in entityCaseCurrent.Where(m => m.EntityType == "TorneRel.Model.Events.Entity.ExecutionProceedingReporting, TorneRel.Model"))
+            foreach (var item in entityCaseCurrent.Where(m => m.EntityType == "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReporting, NetHozlapCommon.Model"))
             {
                 //build table html header
                 if (first)
@@ -102,7 +102,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 sb.Append("</div>");
             }
             // return list Preview page access
-            foreach (var item in entityCaseCurrent.Where(m => m.EntityType != "TorneRel.Model.Events.Entity.ExecutionProceedingReporting, TorneRel.Model" && m.EntityType != "TorneRel.Model.Events.Entity.ExecutionProceedingReportingItem, TorneRel.Model"))
+            foreach (var item in entityCaseCurrent.Where(m => m.EntityType != "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReporting, NetHozlapCommon.Model" && m.EntityType != "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReportingItem, NetHozlapCommon.Model"))
             {
                 object temObject = Helper.DesrializeJson(item.Entity, Type.GetType(item.EntityType, true));
                 List<KeyValuePair<string, string>> previewItem = previewForDisplay.GetPropertyBag(temObject, false, false, false);
@@ -117,13 +117,13 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 sb.Append("</table>");
                 sb.Append("</div>");
 
-                if (item.EntityType == "TorneRel.Model.Events.Entity.ReportManuallyOnExecutionProceedingData, TorneRel.Model")
+                if (item.EntityType == "NetHozlapCommon.Model.Events.Entity.ReportManuallyOnExecutionProceedingData, NetHozlapCommon.Model")
                 {
                     first = true;
                 }
                 //insert data for execution reporting items
                 var reportingItem = new List<ExecutionProceedingReportingItem>();
-                foreach (var item2 in entityCaseCurrent.Where(m => m.EventRowID == item.EventRowID && m.EntityType == "TorneRel.Model.Events.Entity.ExecutionProceedingReportingItem, TorneRel.Model"))
+                foreach (var item2 in entityCaseCurrent.Where(m => m.EventRowID == item.EventRowID && m.EntityType == "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReportingItem, NetHozlapCommon.Model"))
                 {
                     reportingItem.Add((ExecutionProceedingReportingItem)Helper.DesrializeJson(item2.Entity, Type.GetType(item2.EntityType, true)));
                 }
@@ -207,11 +207,11 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 object entityCurrent;
                 try
                 {
-                    entityCurrent = Helper.DesrializeJson(item.obj, Type.GetType("TorneRel.Model.Events.Entity.ExecutionProceeding, TorneRel.Model", true));
+                    entityCurrent = Helper.DesrializeJson(item.obj, Type.GetType("NetHozlapCommon.Model.Events.Entity.ExecutionProceeding, NetHozlapCommon.Model", true));
                 }
                 catch (Exception)
                 {
-                    entityCurrent = Helper.DesrializeJson(item.obj, Type.GetType("TorneRel.Model.Events.Entity.ExecutionProceedingOLD, TorneRel.Model", true));
+                    entityCurrent = Helper.DesrializeJson(item.obj, Type.GetType("NetHozlapCommon.Model.Events.Entity.ExecutionProceedingOLD, NetHozlapCommon.Model", true));
                 }
 
                 var entityList = new List<object>();
@@ -219,7 +219,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 foreach (var exp in entityList)
                 {
                     sb.Append("<tr style=\"border:1px solid gray;padding-bottom:5px;vertical-align:top\">");
-                    if (exp is TorneRel.Model.Events.Entity.ExecutionProceeding)
+                    if (exp is NetHozlapCommon.Model.Events.Entity.ExecutionProceeding)
                     {
                         sb.Append(string.Format("<td >{0}</td>", ((ExecutionProceeding)exp).ExecutionProceedingStateDate.ToString("dd/MM/yyyy")));
                         sb.Append(string.Format("<td >{0}</td>",
@@ -232,7 +232,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                                 m =>
                                     m.Key == (((ExecutionProceeding)exp).ExecutionActionStateId)).Value));
                     }
-                    else if (exp is TorneRel.Model.Events.Entity.ExecutionProceedingOLD)
+                    else if (exp is NetHozlapCommon.Model.Events.Entity.ExecutionProceedingOLD)
                     {
                         sb.Append(string.Format("<td >{0}</td>", ((ExecutionProceedingOLD)exp).ExecutionProceedingStateDate.ToString("dd/MM/yyyy")));
                         sb.Append(string.Format("<td >{0}</td>",
@@ -267,11 +267,11 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                         m.Key,
                         m.Value)));
 
-            if (exProceeding.First() is TorneRel.Model.Events.Entity.ExecutionProceeding)
+            if (exProceeding.First() is NetHozlapCommon.Model.Events.Entity.ExecutionProceeding)
             {
                 previewItem = previewForDisplay.GetPropertyBag(((ExecutionProceeding)exProceeding.First()).HolderDetails);
             }
-            else if (exProceeding.First() is TorneRel.Model.Events.Entity.ExecutionProceedingOLD)
+            else if (exProceeding.First() is NetHozlapCommon.Model.Events.Entity.ExecutionProceedingOLD)
             {
                 previewItem = previewForDisplay.GetPropertyBag(((ExecutionProceedingOLD)exProceeding.First()).HolderDetails);
             }
@@ -312,7 +312,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                     {
                         "LicenseNumber = '" + EscapeSql(licId) + "'",
                         "CaseNumber = '" + EscapeSql(hozlapCaseNum) + "'",
-                        "EntityType = 'TorneRel.Model.Events.Entity.ExecutionProceeding'"
+                        "EntityType = 'NetHozlapCommon.Model.Events.Entity.ExecutionProceeding'"
                     };
                     if (!string.IsNullOrEmpty(sourceCaseSequenceNum))
                     {
@@ -354,13 +354,13 @@ namespace TorneRel.Data.ExtractData.CaseInfo
         #region preview for  many reportings
         private List<PreviewGetDictionary.EntityDB> GetEntitySubExecutionProceedingTest(string hozlapCaseNum, string sourceCaseSequenceNum, string licId)
         {
-            string listEntityType = @"'TorneRel.Model.Events.Entity.ExecutionProceedingThirdPartySeizureInterfaceItem'
-                                ,'TorneRel.Model.Events.Entity.ExecutionProceedingCarSeizureItem'
-                                ,'TorneRel.Model.Events.Entity.ExecutionProceedingCarSeizureItemGeneralInfo'
-                                ,'TorneRel.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails'
-                                ,'TorneRel.Model.Events.Entity.ExecutionProceedingEventEntity'
-                                ,'TorneRel.Model.Events.Entity.ExecutionProceedingReporting'
-                                ,'TorneRel.Model.Events.Entity.ReportManuallyOnExecutionProceedingData'";
+            string listEntityType = @"'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingThirdPartySeizureInterfaceItem'
+                                ,'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingCarSeizureItem'
+                                ,'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingCarSeizureItemGeneralInfo'
+                                ,'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails'
+                                ,'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingEventEntity'
+                                ,'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReporting'
+                                ,'NetHozlapCommon.Model.Events.Entity.ReportManuallyOnExecutionProceedingData'";
             using (var db = new DataAccess())
             {
                 var values = new List<PreviewGetDictionary.EntityDB>();
@@ -378,9 +378,9 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 dr.Dispose();
                 dr = null;
                 var values2 = new List<PreviewGetDictionary.EntityDB>();
-                foreach (var item in values.Where(m => m.EntityType == "TorneRel.Model.Events.Entity.ReportManuallyOnExecutionProceedingData, TorneRel.Model").ToList())
+                foreach (var item in values.Where(m => m.EntityType == "NetHozlapCommon.Model.Events.Entity.ReportManuallyOnExecutionProceedingData, NetHozlapCommon.Model").ToList())
                 {
-                    dr = db.ExecuteReader(string.Format(@"SELECT Entity,EntityType,EventRowID FROM EntityDB WHERE CaseNumber = '{0}' AND EntityType='TorneRel.Model.Events.Entity.ExecutionProceedingReportingItem' AND LicenseNumber='{1}' AND EventRowID={2}  ORDER BY DateCreated DESC", EscapeSql(hozlapCaseNum), EscapeSql(licId), item.EventRowID));
+                    dr = db.ExecuteReader(string.Format(@"SELECT Entity,EntityType,EventRowID FROM EntityDB WHERE CaseNumber = '{0}' AND EntityType='NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReportingItem' AND LicenseNumber='{1}' AND EventRowID={2}  ORDER BY DateCreated DESC", EscapeSql(hozlapCaseNum), EscapeSql(licId), item.EventRowID));
                     while (dr.Read())
                     {
                         values2.Add(new PreviewGetDictionary.EntityDB()
@@ -412,15 +412,15 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                                                                            SELECT TOP 1 Entity FROM EntityDB
                                                                            WHERE SourceCaseSequenceNum=src.SourceCaseSequenceNum 
                                                                            AND CaseNumber = '{1}'
-                                                                           AND EntityType = 'TorneRel.Model.Events.Entity.ExecutionProceedingReporting'
+                                                                           AND EntityType = 'NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReporting'
                                                                            ORDER BY DateCreated DESC )  AS EntityReport ,
 																									   (SELECT TOP 1 Entity FROM EntityDB
                                                                            WHERE SourceCaseSequenceNum=src.SourceCaseSequenceNum 
                                                                            AND CaseNumber = '{1}'
-                                                                           AND EntityType = 'TorneRel.Model.Events.Entity.ReportManuallyOnExecutionProceedingData'
+                                                                           AND EntityType = 'NetHozlapCommon.Model.Events.Entity.ReportManuallyOnExecutionProceedingData'
                                                                            ORDER BY DateCreated DESC)  AS EntityReportManuall 
                                                                           FROM EntityDB src WHERE src.LicenseNumber = '{0}' AND src.CaseNumber = '{1}'
-                                                                          AND src.EntityType = 'TorneRel.Model.Events.Entity.ExecutionProceeding'", EscapeSql(licId), EscapeSql(hozlapCaseNum));
+                                                                          AND src.EntityType = 'NetHozlapCommon.Model.Events.Entity.ExecutionProceeding'", EscapeSql(licId), EscapeSql(hozlapCaseNum));
                 var dr = db.ExecuteReader(cmd);
                 while (dr.Read())
                 {
@@ -478,7 +478,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 try
                 {
                     temObject = Helper.DesrializeJson(item.ExecutionProceedingEntity,
-                        Type.GetType("TorneRel.Model.Events.Entity.ExecutionProceeding, TorneRel.Model",
+                        Type.GetType("NetHozlapCommon.Model.Events.Entity.ExecutionProceeding, NetHozlapCommon.Model",
                             true));
                     exProceedingsAndExReportingItems.Add(new ExeProceedingWithDoc
                     {
@@ -490,7 +490,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 catch (Exception)
                 {
                     temObject = Helper.DesrializeJson(item.ExecutionProceedingEntity,
-                        Type.GetType("TorneRel.Model.Events.Entity.ExecutionProceedingOLD, TorneRel.Model",
+                        Type.GetType("NetHozlapCommon.Model.Events.Entity.ExecutionProceedingOLD, NetHozlapCommon.Model",
                             true));
                     exProceedingsOLDAndExReportingItems.Add(new KeyValuePair<ExecutionProceedingOLD, ExecutionReportingsData>((ExecutionProceedingOLD)temObject, CreateExecutionReportingsData(item)));
                 }
@@ -508,11 +508,11 @@ namespace TorneRel.Data.ExtractData.CaseInfo
         {
             var exReporting = Helper.DesrializeJson(data.ExecutionProceedingReportingEntity,
                        Type.GetType(
-                           "TorneRel.Model.Events.Entity.ExecutionProceedingReporting, TorneRel.Model",
+                           "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingReporting, NetHozlapCommon.Model",
                            true));
             var exReportingEmlety = Helper.DesrializeJson(data.ReportManuallyOnExecutionProceedingData,
                Type.GetType(
-                   "TorneRel.Model.Events.Entity.ReportManuallyOnExecutionProceedingData, TorneRel.Model",
+                   "NetHozlapCommon.Model.Events.Entity.ReportManuallyOnExecutionProceedingData, NetHozlapCommon.Model",
                    true));
             return new ExecutionReportingsData
             {

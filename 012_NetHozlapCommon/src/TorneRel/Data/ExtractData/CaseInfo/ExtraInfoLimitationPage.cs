@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
-using TorneRel.Model.Events.Entity;
-using TorneRel.Shared;
-using TorneRel.Model.WebApi;
-using TorneRel.Data.SysTable;
-using TorneRel.Model.HugResponse;
-using TorneRel.Model.CaseInfoObject;
+using NetHozlapCommon.Model.Events.Entity;
+using NetHozlapCommon.Shared;
+using NetHozlapCommon.Model.WebApi;
+using NetHozlapCommon.Data.SysTable;
 
-namespace TorneRel.Data.ExtractData.CaseInfo
+namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 {
     /// <summary>
     /// Builds the Hebrew right-to-left summary of a case's limitations and information orders,
@@ -45,7 +43,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
             stringBuilderHtml.AppendLine("<br/>");
             // Limitations come first and are not tied to an order, so ExtractInformation is called
             // with its default empty order ID.
-            stringBuilderHtml.AppendLine(ExtractInformation(hozlapCaseNum, licId, "TorneRel.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails"));
+            stringBuilderHtml.AppendLine(ExtractInformation(hozlapCaseNum, licId, "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails"));
 
             stringBuilderHtml.AppendLine(@"<style type=""text/css"">");
             stringBuilderHtml.AppendLine(@"button.accordion {");
@@ -110,7 +108,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 //this is the reply
                 stringBuilderHtml.AppendLine(new InformationOrderReplyPage().GetInformationOrderReplyPage(hozlapCaseNum, licId, order));
                 //הכנסות מביטוח לאומי  ReplyNationalInsuranceIncome
-                stringBuilderHtml.AppendLine(ExtractInformation(hozlapCaseNum, licId, "TorneRel.Model.Events.Entity.ReplyNationalInsuranceIncome", order));
+                stringBuilderHtml.AppendLine(ExtractInformation(hozlapCaseNum, licId, "NetHozlapCommon.Model.Events.Entity.ReplyNationalInsuranceIncome", order));
                 //מידע נוסף
                 stringBuilderHtml.AppendLine(ExtractReplyInformations(hozlapCaseNum, licId, order));
 
@@ -213,13 +211,13 @@ namespace TorneRel.Data.ExtractData.CaseInfo
         /// </summary>
         List<string> ReplyEntityName = new List<string>()
         {
-            "TorneRel.Model.Events.Entity.ReplyFinancialAsset",
-            "TorneRel.Model.Events.Entity.ReplyOtherAssets",
-            "TorneRel.Model.Events.Entity.ReplyVehicles",
-            "TorneRel.Model.Events.Entity.ReplyDebtsAndExpenses",
-            "TorneRel.Model.Events.Entity.ReplyDismentles",
-            "TorneRel.Model.Events.Entity.ReplyCourts",
-            "TorneRel.Model.Events.Entity.ReplyBankAccountEntry"
+            "NetHozlapCommon.Model.Events.Entity.ReplyFinancialAsset",
+            "NetHozlapCommon.Model.Events.Entity.ReplyOtherAssets",
+            "NetHozlapCommon.Model.Events.Entity.ReplyVehicles",
+            "NetHozlapCommon.Model.Events.Entity.ReplyDebtsAndExpenses",
+            "NetHozlapCommon.Model.Events.Entity.ReplyDismentles",
+            "NetHozlapCommon.Model.Events.Entity.ReplyCourts",
+            "NetHozlapCommon.Model.Events.Entity.ReplyBankAccountEntry"
 
         };
 
@@ -280,7 +278,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                 // Throws if a stored type name cannot be resolved, because throwOnError is true.
                 var tmpType = Type.GetType(item.EntityType, true);
                 var result = Helper.DesrializeJson(item.Entity, tmpType);
-                if (entityType == "TorneRel.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails")
+                if (entityType == "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails")
                 {
                     limitationList.Add((ExecutionProceedingCaseLimitationDetails)result);
                 }
@@ -288,7 +286,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
             var previewDictionary = new PreviewGetDictionary();
             switch (entityType)
             {
-                case "TorneRel.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails":
+                case "NetHozlapCommon.Model.Events.Entity.ExecutionProceedingCaseLimitationDetails":
                     if (limitationList.Count > 0)
                     {
                         htmlStr.AppendLine(@"<div dir=""rtl"" style=""width:98%;font-family:Arial;font-size:1em"">");
@@ -304,11 +302,11 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                     }
                     break;
 
-                case "TorneRel.Model.Events.Entity.ReplyNationalInsuranceIncome":
+                case "NetHozlapCommon.Model.Events.Entity.ReplyNationalInsuranceIncome":
                     {
-                        // Stored type names gain ", TorneRel.Model" in GetAllEntityByCaseID, so
+                        // Stored type names gain ", NetHozlapCommon.Model" in GetAllEntityByCaseID, so
                         // the filter must compare against that full name.
-                        htmlStr.AppendLine(previewDictionary.CreateHtmlString(getLimitationsReply.Where(m => m.EntityType == "TorneRel.Model.Events.Entity.ReplyNationalInsuranceIncome, TorneRel.Model").ToList(), true));
+                        htmlStr.AppendLine(previewDictionary.CreateHtmlString(getLimitationsReply.Where(m => m.EntityType == "NetHozlapCommon.Model.Events.Entity.ReplyNationalInsuranceIncome, NetHozlapCommon.Model").ToList(), true));
                         break;
                     }
             }
@@ -366,7 +364,7 @@ namespace TorneRel.Data.ExtractData.CaseInfo
                         listEntity.Add(new PreviewGetDictionary.EntityDB()
                         {
                             dbID = Helper.nzInt(reader["dbID"]),
-                            EntityType = Helper.nzStr(reader["EntityType"] + ", TorneRel.Model"),
+                            EntityType = Helper.nzStr(reader["EntityType"] + ", NetHozlapCommon.Model"),
                             DateChange = Helper.nzDateTime(reader["DateCreated"]),
                             EventRowID = Helper.nzInt(reader["EventRowID"])
                         });

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using TorneRel.Model.Events.Entity;
-using TorneRel.Shared;
-using TorneRel.Data.SysTable;
+using NetHozlapCommon.Model.Events.Entity;
+using NetHozlapCommon.Shared;
+using NetHozlapCommon.Data.SysTable;
 using System.Data.SqlClient;
-using TorneRel.Model.WebApi;
+using NetHozlapCommon.Model.WebApi;
 
-namespace TorneRel.Data.ExtractData.CaseInfo
+namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 {
     /// <summary>
     /// Lists licences with more than 400 open cases, together with the fee for the excess.

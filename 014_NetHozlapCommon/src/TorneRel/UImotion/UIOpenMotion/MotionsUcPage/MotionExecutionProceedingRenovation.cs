@@ -237,11 +237,11 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MotionExecutionProceedingRenovation));
-            this.input4 = new TorneRel.Input();
+            this.input4 = new NetHozlapCommon.Input();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.input5 = new TorneRel.Input();
-            this.input3 = new TorneRel.Input();
+            this.input5 = new NetHozlapCommon.Input();
+            this.input3 = new NetHozlapCommon.Input();
             this.SuspendLayout();
             // 
             // input4
@@ -256,7 +256,7 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             this.input4.FilePathTitle = "";
             this.input4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input4.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input4.InputType = TorneRel.Input.InputTypes.TextBox;
+            this.input4.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input4.Location = new System.Drawing.Point(27, 136);
             this.input4.Margin = new System.Windows.Forms.Padding(4);
             this.input4.Name = "input4";
@@ -306,7 +306,7 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             this.input5.FilePathTitle = "";
             this.input5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input5.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input5.InputType = TorneRel.Input.InputTypes.TextBox;
+            this.input5.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input5.Location = new System.Drawing.Point(423, 98);
             this.input5.Margin = new System.Windows.Forms.Padding(4);
             this.input5.Name = "input5";
@@ -334,7 +334,7 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.FilePathTitle = "";
             this.input3.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.input3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.input3.InputType = TorneRel.Input.InputTypes.TextBox;
+            this.input3.InputType = NetHozlapCommon.Input.InputTypes.TextBox;
             this.input3.Location = new System.Drawing.Point(423, 60);
             this.input3.Margin = new System.Windows.Forms.Padding(4);
             this.input3.Name = "input3";
@@ -348,7 +348,7 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             this.input3.ToolTipText = null;
             this.input3.Value = "";
             this.input3.WaterMarkText = "";
-            this.input3.EventListChange += new TorneRel.Input.InputListChangeEventHandler(this.input3_EventListChange);
+            this.input3.EventListChange += new NetHozlapCommon.Input.InputListChangeEventHandler(this.input3_EventListChange);
             // 
             // MotionExecutionProceedingRenovation
             // 

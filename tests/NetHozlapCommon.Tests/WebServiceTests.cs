@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+using NetHozlapCommon.Data;
+using NetHozlapCommon.Data.MotionTable;
+using NetHozlapCommon.Data.OpenCaseTable;
+using NetHozlapCommon.Data.SysTableSchema;
+using NetHozlapCommon.Model.WebApi;
+using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.WebApi;
+using Xunit;
+
+namespace NetHozlapCommon.Tests
+{
+    /// 014's web-service client and batch tasks against the stand-in (stubs/NetHozlapWebService) over the SQL stand-in.
+    [Collection("db")]
+    public class WebServiceTests : IDisposable
+    {
+        public void Dispose() { try { Directory.Delete(Data, true); } catch (IOException) { } }
+
+        internal static readonly string Data = Path.Combine(Path.GetTempPath(), "hozlap-ws-" + Guid.NewGuid().ToString("N"));
+
+        internal static Stubs.NetHozlapWebService.Server StartService(int apiPort = 0)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            wsDataAdaptor.WebServiceUrl = $"http://127.0.0.1:{port}/NetHozlapWebService.asmx";
+            NhSystemTables.SystemTableInterfaceService.ServiceUrl = $"http://127.0.0.1:{port}/SystemTables.asmx";
+            return new Stubs.NetHozlapWebService.Server(port, apiPort, Data);
+        }
+
+        /// Job 1: each repository reaches the service, which answers from 012's data.
+        [Fact]
+        public void RepositoriesReachTheService()
+        {
+            string lic = "515151", cas = "515001-01-24";
+            EntityStoreTests.AddEvent(51001, lic, cas, "אירוע בדיקה");
+            EntityStoreTests.AddCase(lic, cas, 51001);
+            var t = new rt_SysTable();
+            t.Rows.Add(new rt_SysTable.MessageTable { RowKey = 1, Value = "עכו" });
+            t.Persist(RdTables.rt_City);
+            using (StartService())
+            {
+                wsRepositoryNews.CurrentUserId = wsRepositoryCases.CurrentUserId = wsRepositoryOpenMotion.CurrentUserId = wsRepositoryOpenCase.CurrentUserId = lic;
+                Assert.Equal("אירוע בדיקה", wsRepositoryNews.GetEventsUnread().Single().Description);
+                Assert.True(wsRepositoryCases.ExistNewCases());
+                var c = wsRepositoryCases.GetNewCases().Single();
+                Assert.Equal(cas, c.CaseNumber);
+                Assert.Equal("כהן", wsRepositoryCases.GetCaseParties(cas, false).Single().LastName);
+                Assert.True(wsRepositoryCases.UpdateIsNewStatus(new List<WebApiCaseIdLookupItem> { new WebApiCaseIdLookupItem { DbId = c.dbID, TelveraCaseId = 77 } }));
+                Assert.False(wsRepositoryCases.ExistNewCases());
+
+                var motion = new WebApiMotion { SystemID = "5101", CaseHozlapID = cas, DateCreated = DateTime.Now,
+                    BodyBase64 = "<Message><MotionData><MotionTypeID>8</MotionTypeID><IdentificationFromSystem>5101</IdentificationFromSystem></MotionData></Message>" };
+                Assert.True(wsRepositoryOpenMotion.InsertNewMotion(new[] { motion }));
+                Assert.Equal(5101, wsRepositoryOpenMotion.GetMotionOutStatus(new List<int> { 5101 }).Single().SystemID);
+                Assert.True(wsRepositoryOpenCase.InsertNewOpenCase(new WebApiMotion { LicenseNumber = lic, CaseHozlapID = "SRC-51", DateCreated = DateTime.Now,
+                    BodyBase64 = "<Message><CaseDetail><CaseTypeID>2</CaseTypeID><SourceCaseNumber>SRC-51</SourceCaseNumber></CaseDetail></Message>" }, "פתיחת תיק"));
+                Assert.Single(wsRepositoryOpenCase.GetOpenCaseOutStatus(new List<string> { "SRC-51" }));
+                Assert.Equal(new[] { "עכו" }, wsRepositorySysTable.GetCityList().Select(m => m.VALUE));
+                Assert.False(wsRepositoryUsers.SetPairing(lic, "L-1", "S-1"));
+            }
+        }
+
+        static string EventXml(string lic, string cas, string description, int eventType) =>
+            $"<DistributedEvent><PartId>1</PartId><CaseDisplayIdentifier>{cas}</CaseDisplayIdentifier><EventType>{eventType}</EventType>" +
+            $"<EventDate>2024-03-05T09:00:00</EventDate><Description>{description}</Description><UnitId>3</UnitId><EventDataList>" +
+            "<EventData xsi:type=\"Case\"><UnitId>3</UnitId><CaseTypeId>2</CaseTypeId><CaseStatusId>1</CaseStatusId><LegalEntityNumber>123</LegalEntityNumber></EventData>" +
+            "</EventDataList></DistributedEvent>";
+
+        static string EventFile(string lic, string name, params string[] events) =>
+            $"<Root xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" LicenseNumber=\"{lic}\" CreationDate=\"2024-03-05 10:00:00\" NumberOfEvents=\"{events.Length}\" FileName=\"{name}\">" +
+            string.Concat(events) + "</Root>";
+
+        /// Job 2: a gzipped event file is unpacked, parsed and stored (event, case summary) and archived; a big file's events
+        /// come one by one from the local service (api/BigFile).
+        [Fact]
+        public void EventImport()
+        {
+            string lic = "520001", dir = Path.Combine(Data, "events");
+            string inDir = Path.Combine(dir, "in"), buf = Path.Combine(dir, "buf"), arch = Path.Combine(dir, "arch");
+            Directory.CreateDirectory(inDir);
+            using (var gz = new System.IO.Compression.GZipStream(File.Create(Path.Combine(inDir, "ev1.net.gz")), System.IO.Compression.CompressionMode.Compress))
+            using (var w = new StreamWriter(gz))
+                w.Write(EventFile(lic, "ev1.net", EventXml(lic, "520001-01-24", "פתיחת תיק", 2000)));
+            using (StartService(9090))
+            {
+                Task.EventTasks.ReadFiles(inDir, buf, arch);
+                Assert.Equal("פתיחת תיק", LocalRepository.GetEventsListUnread(lic).Single().Description);
+                Assert.True(LocalRepository.ExistNewCases(lic));
+                Assert.True(File.Exists(Path.Combine(arch, "ev1.net")));
+                Assert.Empty(Directory.GetFiles(inDir));
+
+                string big = Path.Combine(dir, "big.net");
+                File.WriteAllText(big, EventFile(lic, "big.net", EventXml(lic, "520002-01-24", "אירוע א", 2000), EventXml(lic, "520003-01-24", "אירוע ב", 2000)));
+                var reader = new TaskHelper.FileEventsReader(big, 1);
+                reader.SaveEventsInDb(true);
+                Assert.Equal(new[] { "אירוע א", "אירוע ב", "פתיחת תיק" }, LocalRepository.GetEventsListUnread(lic).Select(e => e.Description).OrderBy(d => d));
+            }
+        }
+
+        static void QueueMotionAndOpenCases(string lic, int systemId, params string[] sources)
+        {
+            using (var mo = new MotionOut(true))
+                mo.InsertNewMotion(new WebApiMotion { SystemID = systemId.ToString(), CaseHozlapID = lic + "-01-24", DateCreated = DateTime.Now,
+                    BodyBase64 = $"<Message><MotionData><MotionTypeID>8</MotionTypeID><IdentificationFromSystem>{systemId}</IdentificationFromSystem></MotionData></Message>" }, lic, 2);
+            using (var oc = new OpenCaseOut(true))
+                foreach (var src in sources)
+                    oc.InsertNewOpenCase(new WebApiMotion { LicenseNumber = lic, CaseHozlapID = src, DateCreated = DateTime.Now,
+                        BodyBase64 = $"<Message><CaseDetail><CaseTypeID>2</CaseTypeID><SourceCaseNumber>{src}</SourceCaseNumber></CaseDetail></Message>" }, "פתיחת תיק");
+        }
+
+        /// Job 3: pending motions and open cases are written into numbered request files and leave the queue.
+        [Fact]
+        public void RequestFilesOut()
+        {
+            string lic = "530001", dir = Path.Combine(Data, "out");
+            QueueMotionAndOpenCases(lic, 53, "531", "531", "532");
+            var motionFile = Task.MotionTasks.CreateRequestFiles(Path.Combine(dir, "motions")).Single();
+            Assert.Matches(@"MASADIT_b_tucna_hotzlap_\d{4}_\d{5}\.xml$", motionFile);
+            Assert.Contains("<IdentificationFromSystem>0_53</IdentificationFromSystem>", File.ReadAllText(motionFile));
+            string caseFile = File.ReadAllText(Task.OpenCaseTasks.CreateRequestFile(Path.Combine(dir, "cases")));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(caseFile, "<SourceCaseNumber>0_531</SourceCaseNumber>"));
+            Assert.Contains("<SourceCaseNumber>0_532</SourceCaseNumber>", caseFile);
+            using (var mo = new MotionOut(true)) Assert.DoesNotContain(mo.GetListMotionForSendToHozlap(), m => m.LicenseNumber == lic);
+            using (var oc = new OpenCaseOut(true)) Assert.DoesNotContain(oc.GetListOpenCaseForSendToHozlap(), m => m.LicenseNumber == lic);
+        }
+
+        /// Job 4: the execution office's response files update the motion and open-case queues and are zipped to the archive.
+        [Fact]
+        public void ResponsesIn()
+        {
+            string lic = "540001", dir = Path.Combine(Data, "resp"), resp = Path.Combine(dir, "in"), arch = Path.Combine(dir, "arch");
+            QueueMotionAndOpenCases(lic, 54, "541");
+            Task.MotionTasks.CreateRequestFiles(Path.Combine(dir, "out"));
+            string numerator = Path.GetFileNameWithoutExtension(Task.OpenCaseTasks.CreateRequestFile(Path.Combine(dir, "out"))).Substring("MASADIT_b_tucna_hotzlap_".Length);
+            Directory.CreateDirectory(resp); Directory.CreateDirectory(arch);
+            string header = "<Header><CreationTimeDate>2024-03-06T08:00:00</CreationTimeDate></Header>";
+            File.WriteAllText(Path.Combine(resp, "motion_resp_54.xml"), $"<Response>{header}<Result><Message><IdentificationFromSystem>0_54</IdentificationFromSystem>" +
+                $"<LawyerLegalEntityNumber>{lic}</LawyerLegalEntityNumber><MotionID>9</MotionID><ProcessNumber>P-54</ProcessNumber><MessageType>SuccessMessage</MessageType></Message></Result></Response>");
+            new Task.MotionResponseTask().ReadNewResponseFiles(resp, arch);
+            File.WriteAllText(Path.Combine(resp, "case_resp_" + numerator + ".xml"), $"<Response>{header}<Result><Message><SourceCaseNumber>0_541</SourceCaseNumber>" +
+                $"<LicenseNumber>{lic}</LicenseNumber><CaseNumber>540009-01-24</CaseNumber><MessageType>SuccessMessage</MessageType></Message></Result></Response>");
+            new Task.OpenCaseResponseTask().ReadNewResponseFiles(resp, arch);
+
+            using (var mo = new MotionOut(true)) Assert.Equal("P-54", mo.GetMotionOutStatus(new List<int> { 54 }, lic).Single().ProcessNumber);
+            using (var oc = new OpenCaseOut(true)) Assert.Equal("540009-01-24", oc.GetOpenCaseOutStatus(new List<string> { "541" }, lic).Single().CaseNumber);
+            Assert.Empty(Directory.GetFiles(resp));
+            Assert.Equal(2, Directory.GetFiles(arch, "*.zip", SearchOption.AllDirectories).Length);
+        }
+
+        /// Job 5: every reference table is fetched from the system-table service (replies from the stand-in's data folder) and stored.
+        [Fact]
+        public void UpdateAllTables()
+        {
+            Directory.CreateDirectory(Path.Combine(Data, "SystemTables"));
+            File.WriteAllText(Path.Combine(Data, "SystemTables", "rt_City.xml"), "<Message><Table><RowKey>7</RowKey><Value>נצרת</Value></Table></Message>");
+            File.WriteAllText(Path.Combine(Data, "SystemTables", "dt_BankBranch.xml"),
+                "<Message><Table><BankBranchId>601</BankBranchId><BankId>31</BankId><BranchName>סניף הדר</BranchName><ActivityStatusID>1</ActivityStatusID></Table></Message>");
+            using (StartService())
+                Task.TableTasks.UpdateAllTables();
+            using (var city = new Data.SysTable.City(true)) Assert.Equal("נצרת", city.GetCityList().Single().VALUE);
+            using (var branch = new Data.SysTable.BankBranch(true)) Assert.Equal("סניף הדר", branch.GetBankBranchList(31).Single().BranchName);
+        }
+
+        /// Job 6: the administrator notice reaches the local service.
+        [Fact]
+        public void NotifyAdmin()
+        {
+            using (StartService(9090))
+                TaskHelper.ServerServiceApi.NotifyAdmin("בדיקת הודעה למנהל");
+            Assert.Contains("בדיקת הודעה למנהל", File.ReadAllText(Path.Combine(Data, "admin-notify.log")));
+        }
+
+        /// A self-signed certificate with its key and the Net HaMishpat signing usage, as a smart card would hold it.
+        internal static X509Certificate2 TestCertificate()
+        {
+            var kpg = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
+            kpg.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new Org.BouncyCastle.Security.SecureRandom(), 2048));
+            var kp = kpg.GenerateKeyPair();
+            var name = new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test Lawyer 012345678");
+            var gen = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+            gen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.Now.Ticks));
+            gen.SetIssuerDN(name); gen.SetSubjectDN(name); gen.SetPublicKey(kp.Public);
+            gen.SetNotBefore(DateTime.UtcNow.AddDays(-1)); gen.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            gen.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, false,
+                new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(new[] { new Org.BouncyCastle.Asn1.DerObjectIdentifier("1.3.6.1.4.1.311.20.2.2") }));
+            var bc = gen.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WITHRSA", kp.Private));
+            var p12 = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+            p12.SetKeyEntry("k", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(kp.Private), new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(bc) });
+            var ms = new MemoryStream();
+            p12.Save(ms, "pw".ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
+            return new X509Certificate2(ms.ToArray(), "pw", X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
+        }
+
+        /// Runs a job that opens dialogs, answering each open form through the given action (a timer on the job's thread).
+        internal static void WithDialogs(Action job, Action<Form> answer)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) answer(f); };
+                timer.Start();
+                job();
+            }
+        }
+
+        static readonly string realHome = Environment.GetEnvironmentVariable("HOME"), realConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+        /// A temp home (its Mono certificate store, fonts folder and documents) holding a signing certificate with its key, added
+        /// as with Mono's certmgr; the fonts folder gets a Hebrew TrueType font under the name the PDF code asks for.
+        internal static X509Certificate2 UseTempHomeWithCertificate()
+        {
+            string home = Path.Combine(Data, "home");
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts));
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "david.ttf"), true);
+            var cert = TestCertificate();
+            var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite); store.Add(cert); store.Close();
+            string pfx = Path.Combine(Data, "lawyer.pfx");
+            File.WriteAllBytes(pfx, cert.Export(X509ContentType.Pfx, "pw"));
+            using (var certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", $"-importKey -c -p pw My \"{pfx}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            { certmgr.StandardOutput.ReadToEnd(); certmgr.WaitForExit(); }
+            return cert;
+        }
+
+        internal static void RestoreHome()
+        {
+            Environment.SetEnvironmentVariable("HOME", realHome);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", realConfig);
+        }
+
+        static readonly Action<Form> PickCertificate = f =>
+        {
+            if (f.Name == "X509Certificate2Picker") ((Button)f.Controls.Find("ok", true)[0]).PerformClick();
+            else f.DialogResult = DialogResult.Cancel;
+        };
+
+        /// Job 7: a PDF is signed with the store's certificate (picked in the picker) into the Net HaMishpat .sgn envelope, the
+        /// finalize dialog is offered; GetSignDoc returns the signed XML of a file.
+        [Fact]
+        public void CourtSignature()
+        {
+            var cert = UseTempHomeWithCertificate();
+            try
+            {
+                string pdf = Path.Combine(Data, "plea.pdf");
+                File.WriteAllBytes(pdf, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n%test plea\n%%EOF\n"));
+                var seen = new List<string>();
+                Action<Form> answer = f => { seen.Add(f.GetType().Name); PickCertificate(f); };
+                WithDialogs(() => Task.DocSignTask.SignForNetCourt(pdf), answer);
+                Assert.Equal(new[] { "Form", "frmNetSignFinalize" }, seen.Distinct());
+
+                var now = DateTime.Now;
+                var sgn = new System.Xml.XmlDocument();
+                sgn.Load(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Legal NetSign", now.Year.ToString(), now.Month.ToString("00"), now.Day.ToString("00"), "plea.sgn"));
+                Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(pdf)), sgn.GetElementsByTagName("DocumentContent")[0].InnerText);
+                Assert.Equal(Convert.ToBase64String(cert.RawData), sgn.GetElementsByTagName("CertBase64")[0].InnerText);
+                Assert.NotEmpty(sgn.GetElementsByTagName("SignatureValue", "http://www.w3.org/2000/09/xmldsig#")[0].InnerText);
+
+                string signedXml = null;
+                WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(pdf), answer);
+                Assert.Contains("SignatureValue", signedXml);
+            }
+            finally { RestoreHome(); }
+        }
+
+        /// Job 8: a plea with an image, a TIFF and two pages of a PDF becomes one PDF (TOC, cover pages, bookmarks, page
+        /// numbers), which is then signed with a PKCS#7 signature.
+        [Fact]
+        public void PleaPdfAndSignature()
+        {
+            UseTempHomeWithCertificate();
+            try
+            {
+                var w = new DocSign.PdfWrapper();
+                string plea = Path.Combine(Data, "plea.pdf"), png = Path.Combine(Data, "annex1.png"), tif = Path.Combine(Data, "annex2.tif"), contract = Path.Combine(Data, "annex3.pdf");
+                w.CreateCoverPageForPlea(plea, "כתב תביעה", "תיק 1", "גוף הכתב");
+                using (var bmp = new System.Drawing.Bitmap(200, 100)) { bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png); bmp.Save(tif, System.Drawing.Imaging.ImageFormat.Tiff); }
+                w.CombineMultiplePDFs(new[] { plea, plea, plea }, contract);
+                var pleaDoc = new DocSign.PleaDoc { Plea = new DocSign.DocItem { FullName = plea, Name = "plea", AllPages = true } };
+                pleaDoc.Documents.Add(new DocSign.DocItem { FullName = png, Name = "תמונה", AllPages = true });
+                pleaDoc.Documents.Add(new DocSign.DocItem { FullName = tif, Name = "סריקה", AllPages = true });
+                var part = new DocSign.DocItem { FullName = contract, Name = "חוזה" };
+                Assert.True(part.TryParsePageSpan("2-3"));
+                pleaDoc.Documents.Add(part);
+
+                string final = new DocSign.PdfBuilder().BuildPlea(pleaDoc);
+                var reader = new iTextSharp.text.pdf.PdfReader(final);
+                Assert.Equal(1 + 1 + 2 + 2 + 3, reader.NumberOfPages);
+                Assert.Equal(new[] { "plea", "תמונה", "סריקה", "חוזה" }, iTextSharp.text.pdf.SimpleBookmark.GetBookmark(reader).Select(b => (string)b["Title"]));
+                reader.Close();
+
+                string signed = Path.Combine(Data, "signed.pdf");
+                WithDialogs(() => Assert.True(w.SignPdfFile(final, signed)), PickCertificate);
+                var fields = new iTextSharp.text.pdf.PdfReader(signed).AcroFields;
+                Assert.True(fields.VerifySignature(fields.GetSignatureNames().Single()).Verify());
+                File.Delete(final);
+            }
+            finally { RestoreHome(); }
+        }
+    }
+}
