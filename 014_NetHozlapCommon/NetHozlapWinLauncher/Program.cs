@@ -1,5 +1,5 @@
 // NetHozlapWinLauncher: the start program that the host's bridge (002 Bridge) runs as
-//   NetHozlapWinLauncher M <motionId> <caseId>      motion wizard (not built yet: issue 7)
+//   NetHozlapWinLauncher M <motionId> <caseId>      motion wizard (LayoutMotion)
 //   NetHozlapWinLauncher P <motionId> <caseId>      motion PDF for editing
 //   NetHozlapWinLauncher C <caseTypeId> <caseId>    open-case forms (not built yet: issue 8)
 //   NetHozlapWinLauncher T SignNetCourt <file>      Net-HaMishpat signature (.sgn); spaces of the path come as '>'
@@ -22,12 +22,17 @@ namespace NetHozlapWinLauncher
                 new BaseMotionPDFView_V2().CreateMotionPdfForEdit(id, caseId);
                 return 0;
             }
+            if (mode == "M" && ids)
+            {
+                new NetHozlapCommon.UImotion.UIOpenMotion.LayoutMotion(id, caseId, "", 0f).ShowDialog();
+                return 0;
+            }
             if (mode == "T" && args.Length >= 3 && args[1] == "SignNetCourt")
             {
                 NetHozlapCommon.Task.DocSignTask.SignForNetCourt(string.Join(" ", args.Skip(2)).Replace('>', ' '));
                 return 0;
             }
-            if ((mode == "M" || mode == "C") && ids)
+            if (mode == "C" && ids)
             {
                 Console.Error.WriteLine("NetHozlapWinLauncher: mode " + mode + " is not built yet.");
                 return 2;

@@ -26,7 +26,11 @@ namespace NetHozlapCommon.Tests
             LocalRepository.SaveEntity(typeof(InformationOrder), new InformationOrder { OrderId = "O-1", AuthenticationNumber = "012345678",
                 UpdateDate = new DateTime(2024, 3, 1) }, EntityStoreTests.NewId(), 0, lic, ev, cas, "0", "", "", "O-1");
 
+            LocalRepository.SaveEntity(typeof(Motion), new Motion { MotionId = 55, MotionName = "בקשה לעיון", PerceptionDate = new DateTime(2024, 4, 1) },
+                EntityStoreTests.NewId(), 0, lic, ev, cas, "55");
+
             var index = new CaseInfoIndex();
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("בקשה לעיון"), index.GetCaseDetails(8, "", cas, lic));
             string home = index.GetCaseDetails(6, "", cas, lic);
             Assert.Contains("משה", home);
             Assert.Contains("הפועלים", home);

@@ -43,7 +43,7 @@ namespace NetHozlapCommon.PDFMotionView
                 TelveraCaseID = telveraCaseID;
                 // If motionType is not in the table, FirstOrDefault gives a default pair and
                 // MotionName becomes null.
-                MotionName = SysTable.MotionType.motionType.FirstOrDefault(m => m.Key == MotionType).Value;
+                MotionName = Data.SysTable.MotionType.motionType.FirstOrDefault(m => m.Key == MotionType).Value;
 
                 UIOpenMotion.WaitScreenMaker.Show("מייצר טופס" + " " + MotionName);
                 UIOpenMotion.WaitScreenMaker.SetSmallCaption("מאתר נתונים מתיק ליגל");
@@ -75,7 +75,7 @@ namespace NetHozlapCommon.PDFMotionView
 
                 UIOpenMotion.WaitScreenMaker.SetSmallCaption("פותח טופס לעריכה...");
 
-                FileIO.OpenFile(pdfFileName);
+                Shared.FileIO.OpenFile(pdfFileName);
 
                 UIOpenMotion.WaitScreenMaker.Hide();
             }
@@ -156,7 +156,7 @@ namespace NetHozlapCommon.PDFMotionView
             motion.Header.DateOfMotion = DateTime.Now;
             // The unit name is looked up by its id. An id missing from the table gives null, which
             // the next line turns into an empty string.
-            motion.Header.UnitName = motionModel.CurrentCase.UnitId != null ? SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(motionModel.CurrentCase.UnitId)).Value : string.Empty;
+            motion.Header.UnitName = motionModel.CurrentCase.UnitId != null ? Data.SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(motionModel.CurrentCase.UnitId)).Value : string.Empty;
             motion.Header.UnitName = motion.Header.UnitName ?? string.Empty;
             motion.Header.MultiCaseNum = string.Empty;
 
@@ -585,7 +585,7 @@ namespace NetHozlapCommon.PDFMotionView
                 MotionType,
                 MotionName,
                 motionModel.Creditor.FirstName + " " + motionModel.Creditor.LastName,
-                motionModel.Debtor.FirstName + " " + motionModel.Debtor.LastName);
+                motionModel.Debtor.FirstName + " " + motionModel.Debtor.LastName, 0f);
 
             // The chosen template is read from the folder the repository looks up and is written
             // to the file name from the motion record.

@@ -579,7 +579,7 @@ namespace NetHozlapCommon.TaskHelper
 
         /// <summary>
         /// The entity type name is taken from the node's first attribute, whatever its name. A
-        /// missing attribute or an unknown value yields Unknown, and the caller skips that node.
+        /// missing attribute or an unknown value yields EmptyOrMissingEntity, and the caller skips that node.
         /// </summary>
         private NetHozlapCommon.Model.Events.Entity.EntityList GetEntityTypeFromXml(XmlNode node)
         {

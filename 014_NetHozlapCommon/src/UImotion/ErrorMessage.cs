@@ -64,6 +64,10 @@ namespace NetHozlapCommon.UImotion
             { 5, " \n חזור לעמוד \" פרטי העילה לביצוע\" ולתקן שגיאות לפי הוראות" },
             { 6, " \n חזור לעמוד \" פרטי התביעה\" ולתקן שגיאות לפי הוראות" }
         };
+
+        // Keys of FieldName/Message by the names MotionDebtFundIncrease9 uses (same keys as MotionDebtFundIncrease1).
+        public enum Fields { txtDebtOriginalSum = 12, txtDebtFromDate = 14, cmbFundCalculationRule = 16, Txt_Interest_Rate = 17, cmbFundInterestTable = 18, Txt_Interest_JoinMonth = 19, cmbFundLinkageRule = 20 }
+        public enum Messages { RequiredValue = 1, IllegalValue = 4, DataIllegalDate = 6 }
     }
 
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.DocSign;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.WebApi;
 
 namespace NetHozlapCommon.UImotion
@@ -41,5 +42,34 @@ namespace NetHozlapCommon.UImotion
 
         /// <summary>The text of a request file.</summary>
         public string ExtractContenToFileInfo(FileInfo fi) => File.ReadAllText(fi.FullName);
+
+        /// <summary>A motion request file (a serialized BaseOpenMotion) as the web service takes it: its XML as the body, the
+        /// system id without the company prefix (as MotionOut reads it back), the parent case and the lawyer's licence.</summary>
+        public WebApiMotion CreateWebApiMotion(FileInfo fi)
+        {
+            string xml = ExtractContenToFileInfo(fi);
+            var data = Shared.Helper.Desrialize<Model.OpenMotion.BaseOpenMotion>(xml).Message.MotionData;
+            string id = data.IdentificationFromSystem ?? string.Empty;
+            return new WebApiMotion { BodyBase64 = xml, SystemID = id.Substring(id.IndexOf('_') + 1), CaseHozlapID = data.ParentCase.InternalIdentification.CaseID,
+                LicenseNumber = data.LawyerDetails.LawyerLegalEntityNumber, DateCreated = System.DateTime.Now };
+        }
+
+        /// <summary>An open-case request file (a serialized BaseOpenCase): its XML as the body, its source case number and the
+        /// lawyer's licence.</summary>
+        public WebApiMotion CreateWebApiMotionOpenCase(FileInfo fi)
+        {
+            string xml = ExtractContenToFileInfo(fi);
+            var detail = Shared.Helper.Desrialize<Model.OpenCase.BaseOpenCase>(xml).Message.CaseDetail;
+            return new WebApiMotion { BodyBase64 = xml, CaseHozlapID = detail.SourceCaseNumber, LicenseNumber = detail.Lawyer_License_ID, DateCreated = System.DateTime.Now };
+        }
+
+        /// <summary>"creditor , debtor" (first of each) of an open-case request file, in the form of the server's GetDebtorCreditor.</summary>
+        public string GetDebtorCreditor(FileInfo fi)
+        {
+            var detail = Shared.Helper.Desrialize<Model.OpenCase.BaseOpenCase>(ExtractContenToFileInfo(fi)).Message.CaseDetail;
+            var c = detail.WinCases.FirstOrDefault();
+            var d = detail.CaseDebtor.FirstOrDefault();
+            return string.Format("{0} , {1}", c == null ? "" : (c.FirstName + " " + c.LastName).Trim(), d == null ? "" : (d.FirstName + " " + d.LastName).Trim());
+        }
     }
 }

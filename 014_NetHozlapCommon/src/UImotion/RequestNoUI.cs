@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 
 using NetHozlapCommon.Data;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.WebApi;
 
@@ -36,7 +37,7 @@ namespace NetHozlapCommon.UImotion
                     WebApiMotion motion = new HelperUIMotion().CreateWebApiMotionOpenCase(fi);
 
                     //מספר משתמש
-                    wsRepositoryOpenMotion.CurrentUserId = res.GetLegalUserID(motion.LicenseNumber);
+                    wsRepositoryOpenCase.CurrentUserId = res.GetLegalUserID(motion.LicenseNumber);
 
                     var debt = new HelperUIMotion().GetDebtorCreditor(fi);
 

@@ -1,14 +1,9 @@
 using NetHozlapCommon.UImotion.UIOpenMotion;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.ViewModel;
-using FendeNex.Shared;
 using System;
-using FendeNex.Shared.Constants;
-using System.Web.Configuration;
 using itextApp = iTextSharp.text;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using NetHozlapCommon.TabPdfControl.PdfViewModel;
 using ObroRix.ViewModel;
 
 namespace NetHozlapCommon.PDFMotionView.Motions

@@ -16,7 +16,7 @@ namespace NetHozlapCommon.PDFMotionView.Motions
                 DateOfMotion =        System.DateTime.Now,
                 CaseNum =             model.CurrentCase.CaseHozNum ?? string.Empty,
                 UnitName =            (model.CurrentCase.UnitId != null)
-                                  ? SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(model.CurrentCase.UnitId)).Value
+                                  ? Data.SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(model.CurrentCase.UnitId)).Value
                                   : string.Empty,          
                 IsMotion56 =          true,
                 CreditorFirstName =   (model.Creditor.FirstName != string.Empty)?model.Creditor.FirstName:string.Empty,

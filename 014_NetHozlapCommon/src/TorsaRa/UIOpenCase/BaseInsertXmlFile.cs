@@ -19,11 +19,11 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         /// null check, so each must be non-null; an empty dictionary or list just leaves that
         /// section empty. Any exception is rethrown unchanged.
         /// </summary>
-        public BaseOpenCase InsertXmlBaseOpenCase(TelveraCaseHozlapDetails caseHozlapDitails, Dictionary<int, string> documents, BaseOpenCaseAttorney lawyerDetails, string type, string caseTypeID, string telveraCaseID, string unitID, Dictionary<int, WinCasesNode> listCreditor, Dictionary<int, CaseDebtor> listDebtor, List<TelveraCaseAssistant> listAssistant, TelveraAttorneyPower attorneyPower)
+        public NetHozlapCommon.Model.OpenCase.BaseOpenCase InsertXmlBaseOpenCase(TelveraCaseHozlapDetails caseHozlapDitails, Dictionary<int, string> documents, BaseOpenCaseAttorney lawyerDetails, string type, string caseTypeID, string telveraCaseID, string unitID, Dictionary<int, WinCasesNode> listCreditor, Dictionary<int, CaseDebtor> listDebtor, List<TelveraCaseAssistant> listAssistant, TelveraAttorneyPower attorneyPower)
         {
             try
             {
-                BaseOpenCase OpenCase = new BaseOpenCase();
+                NetHozlapCommon.Model.OpenCase.BaseOpenCase OpenCase = new NetHozlapCommon.Model.OpenCase.BaseOpenCase();
                 OpenCase.RequestHeader.RequestId = 0;
                 OpenCase.RequestHeader.UserType = "תז";
                 // "0" stands for a missing ID and is sent empty rather than padded.

@@ -4,34 +4,15 @@ using System.Windows.Forms;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model;
-using PDF;
 using System.Net.Mail;
 using ObroRix;
-using NetHozlapCommon.Shared.email;
-using NetHozlapCommon.Shared.sms;
 using iTextSharp.text.pdf;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {
-    public class Form205 : Form
+    public partial class Form205 : Form
     {
 
-        private Label label8;
-        private Input input37;
-        private Input input22;
-        private Input input34;
-        private Input input35;
-        private Input input36;
-        private Input input31;
-        private Input input33;
-        private Input input30;
-        private Input input29;
-        private Input input28;
-        private Input input27;
-        private Input input26;
-        private Label label12;
-        private Input input32;
-        private Input input43;
 
         /// <summary>
         /// Validates the debtor's personal-details fields on this form. The first six error lines

@@ -5,11 +5,9 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using DM;
-    using init;
-    using FendeNex.Model;
-    using FendeNex.Shared;
-    using FendeNex.UImotion.UIOpenCase;
+    using NetHozlapCommon.Model;
+    using NetHozlapCommon.Shared;
+    using NetHozlapCommon.UImotion.UIOpenCase;
     using ObroRix;
     using NetHozlapCommon.Model;
     using NetHozlapCommon.Properties;
@@ -100,7 +98,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         /// </summary>
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form203_V2));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form203));
             this.checkBox10 = new CheckBox();
             this.checkBox11 = new CheckBox();
             this.checkBox12 = new CheckBox();

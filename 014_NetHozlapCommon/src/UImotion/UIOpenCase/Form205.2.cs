@@ -6,11 +6,8 @@ using DataUI;
 using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using DataUI.DataPanels;
 using System.Web.Services;
-using NetHozalp;
 using NetHozlapCommon.Data;
 using static NetHozlapCommon.Data.TelveraRepository;
-using NetHozlapData;
-using NHozShared.Guests;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {

@@ -1,17 +1,12 @@
 using System.Windows.Forms;
-using NetHozlapCommon.Data.ServiceDataProvider;
 using static NetHozlapCommon.Data.TelveraRepository;
 using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
-using NetHozlapCommon.Model.OpenCase.ModelPersistence;
 using System.Text.RegularExpressions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NetHozlapCommon.Data.FileRepository;
 using NetHozlapCommon.Model.Common;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.Shared.DateExtensions;
-using NetHozlapCommon.Shared.TypeExtensions;
 
 
 namespace NetHozlapCommon.UImotion.UIOpenCase

@@ -6,6 +6,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
     using System.ComponentModel;
     using System.Windows.Forms;
     using NetHozlapCommon.Data;
+    using SysTable = NetHozlapCommon.Data.SysTable;
 
   
 

@@ -2,17 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using FendeNex.Data;
-using NetHozlapCommon.Classes;
-using NetHozlapCommon.CommonModel.DataModel;
+using NetHozlapCommon.Data;
 using NetHozlapCommon.Model;
-using NetHozlapCommon.UImotion.UIshared;
-using NetHozlapCommon.ModelFactory;
 using NetHozlapCommon.Properties;
-using Shared;
-using NetHozlapCommon.lp_htza_nf_model;
 using NetHozlapCommon.Service;
-using UINetHozlapCommon;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {

@@ -13,7 +13,6 @@ using NetHozlapCommon.DocSign;
 using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using System.Web.Services.Description;
 using NetHozlapCommon.Shared;
-using DBot6;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {

@@ -9,8 +9,6 @@ using System.Net.Http;
 using System.Net.Http.Formatting;
 
 using DataUI.DataPanels;
-using DataUI.Forms;
-using DataUI.MessageBox;
 
 using iTextSharp;
 using iTextSharp.text;

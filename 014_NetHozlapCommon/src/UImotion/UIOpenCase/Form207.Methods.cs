@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using NetHozlapCommon.Data.Telvera;
 using NetHozlapCommon.Model.OpenCase;
 using DataUI;
 using System.Text.RegularExpressions;
 using NetHozlapCommon.Shared;
 using static NetHozlapCommon.Data.TelveraRepository;
-using NetHozlapCommon.Model.Telvera;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {

@@ -1,7 +1,7 @@
 using NetHozlapCommon.Data;
+using SysTable = NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.DocSign;
 using NetHozlapCommon.Model.OpenCase;
-using NetHozlapCommon.Model.PdfTasksFiles;
 using NetHozlapCommon.Shared;
 using System;
 using System.Collections.Generic;

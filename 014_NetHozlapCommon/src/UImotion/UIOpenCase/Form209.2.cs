@@ -1,15 +1,9 @@
 using NetHozlapCommon.Model.Common;
-using NetHozlapCommon.Model.SherutCustomer;
-using NetHozlapCommon.Model.SherutLcustomer;
-using NetHozlapCommon.Model.SherutOpenCase;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.UImotion.UIOpenCase.Components;
-using NetHozlapCommon.UImotion.UIOpenCase.Creditor;
 using NetHozlapCommon.WebApi;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using SherutRecContacts = NetHozlapCommon.Model.SherutCustomer.SherutRecContacts;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {
@@ -102,14 +96,14 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 // With 4 errors already in label3, this message goes to label1.
                 if (i != 4)
                 {
-                    label3.Text += WebApi.ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 6).Value + " "
-                  + WebApi.ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
+                    label3.Text += ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 6).Value + " "
+                  + ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
                     i++;
                 }
                 else
                 {
-                    label1.Text += WebApi.ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 6).Value + " "
-                 + WebApi.ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
+                    label1.Text += ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 6).Value + " "
+                 + ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
                 }
 
             }

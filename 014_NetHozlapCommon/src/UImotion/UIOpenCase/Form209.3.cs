@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FendeNex.Data;
+using NetHozlapCommon.Data;
 using NetHozlapCommon.Model;
-using FendeNex;
+using NetHozlapCommon;
 using NetHozlapCommon.WebApi;
-using NetHozlapCommon.UImotion.UIMain;
 using NetHozlapCommon.UImotion;
 using NetHozlapCommon.Shared;
 using ObroRix;

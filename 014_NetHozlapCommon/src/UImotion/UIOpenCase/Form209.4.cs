@@ -4,19 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using FendeNex;
-using FendeNex.Logger;
-using NetHozlapCommon.Control;
-using NetHozlapCommon.UImotion.CaseAgents;
-using Bll = NetHozlapCommon.Bll;
-using Util = FendeNex.Util;
-using d = NetHozlapCommonModel.Model;
-using d1 = NetHozlapCommonModel.Model;
-using System.Security.Cryptography;
-using NetHozlapCommon.UICStatements;
-using FendeNex.UI_TextBoxCaption;
 using NetHozlapCommon;
-using NetHozlapCommon.UIMapping;
+using System.Security.Cryptography;
+using NetHozlapCommon;
 
 
 namespace NetHozlapCommon.UImotion.UIOpenCase

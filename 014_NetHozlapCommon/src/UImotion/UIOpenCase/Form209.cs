@@ -1,13 +1,12 @@
 using DataUI.DataPanels;
-using FendeNex.Data;
+using NetHozlapCommon.Data;
+using SysTable = NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Data.SysTable;
 using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.DocSign;
-using NetHozlapCommon.Model.AttorneyPortfolio;
 using static NetHozlapCommon.Model.OpenCase.BaseCaseDetail;
 using NetHozlapCommon.Shared;
-using OCase.Class;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +15,6 @@ using System.Text;
 using System.Windows.Forms;
 using ObroRix;
 using ObroRix.ViewModel;
-using OCase;
 
 namespace NetHozlapCommon.UImotion.UIOpenCase
 {

@@ -31,5 +31,7 @@ namespace NetHozlapCommon.Data.SysTable
 
         #endregion
 
+        public enum FinancialCalculationRuleTypeEnum { ConstantInterestLegal = 12 } // the rule the Motion300 pages name (key 12)
+
     }
 }

@@ -1470,7 +1470,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // btnSendPdf
             // 
             this.btnSendPdf.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnSendPdf.BackgroundImage = global::TorneRel.Properties.Resources.imgMotionSend;
+            this.btnSendPdf.BackgroundImage = global::NetHozlapCommon.Properties.Resources.imgMotionSend;
             this.btnSendPdf.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnSendPdf.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnSendPdf.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
@@ -1490,7 +1490,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // btnPrintPdf
             // 
             this.btnPrintPdf.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnPrintPdf.BackgroundImage = global::TorneRel.Properties.Resources.imgMotionSendAndPrint;
+            this.btnPrintPdf.BackgroundImage = global::NetHozlapCommon.Properties.Resources.imgMotionSendAndPrint;
             this.btnPrintPdf.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnPrintPdf.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnPrintPdf.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
@@ -1509,7 +1509,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // 
             // btnOpenEdit
             // 
-            this.btnOpenEdit.BackgroundImage = global::TorneRel.Properties.Resources.imgMotionOpenView;
+            this.btnOpenEdit.BackgroundImage = global::NetHozlapCommon.Properties.Resources.imgMotionOpenView;
             this.btnOpenEdit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnOpenEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnOpenEdit.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));

@@ -5,7 +5,6 @@ using NetHozlapCommon.Data;
 using NetHozlapCommon.Shared;
 using ObroRix.ViewModel;
 using NetHozlapCommon.UImotion.UIOpenMotion;
-using NetHozlapCommon.OpenAPI;
 using NetHozlapCommon.Model.OpenMotion;
 
 namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage

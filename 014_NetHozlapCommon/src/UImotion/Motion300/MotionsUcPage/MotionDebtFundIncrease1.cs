@@ -1,3 +1,4 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +8,6 @@ using NetHozlapCommon.Data;
 using NetHozlapCommon.Shared;
 using ObroRix.ViewModel;
 using NetHozlapCommon.UImotion.UIOpenMotion;
-using NetHozlapCommon.OpenAPI;
 using NetHozlapCommon.Model.OpenMotion;
 
 namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage

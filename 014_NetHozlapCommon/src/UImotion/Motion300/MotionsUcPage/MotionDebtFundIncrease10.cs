@@ -1,4 +1,3 @@
-using FendeNex.Data.SysTable.ArticlesCompensationFund;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.Model.OpenMotion;

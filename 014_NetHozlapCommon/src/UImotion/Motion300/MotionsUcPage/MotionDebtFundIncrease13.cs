@@ -1,3 +1,4 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model.OpenMotion; 

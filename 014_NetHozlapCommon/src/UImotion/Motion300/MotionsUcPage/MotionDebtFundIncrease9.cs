@@ -11,10 +11,7 @@ using NetHozlapCommon.UImotion.UIOpenMotion;
 
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Data.SysTable;
-using NetHozlapCommon.UImotion.Motion300.UIMotionTemplatePage;
-using NetHozlapCommon.Shared.Ribit;
 using NetHozlapCommon.Model;
-using NetHozlapCommon.Model.Motion101;
 using NetHozlapCommon.Model.OpenMotion;
 using ObroRix.ViewModel;
 using ObroRix;
@@ -46,7 +43,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
             // Text and selected item are both set, so the key is non-zero and the rule check in
             // ValidateDebtFund passes without user action.
             input30.Text = "חוק פסיקת ריבית - משפטית";
-            input30.SelectedKeyValueItem = new KeyValuePair<int, string>((int)FinancialCalculationRuleType.Interest.InterestJustice, "חוק פסיקת ריבית - משפטית");
+            input30.SelectedKeyValueItem = new KeyValuePair<int, string>((int)FinancialCalculationRuleType.FinancialCalculationRuleTypeEnum.ConstantInterestLegal, "חוק פסיקת ריבית - משפטית");
             input35.InputType = Input.InputTypes.ComboBox;
             input35.FillKeyValueItems(helper.GetDictionaryFinancialInterestType());
             input1.InputType = Input.InputTypes.ComboBox;
@@ -137,7 +134,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
             obj.Message.DebtFundIncreaseAdd.DebtFundAdd.FundsCase.DebtFundLinkID = 1;
             obj.Message.DebtFundIncreaseAdd.DebtFundAdd.FundsCase.DebtFundOriginalSum = input28.Text;
             // "0" only for the legal-interest rule. Every other rule is sent as "1".
-            obj.Message.DebtFundIncreaseAdd.DebtFundAdd.FundsCase.IsInterest = input30.SelectedKeyValueItem.Key != (int)FinancialCalculationRuleType.Interest.InterestJustice ? "1" : "0";
+            obj.Message.DebtFundIncreaseAdd.DebtFundAdd.FundsCase.IsInterest = input30.SelectedKeyValueItem.Key != (int)FinancialCalculationRuleType.FinancialCalculationRuleTypeEnum.ConstantInterestLegal ? "1" : "0";
             // An empty due date is sent as an empty string, not as a converted date.
             obj.Message.DebtFundIncreaseAdd.DebtFundAdd.FundsCase.RedemptionDate = string.IsNullOrEmpty(input2.Text) ? string.Empty : Helper.ToDateTime(input2.Text);
             obj.Message.DebtFundIncreaseAdd.DebtFundAdd.FundsCase.FromDate = Helper.ToDateTime(input26.Text);
@@ -213,7 +210,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                 // Same key set as in input30_EventListChange: rules 2, 3, 4, 5 and the
                 // legal-interest rule hide panel1, so its fields are not checked here. Change both
                 // places together.
-                if (input30.SelectedKeyValueItem.Key != 3 && input30.SelectedKeyValueItem.Key != 4 && input30.SelectedKeyValueItem.Key != 5 && input30.SelectedKeyValueItem.Key != 2 && (input30.SelectedKeyValueItem.Key != (int)FinancialCalculationRuleType.Interest.InterestJustice))
+                if (input30.SelectedKeyValueItem.Key != 3 && input30.SelectedKeyValueItem.Key != 4 && input30.SelectedKeyValueItem.Key != 5 && input30.SelectedKeyValueItem.Key != 2 && (input30.SelectedKeyValueItem.Key != (int)FinancialCalculationRuleType.FinancialCalculationRuleTypeEnum.ConstantInterestLegal))
                 {
                     if (input31.SelectedKeyValueItem.Key == 0)
                     {
@@ -279,7 +276,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                 input30.SelectedKeyValueItem.Key != 4 &&
                 input30.SelectedKeyValueItem.Key != 5 &&
                 input30.SelectedKeyValueItem.Key != 2 &&
-                (input30.SelectedKeyValueItem.Key != (int)FinancialCalculationRuleType.Interest.InterestJustice))
+                (input30.SelectedKeyValueItem.Key != (int)FinancialCalculationRuleType.FinancialCalculationRuleTypeEnum.ConstantInterestLegal))
             {
 
                 panel1.Visible = true;

@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using NetHozlapCommon.Model.Enum;
 using NetHozlapCommon.UImotion.UIOpenMotion;
-using NetHozlapCommon.UImotion.UIOpenMotion.Motion300;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model.OpenMotion;
 using System.Security.AccessControl;
-using ObroRix.Common;
 
 namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
 {
@@ -241,7 +238,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
             // Set explain on DocumentObject
             obj.Message.MotionData.Explanation = this.input4.Text;
             // Set Default DebtBaseIncrease Name To XML  
-            obj.Message.Type = MotionType.DebtBaseIncreaseApp.ToString();
+            obj.Message.Type = "DebtBaseIncreaseApp";
             // Add Main Xml To List
             listXml.Add(obj.Serialze());
 

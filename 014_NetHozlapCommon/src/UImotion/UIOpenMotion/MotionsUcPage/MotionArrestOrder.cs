@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 
-using NetHozlapCommon.Data.TelveraRepository;
+using NetHozlapCommon.Data;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.WebApi;
 using ObroRix;
 using NetHozlapCommon.Shared;

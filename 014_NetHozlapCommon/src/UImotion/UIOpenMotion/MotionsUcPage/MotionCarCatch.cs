@@ -1,6 +1,7 @@
 using ObroRix.ViewModel;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.WebApi;
 using System;

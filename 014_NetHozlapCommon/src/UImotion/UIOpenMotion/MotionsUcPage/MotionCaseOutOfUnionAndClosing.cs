@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using ObroRix.ViewModel;
-using NetHozlapCommon.MC80;
 using System.Windows.Forms;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.Shared;

@@ -1,3 +1,4 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,8 +10,7 @@ using ObroRix.ViewModel;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.Data;
-using NetHozlapCommon.Model.General;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

@@ -1,11 +1,6 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model.OpenMotion;
-using NetHozlapCommon.Model.WordsToProtocol;
-using NetHozlapCommon.OpenMotionHub;
-using NetHozlapCommon.Site;
-using NetHozlapCommon.UI;
-using NetHozlapCommon.UIadministrator;
-using NetHozlapCommon.UIview;
 using NetHozlapCommon.Shared;
 using System;
 using System.Collections.Generic;

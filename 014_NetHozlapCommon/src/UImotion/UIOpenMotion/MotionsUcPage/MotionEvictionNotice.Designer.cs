@@ -1,4 +1,3 @@
-using NetHozlapCommon.UImotion.Shared;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

@@ -7,8 +7,8 @@ using NetHozlapCommon.Shared;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Model.OpenMotion;
 using System.Xml.Serialization;
-using NetHozlapCommon.Data.TelveraRepository;
-using NetHozlapCommon.UImotion.Shared;
+using NetHozlapCommon.Data;
+using static NetHozlapCommon.Data.TelveraRepository;
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     public partial class MotionEvictionNotice : UserControl

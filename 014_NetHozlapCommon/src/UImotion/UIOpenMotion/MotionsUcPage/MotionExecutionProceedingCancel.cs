@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.WebApi;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.Data;

@@ -1,12 +1,13 @@
 using DataUI;
 using ObroRix.ViewModel;
 using NetHozlapCommon;
-using NetHozlapCommon.Data.TelveraRepository;
+using NetHozlapCommon.Data;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.Model;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.UImotion.UIOpenMotion.MotionOpenMotion;
 using System;
 using System.Collections.Generic;
 using System.Linq;

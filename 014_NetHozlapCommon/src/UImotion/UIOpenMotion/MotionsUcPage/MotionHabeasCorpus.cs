@@ -1,10 +1,7 @@
-using FendeNex.Data;
-using FendeNex.Model.Classes;
-using ObroRix.View;
+using NetHozlapCommon.Data;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
-using NetHozlapCommon.Data.Model;
-using NetHozlapCommon.Data.TelveraRepository;
+using static NetHozlapCommon.Data.TelveraRepository;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.Shared;
 using System;

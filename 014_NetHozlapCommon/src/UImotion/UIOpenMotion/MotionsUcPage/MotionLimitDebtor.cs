@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage.UiModels;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

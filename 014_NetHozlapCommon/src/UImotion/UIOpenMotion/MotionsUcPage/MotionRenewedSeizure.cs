@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using NetHozlapCommon.Data.TelveraRepository;
+using NetHozlapCommon.Data;
+using static NetHozlapCommon.Data.TelveraRepository;
 using System.Drawing;
 using NetHozlapCommon.WebApi;
 using NetHozlapCommon.Shared;
@@ -10,7 +11,6 @@ using NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.Model.OpenMotion;
 using System.Xml.Serialization;
 using System.Text;
-using NetHozlapCommon.Classes.SendMotionHelper;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

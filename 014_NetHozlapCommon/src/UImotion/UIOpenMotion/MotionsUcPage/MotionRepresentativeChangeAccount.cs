@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DataUI;
-using FendeNex.Data;
+using NetHozlapCommon.Data;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model.OpenMotion;
@@ -51,14 +51,14 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // Key 0 counts as no bank selected.
             if (input33.SelectedKeyValueItem.Key == 0)
             {
-                message += Shared.ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 21).Value + " " + Shared.ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
+                message += ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 21).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
                 input33.ForeColor = System.Drawing.Color.Red;
             }
             else input33.ForeColor = System.Drawing.SystemColors.ControlText;
 
             if (string.IsNullOrEmpty(input22.Text))
             {
-                message += Shared.ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 22).Value + " " + Shared.ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
+                message += ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 22).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
                 input22.ForeColor = System.Drawing.Color.Red;
             }
             else input22.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -67,9 +67,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // with "או".
             if (!Helper.validInt(input37.Text))
             {
-                message += Shared.ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 23).Value + " " +
-                           Shared.ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " +
-                           Shared.ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
+                message += ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 23).Value + " " +
+                           ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " +
+                           ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
 
                 input37.ForeColor = System.Drawing.Color.Red;
             }

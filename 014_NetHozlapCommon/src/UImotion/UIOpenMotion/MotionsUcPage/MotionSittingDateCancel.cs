@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.WebApi;
+using NetHozlapCommon.Model.WebApi;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Model.OpenMotion;
 

@@ -6,6 +6,7 @@ using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.WebApi;
+using NetHozlapCommon.Model.WebApi;
 using P212 = ObroRix.ViewModel.P212;
 using P400 = ObroRix.ViewModel.P400;
 

@@ -8,6 +8,7 @@ using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.WebApi;
+using NetHozlapCommon.Model.Events.Entity;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

@@ -1,12 +1,11 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using NetHozlapCommon.Data.vm;
-using FendeNex.Data.server;
 using NetHozlapCommon.Model.OpenMotion;
-using FendeNex.Data;
+using NetHozlapCommon.Data;
 using NetHozlapCommon.Shared;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage

@@ -315,7 +315,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             result.DateOfMotion = DateTime.Now;
             result.CaseNum = !string.IsNullOrEmpty(model.CurrentCase.CaseHozNum) ?
                 model.CurrentCase.CaseHozNum : string.Empty;
-            result.UnitName = model.CurrentCase.UnitId.HasValue ?
+            result.UnitName = model.CurrentCase.UnitId != null ?
                 NetHozlapCommon.Data.SysTable.OrganizationUnit.Units.FirstOrDefault(u => u.Key == Helper.nzInt(model.CurrentCase.UnitId)).Value : string.Empty;
             result.UnitName = result.UnitName ?? string.Empty;
             result.CaseNumFromUnitedCase = string.Empty;

@@ -1,4 +1,5 @@
-using FendeNex.Shared;
+using SysTable = NetHozlapCommon.Data.SysTable;
+using NetHozlapCommon.Shared;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.Shared;

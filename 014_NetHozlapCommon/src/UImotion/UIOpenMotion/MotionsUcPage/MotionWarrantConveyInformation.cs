@@ -9,7 +9,7 @@ using NetHozlapCommon.Model;
 using NetHozlapCommon.Shared;
 using ObroRix.ViewModel;
 using NetHozlapCommon.WebApi;
-using NetHozlapCommon.UImotion.UIOpenMotion.UcPageData;
+using NetHozlapCommon.Data.SysTable;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
@@ -263,17 +263,17 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             return CodeAgentsList;
         }
 
-        public List<string> GetXmlWarrantConveyInformation(OpenMotion.BaseOpenMotion obj)
+        public List<string> GetXmlWarrantConveyInformation(Model.OpenMotion.BaseOpenMotion obj)
         {
             var listXml = new List<string>();
 
             // A fresh section is built on every call, so calling again does not pile up sources
             // from earlier calls.
-            obj.Message.MotionWarrantConveyInformation = new OpenMotion.BaseMotionWarrantConveyInformation() { InformationSources = new List<OpenMotion.BaseMotionWarrantConveyInformation.InformationEntity>() };
+            obj.Message.MotionWarrantConveyInformation = new Model.OpenMotion.BaseMotionWarrantConveyInformation() { InformationSources = new List<Model.OpenMotion.BaseMotionWarrantConveyInformation.InformationEntity>() };
 
             foreach (var item in listBoxDictionaryGorem)
             {
-                obj.Message.MotionWarrantConveyInformation.InformationSources.Add(new OpenMotion.BaseMotionWarrantConveyInformation.InformationEntity()
+                obj.Message.MotionWarrantConveyInformation.InformationSources.Add(new Model.OpenMotion.BaseMotionWarrantConveyInformation.InformationEntity()
                 {
                     InfoSourceID = item.Key.ToString(),
                     InfoEntityType = listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key).InfoEntityTypeID.ToString(),

@@ -10,6 +10,7 @@ using NetHozlapCommon.Model;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.WebApi;
+using NetHozlapCommon.Data.SysTable;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

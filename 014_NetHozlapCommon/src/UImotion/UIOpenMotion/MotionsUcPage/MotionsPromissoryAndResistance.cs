@@ -1,4 +1,4 @@
-using FendeNex.Model.OpenMotion;
+using NetHozlapCommon.Model.OpenMotion;
 using ObroRix.ViewModel;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model;

@@ -1,4 +1,4 @@
-namespace NetZalvinexCommon.UImotion.UIOpenMotion.MotionsUcPage
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     partial class MotionCaseDebtorRenovation
     {

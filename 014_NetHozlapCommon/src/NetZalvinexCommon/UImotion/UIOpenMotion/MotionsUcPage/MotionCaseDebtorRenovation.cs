@@ -1,8 +1,9 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using ObroRix;
 using ObroRix.ViewModel;
-using NetZalvinexCommon.Data;
-using NetZalvinexCommon.Model.OpenMotion;
-using NetZalvinexCommon.Shared;
+using NetHozlapCommon.Data;
+using NetHozlapCommon.Model.OpenMotion;
+using NetHozlapCommon.Shared;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static ObroRix.ViewModel.P210;
 
-namespace NetZalvinexCommon.UImotion.UIOpenMotion.MotionsUcPage
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     public partial class MotionCaseDebtorRenovation : UserControl
     {
@@ -204,7 +205,7 @@ namespace NetZalvinexCommon.UImotion.UIOpenMotion.MotionsUcPage
 
             // The filled copy of 210.pdf is written to the attachments working path, and that path
             // is returned.
-            var path = FileIO.GetWorkPdfPath(FileIO.WorkingDirecory.AttachmentsPath);
+            var path = Shared.FileIO.GetWorkPdfPath(Shared.FileIO.WorkingDirecory.AttachmentsPath);
             pdfTasks.CreateAndFillPdfFromObject(pdfObject, pdfPath, path);
             return path;
         }

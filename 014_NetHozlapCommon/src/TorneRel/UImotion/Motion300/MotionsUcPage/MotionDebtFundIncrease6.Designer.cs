@@ -1,4 +1,4 @@
-namespace TorneRel.UImotion.Motion300.MotionsUcPage
+namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
 {
     partial class MotionDebtFundIncrease6
     {

@@ -1,15 +1,15 @@
 using ObroRix.ViewModel;
-using TorneRel.Data;
-using TorneRel.Data.SysTable;
-using TorneRel.Model.OpenMotion;
-using TorneRel.Shared;
-using TorneRel.UImotion.UIOpenMotion;
+using NetHozlapCommon.Data;
+using NetHozlapCommon.Data.SysTable;
+using NetHozlapCommon.Model.OpenMotion;
+using NetHozlapCommon.Shared;
+using NetHozlapCommon.UImotion.UIOpenMotion;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace TorneRel.UImotion.Motion300.MotionsUcPage
+namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
 {
     public partial class MotionDebtFundIncrease6 : UserControl
     {

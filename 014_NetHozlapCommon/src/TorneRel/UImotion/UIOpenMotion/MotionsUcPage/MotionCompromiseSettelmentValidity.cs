@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataUI;
 using ObroRix.ViewModel;
-using TorneRel.Model.OpenMotion;
-using TorneRel.Shared;
+using NetHozlapCommon.Model.OpenMotion;
+using NetHozlapCommon.Shared;
 
-namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     /// <summary>
     /// בקשה לקיום פשרה

@@ -1,15 +1,15 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TorneRel.Data;
+using NetHozlapCommon.Data;
 using ObroRix.ViewModel;
 using System.Xml.Serialization;
-using TorneRel.Model.Data;
-using TorneRel.Model.OpenMotion;
+using NetHozlapCommon.Model.OpenMotion;
 
-namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     /// <summary>
     /// Scope panel for a motion to renew enforcement proceedings. input3 holds the scope key: 1
@@ -177,7 +177,7 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             // output.
             obj.Message.Type = "MotionExecutionProceedingRenovation";
             // The list always holds exactly one serialized message.
-            json.Add(TorneRel.Shared.Helper.Serialze(obj));
+            json.Add(NetHozlapCommon.Shared.Helper.Serialze(obj));
             return json;
 
         }
@@ -192,14 +192,14 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             {
                 input5.Visible = true;
                 input5.InputType = Input.InputTypes.SelectList;
-                input5.FillKeyValueItems(TorneRel.Data.SysTable.ExecutionProceedingType.executionProceedingType);
+                input5.FillKeyValueItems(NetHozlapCommon.Data.SysTable.ExecutionProceedingType.executionProceedingType);
                 input5.Caption = "סוג הליך";
             }
             else if (input3.SelectedKeyValueItem.Key == 4)
             {
                 input5.Visible = true;
                 input5.InputType = Input.InputTypes.TextBox;
-                input5.FillKeyValueItems(TorneRel.Data.SysTable.ExecutionProceedingType.executionProceedingType);
+                input5.FillKeyValueItems(NetHozlapCommon.Data.SysTable.ExecutionProceedingType.executionProceedingType);
                 input5.Caption = "מספר הליך";
             }
             else

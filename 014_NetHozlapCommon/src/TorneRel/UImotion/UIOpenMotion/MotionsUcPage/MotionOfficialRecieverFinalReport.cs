@@ -1,3 +1,4 @@
+using SysTable = NetHozlapCommon.Data.SysTable;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,13 +7,11 @@ using System.Windows.Forms;
 using ObroRix;
 using ObroRix.ViewModel;
 using System.Xml.Serialization;
-using TorneRel.Model.OpenMotion;
-using TorneRel.Shared;
-using TorneRel.Data;
-using TorneRel.Model.BaseModel;
-using TorneRel.UI.UC;
+using NetHozlapCommon.Model.OpenMotion;
+using NetHozlapCommon.Shared;
+using NetHozlapCommon.Data;
 
-namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     public class MotionOfficialRecieverFinalReport : UserControl
     {

@@ -6,14 +6,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DataUI;
-using TorneRel.Data;
+using NetHozlapCommon.Data;
 using ObroRix.ViewModel;
 using System.Web.Services;
-using TorneRel.Model;
-using TorneRel.Model.OpenMotion;
-using TorneRel.Shared;
+using NetHozlapCommon.Model;
+using NetHozlapCommon.Model.OpenMotion;
+using NetHozlapCommon.Shared;
 
-namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
+namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {
     public class MotionSaleApproval : UserControl
     {
@@ -33,14 +33,14 @@ namespace TorneRel.UImotion.UIOpenMotion.MotionsUcPage
             // The designer code sets this field to a text box, so the combo-box type and its items
             // must be applied after InitializeComponent.
             input6.InputType = Input.InputTypes.ComboBox;
-            input6.FillKeyValueItems(TorneRel.Data.SysTable.AuthenticationType.IdentificationType);
+            input6.FillKeyValueItems(NetHozlapCommon.Data.SysTable.AuthenticationType.IdentificationType);
             // Preselects key 1. The XML receives that key, not the shown text, as the purchaser's
             // identification type.
             input6.SelectedKeyValueItem = new KeyValuePair<int, string>(1, "ת.ז.");
             input6.Text = "ת.ז.";
 
             input7.InputType = Input.InputTypes.ComboBox;
-            input7.FillKeyValueItems(TorneRel.Data.SysTable.CarType.carTypeFullList);
+            input7.FillKeyValueItems(NetHozlapCommon.Data.SysTable.CarType.carTypeFullList);
             input7.SelectedKeyValueItem = new KeyValuePair<int, string>(4, "רכב");
             input7.Text = "רכב";
         }
