@@ -151,6 +151,8 @@ namespace NetHozlapCommon
             combo.EndUpdate();
         }
 
+        bool inListChange;
+
         void BuildEditor()
         {
             if (editor != null) { host.Controls.Remove(editor); editor.Dispose(); }
@@ -160,7 +162,8 @@ namespace NetHozlapCommon
             {
                 combo = new ComboBox { DropDownStyle = Kind == 2 ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown };
                 if (Kind == 4) { combo.AutoCompleteMode = AutoCompleteMode.SuggestAppend; combo.AutoCompleteSource = AutoCompleteSource.CustomSource; }
-                combo.SelectedIndexChanged += (s, e) => EventListChange?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemChanged, combo.SelectedIndex));
+                // A handler that resets this list (MotionThirdPartyInvestigation.input12) is not raised again from within itself.
+                combo.SelectedIndexChanged += (s, e) => { if (inListChange) return; inListChange = true; try { EventListChange?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemChanged, combo.SelectedIndex)); } finally { inListChange = false; } };
                 FillCombo();
                 editor = combo;
             }
