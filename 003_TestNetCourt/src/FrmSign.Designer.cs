@@ -9,6 +9,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Windows.Forms;
 using System.Xml;
+using X509Certificate2UI = Stubs.X509Certificate2UI.X509Certificate2UI;
 
 namespace TestNetCourt
 {
@@ -132,7 +133,7 @@ namespace TestNetCourt
             SelectDefaulCertificate();
             if (_Cert is null)
             {
-                var StoreCert = new X509Store("MY", StoreLocation.CurrentUser);
+                var StoreCert = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 StoreCert.Open(OpenFlags.OpenExistingOnly);
                 var FoundCertificates = StoreCert.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
                 X509Certificate2Collection SelectedCertificate = X509Certificate2UI.SelectFromCollection(FoundCertificates, "בחר תעודה לחתימה", "בחר את תעודת נט המשפט לחתימה", X509SelectionFlag.SingleSelection);

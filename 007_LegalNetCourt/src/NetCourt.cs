@@ -350,7 +350,7 @@ namespace LegalNetCourt
 
         public void RemoveCaseListFile(string courtNumber, int iType)
         {
-            NetHameshpatDll.StaticVariables.RemoveCaseListFile(courtNumber);
+            NetHameshpatDll.StaticVariables.RemoveCaseListFile(courtNumber, iType);
         }
 
         public void ShowXmlFolder()
@@ -1020,9 +1020,7 @@ namespace LegalNetCourt
                         }
                     }
                     object RI = NewLateBinding.LateGet(oJ, null, "bNetCourt", new object[0], null, null, null);
-                    // The date format uses "hh", a 12-hour clock, so 14:30 is sent as "02:30" with
-                    // no AM/PM marker.
-                    object[] arguments = new object[] { this._CaseID, item.DocumentID.ToString(), "-1", item.DocumentIncludedDate.ToString("dd/MM/yyyy hh:mm"), DocumenDescription, item.CasePartyID.ToString(), item.DocumentTypeID.ToString(), item.DocumentID.ToString() };
+                    object[] arguments = new object[] { this._CaseID, item.DocumentID.ToString(), "-1", item.DocumentIncludedDate.ToString("dd/MM/yyyy HH:mm"), DocumenDescription, item.CasePartyID.ToString(), item.DocumentTypeID.ToString(), item.DocumentID.ToString() };
                     object[] returnedArgs = arguments;
                     object addResult = NewLateBinding.LateGet(RI, null, "AddPlea", arguments, null, null, new bool[] { false, false, false, false, true, false, false, false });
                     string str = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(returnedArgs[4]), typeof(string));
@@ -1100,7 +1098,7 @@ namespace LegalNetCourt
                     }
                     bool flag = false;
                     object RI = NewLateBinding.LateGet(oJ, null, "bNetCourt", new object[0], null, null, null);
-                    object[] arguments = new object[] { this._CaseID, item.EntityID.ToString(), item.ProcessNumber.ToString(), item.EntityDate.ToString("dd/MM/yyyy hh:mm"), EntityDisplayName, item.EntityType.ToString(), item.DocumentTypeID.ToString(), item.DocumentID.ToString() };
+                    object[] arguments = new object[] { this._CaseID, item.EntityID.ToString(), item.ProcessNumber.ToString(), item.EntityDate.ToString("dd/MM/yyyy HH:mm"), EntityDisplayName, item.EntityType.ToString(), item.DocumentTypeID.ToString(), item.DocumentID.ToString() };
                     object[] returnedArgs = arguments;
                     object addResult = NewLateBinding.LateGet(RI, null, "AddProccess", arguments, null, null, new bool[] { false, false, false, false, true, false, false, false });
                     string str = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(returnedArgs[4]), typeof(string));
@@ -1313,7 +1311,7 @@ namespace LegalNetCourt
                         DecisionDesc = DecisionDesc + " " + item.DecisionDesc;
                     }
                     object RI = NewLateBinding.LateGet(oJ, null, "bNetCourt", new object[0], null, null, null);
-                    object[] arguments = new object[] { this._CaseID, item.DecisionId.ToString(), item.DecisionNumber.ToString(), item.DecisionSignatureDate.ToString("dd/MM/yyyy hh:mm"), DecisionDesc, item.DecisionLinkID.ToString(), item.DecisionLinkTypeID.ToString(), item.DocumentID.ToString(), DecisionSignatureUserName, item.IsCanceledDecision.ToString(), item.IsDecisionConverted.ToString(), item.IsDecisionInProtocol.ToString(), item.IsInstruction.ToString() };
+                    object[] arguments = new object[] { this._CaseID, item.DecisionId.ToString(), item.DecisionNumber.ToString(), item.DecisionSignatureDate.ToString("dd/MM/yyyy HH:mm"), DecisionDesc, item.DecisionLinkID.ToString(), item.DecisionLinkTypeID.ToString(), item.DocumentID.ToString(), DecisionSignatureUserName, item.IsCanceledDecision.ToString(), item.IsDecisionConverted.ToString(), item.IsDecisionInProtocol.ToString(), item.IsInstruction.ToString() };
                     object[] returnedArgs = arguments;
                     object addResult = NewLateBinding.LateGet(RI, null, "AddDecision", arguments, null, null, new bool[] {
                         false, false, false, false, true, false, false, false, true, false, false, false, false });

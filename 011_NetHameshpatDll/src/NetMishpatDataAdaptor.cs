@@ -5,7 +5,7 @@ using System.IO;
 using System.Data.SqlClient;
 using NetHameshpatDll.Responses;
 using NetHameshpatDll.Requests;
-using System.Data.OleDb;
+using Stubs.OleDb;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -360,7 +360,7 @@ namespace NetHameshpatDll
             NetHameshpatDll.Responses.DocumentResponse response = responseFromXML.Res;
 
             //  Fill Document type object 
-            string documentType = response.DocumentType;
+            string documentType = response.DocumentType.ToString();
             string documentTypeDesc = response.DocumentDesc;
             string refCaseNumber = string.Empty;
             string refCaseYear = string.Empty;

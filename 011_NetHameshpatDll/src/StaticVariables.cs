@@ -181,14 +181,14 @@ namespace NetHameshpatDll
             return string.Join("@",caseArr);
         }
      
-        public static void RemoveCaseListFile(string courtNumber)
+        public static void RemoveCaseListFile(string courtNumber, int iType)
         {
             try
             {
                 // Invalid file-name characters are stripped so the number can serve as a file
                 // name, e.g. "12/3" becomes "123".
                 var courtNum = string.Concat(courtNumber.Split(Path.GetInvalidFileNameChars()));
-                File.Delete(Path.Combine(CaseListPath, string.Format("{0}.num",courtNum)));
+                File.Delete(Path.Combine(CaseListPath, iType.ToString(), string.Format("{0}.num",courtNum)));
             }catch(Exception)
             {
             }

@@ -180,12 +180,12 @@ namespace NetHameshpatDll.Requests
             }
             ws.PreAuthenticate = true;
             res_txt = ws.CalcOpenCaseFee(req_txt);
-            ws.ClientCertificates.Remove(cert);
+            if (cert != null) ws.ClientCertificates.Remove(cert);
             ws.Dispose();
             ws = null;
             // Reset releases the certificate handle held by CertificateClass once the call is
             // done; the GC.Collect that follows then reclaims the freed objects.
-            ct.Localcert.Reset();
+            ct.Localcert?.Reset();
             ct.Localcert = null;
             System.GC.Collect();
             string createText = res_txt;

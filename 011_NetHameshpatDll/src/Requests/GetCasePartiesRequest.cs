@@ -14,7 +14,7 @@ namespace NetHameshpatDll.Requests
     /// the header and case identification, then BuildXMLRequestFile, BuildXMLResponceFile and
     /// ReadFromResponceFile in that order.
     /// </summary>
-    public class GetCasePartiesRequest : Responses.RequestHeader2
+    public class GetCasePartiesRequest : RequestHeader2
     {
         public ReportPorgress EventReportProgress;
 
@@ -52,7 +52,7 @@ namespace NetHameshpatDll.Requests
         {
             return st;
         }
-        public void GetDecisionRequest()
+        public GetCasePartiesRequest()
         {
 
             // RequestId 0 is never sent; a fresh request goes out with 1 unless the caller set
@@ -69,7 +69,7 @@ namespace NetHameshpatDll.Requests
         /// Identifies the case by its case ID alone; CaseType 0 makes BuildXMLRequestFile emit only
         /// a CaseID element.
         /// </summary>
-        public void GetDecisionRequest(string caseID)
+        public GetCasePartiesRequest(string caseID)
         {
             this.CaseID = caseID;
 
@@ -89,7 +89,7 @@ namespace NetHameshpatDll.Requests
         /// they are previous court, case type, year and number (CaseType 2). The order of x1..x4
         /// must match the branch.
         /// </summary>
-        public void GetDecisionRequest(string x1, string x2, string x3, string x4, bool isNewType)
+        public GetCasePartiesRequest(string x1, string x2, string x3, string x4, bool isNewType)
         {
             if (isNewType)
             {
@@ -437,6 +437,7 @@ namespace NetHameshpatDll.Requests
             str2 = StaticVariables.CleanXML(str2);
 
             Res.ResBody = Responses.Body.GetCaseSides.GetPartiesByCaseResponse.FromXml(str2);
+            Res.ErrorID = Res.ResBody.ResponseHeader.MessageId;
 
         }
 

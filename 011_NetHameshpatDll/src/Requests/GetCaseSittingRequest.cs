@@ -275,7 +275,7 @@ namespace NetHameshpatDll.Requests
         public void ClearWS()
         {
 
-            st.ClientCertificates.Remove(Localcert);
+            if (Localcert != null) st.ClientCertificates.Remove(Localcert);
 
             if (Localcert != null)
             {

@@ -12,7 +12,7 @@ namespace NetHameshpatDll.Requests
     /// Request object for the case-submissions service; it follows the same steps as the parties
     /// request but calls GetCaseSubmission.
     /// </summary>
-    public class GetCaseSubmissionRequest : Responses.RequestHeader2
+    public class GetCaseSubmissionRequest : RequestHeader2
     {
         public ReportPorgress EventReportProgress;
 
@@ -42,7 +42,7 @@ namespace NetHameshpatDll.Requests
         /// <summary>
         /// RequestId 0 is replaced with 1 so the header never carries 0.
         /// </summary>
-        public void GetDecisionRequest()
+        public GetCaseSubmissionRequest()
         {
 
             if (RequestId == 0)
@@ -52,7 +52,7 @@ namespace NetHameshpatDll.Requests
         }
 
 
-        public void GetDecisionRequest(string caseID)
+        public GetCaseSubmissionRequest(string caseID)
         {
             this.CaseID = caseID;
 
@@ -71,7 +71,7 @@ namespace NetHameshpatDll.Requests
         /// The meaning of x1..x4 depends on isNewType: new-style fields with CaseType 1, old-style
         /// fields with CaseType 2.
         /// </summary>
-        public void GetDecisionRequest(string x1, string x2, string x3, string x4, bool isNewType)
+        public GetCaseSubmissionRequest(string x1, string x2, string x3, string x4, bool isNewType)
         {
             if (isNewType)
             {
@@ -403,6 +403,7 @@ namespace NetHameshpatDll.Requests
             str2 = StaticVariables.CleanXML(str2);
 
             Res.ResBody = Responses.Body.GetCaseSubmission.GetSubmissionsByCaseResponse.FromXml(str2);
+            Res.ErrorID = Res.ResBody.ResponseHeader.MessageId;
 
         }
 

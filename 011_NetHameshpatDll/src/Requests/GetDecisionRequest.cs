@@ -9,10 +9,9 @@ using System.Xml;
 namespace NetHameshpatDll.Requests
 {
     /// <summary>
-    /// Request object for the decisions service. Unlike the other two request types it uses
-    /// constructors to fill the fields and parses the reply itself.
+    /// Request object for the decisions service. It parses the reply itself.
     /// </summary>
-    public class GetDecisionRequest : Responses.RequestHeader2
+    public class GetDecisionRequest : RequestHeader2
     {
         public ReportPorgress EventReportProgress;
 

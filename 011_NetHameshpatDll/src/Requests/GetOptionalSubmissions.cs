@@ -291,13 +291,13 @@ namespace NetHameshpatDll.Requests
 
             // Certificate and proxy are released straight after the call. An exception from the
             // service skips this cleanup and the writing of the response file.
-            st.ClientCertificates.Remove(Localcert);
+            if (Localcert != null) st.ClientCertificates.Remove(Localcert);
 
 
 
             st.Dispose();
             st = null;
-            cer.Localcert.Reset();
+            cer.Localcert?.Reset();
             cer.Localcert = null;
             GC.Collect();
 

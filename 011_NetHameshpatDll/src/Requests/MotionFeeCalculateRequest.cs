@@ -172,12 +172,10 @@ namespace NetHameshpatDll.Requests
 	        
             // The certificate is removed and the proxy disposed straight after the call, before
             // the reply is written to disk.
-            st.ClientCertificates.Remove(Localcert);
+            if (Localcert != null) st.ClientCertificates.Remove(Localcert);
             st.Dispose();
             st = null;
-            // If GetCertificate returned null, cer.Localcert may also be null and this line would
-            // throw.
-            cer.Localcert.Reset();
+            cer.Localcert?.Reset();
             cer.Localcert = null;
             GC.Collect();
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using Stubs.OleDb;
 using System.IO;
 
 namespace NetHameshpatDll.Responses

@@ -1,7 +1,7 @@
 namespace NetHameshpatDll.Responses
 {
     using System.Collections.Generic;
-    using System.Data.OleDb;
+    using Stubs.OleDb;
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;
 

@@ -2,7 +2,7 @@ namespace NetHameshpatDll.Responses
 {
     using System;
     using System.Collections.Generic;
-    using System.Data.OleDb;
+    using Stubs.OleDb;
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;
 

@@ -8,6 +8,7 @@ using System.Xml.Xsl;
 using System.Xml;
 using System.Text;
 using NetHameshpatDll.Util;
+using X509Certificate2UI = Stubs.X509Certificate2UI.X509Certificate2UI;
 
 
 namespace NetHameshpatDll.SignTools
@@ -153,9 +154,9 @@ namespace NetHameshpatDll.SignTools
             {
                 subTitle = @"בחר את תעודת נט המשפט לחתימה";
             }
-            // "MY" is the current user's Personal store. OpenExistingOnly makes Open throw if the
+            // StoreName.My is the current user's Personal store. OpenExistingOnly makes Open throw if the
             // store is missing instead of creating it.
-            X509Store store = new X509Store("MY", StoreLocation.CurrentUser);
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.OpenExistingOnly);
 
             bool certFoundByLawyerID = false;

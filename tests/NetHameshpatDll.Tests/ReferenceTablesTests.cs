@@ -1,0 +1,45 @@
+using System.Linq;
+using NetHameshpatDll;
+using NetHameshpatDll.Responses;
+using Stubs.OleDb;
+using Xunit;
+
+/// <summary>Job 2: the reference-table update stores every table, and the code's look-ups read them back.</summary>
+[Collection("NetCourt")]
+public class ReferenceTablesTests
+{
+    public ReferenceTablesTests() { TestEnv.Init(); }
+
+    static int[] RowCounts()
+    {
+        using (var con = new OleDbConnection(StaticVariables.conStr))
+        {
+            con.Open();
+            return new NetHameshpatTablesDataSet().Tables.Cast<System.Data.DataTable>()
+                .Select(t => System.Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM " + t.TableName, con).ExecuteScalar())).ToArray();
+        }
+    }
+
+    [Fact]
+    public void UpdateStoresEveryTableAndLookupsReadThem()
+    {
+        var titles = TestEnv.AcceptDialogs(() => UpdateTables.UpdateTablesFun(), "btnUpdate");
+        Assert.Single(titles);
+        var names = new NetHameshpatTablesDataSet().Tables.Cast<System.Data.DataTable>().Select(t => t.TableName).ToArray();
+        var counts = RowCounts();
+        // dt_OrganizationUnitProceeding is never requested by the update (its rows are kept as they are).
+        Assert.All(names.Zip(counts, (n, c) => (n, c)).Where(t => t.n != "dt_OrganizationUnitProceeding"), t => Assert.True(t.c > 0, t.n));
+
+        Assert.Equal("מספר תיק לא קיים", errHandler.getErrStrNetCourt("1"));
+        Assert.Equal("כתב תביעה", new GetPleasListByCaseResponse().GetDocumentTypeByID(12));
+        Assert.Equal("החלטה", new GetDecisionResponse().GetDecisionTypeByDecisionTypeID(3));
+        Assert.Equal("חסוי", new GetDecisionResponse().GetPrivillageByPrivillageID(2));
+        Assert.StartsWith("[99] ", new NetMishpatDataAdaptor().GetErrorDescByErrorID("99"));
+
+        // A second update replaces the rows instead of adding to them.
+        var form = new ProgressBarForm();
+        form.Show();
+        form.UpdateTablesFun();
+        Assert.Equal(counts, RowCounts());
+    }
+}
