@@ -194,8 +194,8 @@ namespace LegalPdf.Core
             pdfDocument.Save(tempFile);
             pdfDocument.Close(true);
 
-            //try to open in pdfrader
-            Process.Start(tempFile);
+            //try to open in pdfrader (Mono's shell-execute of a file fails on Linux: there it goes to xdg-open)
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + tempFile + "\"") : new ProcessStartInfo(tempFile));
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace LegalPdf.Core
             // The timestamp prefix plus a GUID also names the binder folder, so binders sort by
             // creation time.
             data.Id = DateTime.Now.ToString("yyyyMMddHHmmss") + CreateUUID();
-            data.RootFolder = location + "\\" + data.Id;
+            data.RootFolder = Path.Combine(location, data.Id);
 
             PAGES_FOLDER = Path.Combine(data.RootFolder, "pages");
 
@@ -62,6 +62,7 @@ namespace LegalPdf.Core
         public void LoadBinder(string location, string projectId)
         {
             LoadData(location, projectId);
+            PAGES_FOLDER = Path.Combine(data.RootFolder, "pages");
         }
 
         /// <summary>
@@ -81,6 +82,7 @@ namespace LegalPdf.Core
             string printed_path = Path.Combine(doc_folder, FILE_PDF);
 
             // Copy resource to working folder
+            Directory.CreateDirectory(doc_folder);
             File.Copy(sourceFileName, raw_path);
 
             // Convert tp PDF
@@ -311,13 +313,14 @@ namespace LegalPdf.Core
             // Update value if different state
             if (doc.IsMain != value)
             {
+                // The last main document is looked up before the state changes, so it is never the document itself.
+                LSDoc lastMain = FindLastDocMain();
                 // Update state
                 doc.IsMain = value;
 
                 if (value)
                 {
                     // Move to main
-                    LSDoc lastMain = FindLastDocMain();
                     // With no main document, the new main one goes to the front, before the
                     // document whose Index is 1. This relies on Index running 1..Count.
                     if (lastMain == null)
@@ -330,6 +333,8 @@ namespace LegalPdf.Core
                     // Move to bottom list
                     MoveDocAfter(doc.Key, FindDocByIndex(data.Docs.Count).Key);
                 }
+                // A move onto its own place returns early, so the numbering is renewed here.
+                ReNumerateAppendumDocs();
             }
 
             // Save data

@@ -117,7 +117,7 @@ namespace LegalPdf.Helper
             if (index > 0 && index < 11) return alphabet[index - 1].ToString();
 
             // Tables 11-99
-            if (index >= 10 && index < 99)
+            if (index >= 10 && index < 100)
             {
                 // 15 and 16 are written as 9+6 and 9+7 by convention, not as 10+5 and 10+6.
                 if (index == 15) return "טו";
@@ -131,7 +131,7 @@ namespace LegalPdf.Helper
                 if (i2 != 0) sufix = alphabet[i2 - 1].ToString();
                 return prefix + sufix;
             }
-            // Zero, negatives and values of 99 or more yield an empty string.
+            // Zero, negatives and values of 100 or more yield an empty string.
             return string.Empty;
         }
     }

@@ -209,7 +209,7 @@ namespace LegalPdf.Helper
             for (int i = 0; i < tocResult.Items.Count; i++)
             {
                 tocResult.Items[i].IsTocEntry = true;
-                tocResult.Items[i].TocLocationPageNumber = -1; //Still undefined
+                tocResult.Items[i].TocLocationPageNumber = tocStartPage; //The links sit on the first TOC page
                 // The page numbers depend on how many pages the TOC takes, which is why the
                 // template is merged twice. For example, with a 1-page TOC, documents of [3, 5]
                 // pages and dividers on, the first item is 1 + 3 + 1 + 1 = 6 and the second is 4 +
@@ -236,6 +236,9 @@ namespace LegalPdf.Helper
                 pdfDocument.Pages.Insert(offset++, tocPage);
             tocItemsPdfDocument1.Close();
             tocItemsPdfDocument1.Dispose();
+            // The merged numbers are 1-based; bookmarks and links take 0-based page indexes, as in the plain TOC.
+            foreach (TOCItem item in tocResult.Items)
+                item.PageNumber--;
 
             return tocResult;
         }
@@ -495,7 +498,7 @@ namespace LegalPdf.Helper
                         RectangleF appendixRect = new();
                         // The header goes on the first content page after the divider, so that
                         // page has to exist.
-                        if (document.Pages.Count >= offset + 1)
+                        if (document.Pages.Count > offset + 1)
                         {
                             PdfPage pageNext = document.Pages[offset + 1];
                             // Line breaks are removed so the caption fits on the single line

@@ -23,8 +23,7 @@ namespace LegalPdf.Helper
 
                 // Late binding through the ProgID needs no interop assembly, but Word must be
                 // installed.
-                Type wordType = Type.GetTypeFromProgID("Word.Application");
-                app = Activator.CreateInstance(wordType);
+                app = Microsoft.VisualBasic.Interaction.CreateObject("Word.Application");
                 object objDocuments = app.GetType().InvokeMember("Documents", BindingFlags.GetProperty, null, app, null);
                 object objDocument = objDocuments.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, objDocuments, new object[] { objWaitBack });
                 objDocument.GetType().InvokeMember("SaveAs", BindingFlags.InvokeMethod, null, objDocument, new object[] { objToSave, saveFormat });
@@ -62,8 +61,7 @@ namespace LegalPdf.Helper
                 object objSource = input;
                 // Passed as the second positional argument of OpenDataSource.
                 object LinkToSource = 0;
-                Type wordType = Type.GetTypeFromProgID("Word.Application");
-                app = Activator.CreateInstance(wordType);
+                app = Microsoft.VisualBasic.Interaction.CreateObject("Word.Application");
                 object objDocuments = app.GetType().InvokeMember("Documents", BindingFlags.GetProperty, null, app, null);
                 object objDocument = objDocuments.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, objDocuments, new object[] { objSource });
                 object MailMerge = objDocument.GetType().InvokeMember("MailMerge", BindingFlags.GetProperty, null, objDocument, null);

@@ -1,4 +1,3 @@
-using LegalPdf.Forms;
 using Syncfusion.DocIO;
 using Syncfusion.DocIO.DLS;
 using Syncfusion.DocToPDFConverter;
