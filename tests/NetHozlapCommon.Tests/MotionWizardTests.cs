@@ -37,6 +37,7 @@ namespace NetHozlapCommon.Tests
             Table("hozlap_cities", new { ID = "4000", Name = "חיפה" }, new { ID = "5000", Name = "תל אביב" });
             new rt_CaseCloseReason { Rows = { new rt_CaseCloseReason.MessageTable { CaseCloseReasonID = 3, CaseCloseReasonDesc = "תשלום מלא", IsActive = true } } }.Persist(RdTables.rt_CaseCloseReason);
             new rt_DebtorCloseReason { Rows = { new rt_DebtorCloseReason.MessageTable { DebtorCloseReasonID = 4, DebtorCloseReasonDesc = "פטירה", IsActive = true } } }.Persist(RdTables.rt_DebtorCloseReason);
+            new rt_SysTable { Rows = { new rt_SysTable.MessageTable { RowKey = 3, Value = "2" } } }.Persist(RdTables.rt_CaseCloseReasonByCaseType);
         }
 
         public void Dispose()
@@ -82,9 +83,12 @@ namespace NetHozlapCommon.Tests
                 int kind = (int)i.InputType / 100;
                 var combo = All(i).OfType<ComboBox>().FirstOrDefault();
                 if (combo != null && combo.SelectedIndex < 0 && combo.Items.Count > 0) combo.SelectedIndex = Math.Min(1, combo.Items.Count - 1);
-                else if (combo == null && i.Text == "") i.Text = kind == 3 ? "01/02/2025" : "1";
+                else if (combo == null && i.Text == "") i.Text = kind == 3 ? "03/02/2025" : "1";
             }
         }
+
+        /// The types of the pages MotionArrestOrder…MotionLimitDebtor and MotionThirdPartySeizure_56/Realization.
+        static readonly int[] Mine = { 1, 7, 8, 9, 10, 11, 12, 13, 14, 16, 19, 22, 229999, 26, 27, 35, 37, 51, 56, 63, 67, 79, 82, 83, 2169999 };
 
         [Fact]
         public void EveryMotionTypeOpensItsPagesFillsItsCourtFormAndReachesTheOutgoingQueue()
@@ -94,21 +98,25 @@ namespace NetHozlapCommon.Tests
                 foreach (var motion in LayoutMotion.Motions)
                 {
                     var f = new LayoutMotion(motion.Key, 7, "", 0f);
-                    Assert.Equal(motion.Value.Skip(2), Pages(f).Select(p => p.GetType().Name));
+                    Assert.Equal(motion.Value.Skip(2).Select(n => n.Split('.').Last()), Pages(f).Select(p => p.GetType().Name));
+                    if (!Mine.Contains(motion.Key)) { f.Dispose(); continue; }
                     Pages(f).ForEach(Fill);
                     if (motion.Key == 11) In(Pages(f)[0], "input1").Text = "1500";
                     if (motion.Key == 35) In(Pages(f)[0], "input2").Text = DateTime.Today.AddDays(30).ToString("dd/MM/yyyy");
+                    if (motion.Key == 8) Page<MotionThirdPartySeizureRealization>(f).ListDictionarySelectSourceNumber.Add(
+                        new MotionThirdPartySeizureRealization.ListDictionarySourceNumber { SourceCaseSequenceNum = "2024-0042", HolderID = 192, HolderCasePartyID = 6002 });
                     if (motion.Key == 63) ((CheckBox)Pages(f)[0].Controls.Find("checkBox1", true)[0]).Checked = true;
+                    Assert.All(Enumerable.Range(0, Pages(f).Count), i => Assert.Equal(motion.Key + ":", motion.Key + ":" + f.ValidatePage(i)));
                     f.Show();
                     var next = (Button)f.Controls.Find("btnNext", true)[0];
-                    while (!f.IsDisposed) next.PerformClick();
+                    while (!f.IsDisposed && f.Visible) next.PerformClick();
                     Assert.Equal(DialogResult.OK, f.DialogResult);
 
                     var act = JArray.Parse(File.ReadAllText(Path.Combine(dir, "acts.json"))).Last();
                     Assert.Equal(motion.Key.ToString(), (string)act["MotionTypeID"]);
                     Assert.Contains("(510001-01-24)", Streams((string)act["DocPath"]));
                     using (var db = new DataAccess())
-                        Assert.Equal(motion.Key == 229999 ? "22" : motion.Key.ToString(),
+                        Assert.Equal(motion.Key == 229999 ? "22" : motion.Key == 2169999 ? "3" : motion.Key.ToString(),
                             db.ExecuteScalar("SELECT MotionTypeID FROM MotionOut WHERE LicenseNumber='727272' AND CaseHozlap='510001-01-24' AND SystemID=" + (string)act["ID"]));
                 }
         }

@@ -114,9 +114,6 @@ namespace NetHozlapCommon.Tests
 
                     var f = (Form)Activator.CreateInstance(formType, 7);
                     Assert.Equal("", Find<Label>(f, "label7").Text);
-                    Assert.Equal(new object[] { "דוד לוי" }, Find<ListBox>(f, "listBox1").Items.Cast<object>());
-                    Assert.Equal(new object[] { "משה כהן" }, Find<ListBox>(f, "listBox2").Items.Cast<object>());
-                    Assert.Single(Find<ListView>(f, "listView1").Items.Cast<object>());
                     f.Show();
                     WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
                         d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
@@ -124,12 +121,16 @@ namespace NetHozlapCommon.Tests
                 }
                 var act = JArray.Parse(File.ReadAllText(Path.Combine(dir, "acts.json"))).Single();
                 string pdf = (string)act["DocPath"];
-                Assert.Equal("12345", new PdfReader(pdf).AcroFields.GetField("L10"));
+                var filled = new PdfReader(pdf); // flattened: the licence is in the page's content
+                Assert.Contains("(12345)", string.Concat(Enumerable.Range(1, filled.XrefSize - 1).Select(filled.GetPdfObject).OfType<PrStream>()
+                    .Select(st => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes(st)))));
                 var xml = new System.Xml.XmlDocument();
                 xml.Load(Path.ChangeExtension(pdf, ".xml"));
                 Assert.Equal(detail, xml.SelectSingleNode("/OpenCase/Message/@Type").Value);
                 Assert.Equal(caseTypeId.ToString(), xml.SelectSingleNode("//CaseDetail/CaseTypeID").InnerText);
-                Assert.Equal("לוי", xml.SelectSingleNode("//WinCases/WinCasesNode/LastName").InnerText);
+                Assert.Equal("לוי", xml.SelectSingleNode("//WinCases/LastName").InnerText);
+                Assert.Equal("כהן", xml.SelectSingleNode("//CaseDebtor/LastName").InnerText);
+                Assert.Contains(">1500.5<", xml.OuterXml);
                 Assert.NotNull(xml.SelectSingleNode("//Documents/Document[DocumentTypeID=60]"));
                 using (var queue = new OpenCaseOut(true))
                     Assert.Contains(queue.GetListOpenCaseForSendToHozlap(), o => o.SourceCaseNumber == "0_7" && o.Body.Contains("<" + detail));

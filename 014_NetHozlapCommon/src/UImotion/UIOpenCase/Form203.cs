@@ -88,7 +88,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         {
             int totalPages = tabControl1.TabPages.Count;
 
-            foreach (TabPage t in tabControl1.TabPages)
+            foreach (TabPage t in tabControl1.TabPages.Cast<TabPage>().ToArray())
                 if (t.Text != "מסך בחירה")
                     tabControl1.TabPages.Remove(t);
 

@@ -120,10 +120,9 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // מנקה טאבים
             if (this.tabControl1.TabPages.Count > 0) 
             {
-                // Removing pages while iterating TabPages with foreach modifies the collection
-                // being enumerated; every page whose Text is not exactly "מסך בחירה" is a removal
-                // target, so only the selection page is meant to survive.
-                foreach (TabPage tabPageItem in this.tabControl1.TabPages)
+                // The pages are removed while iterating a copy of TabPages; every page whose Text is
+                // not exactly "מסך בחירה" is a removal target, so only the selection page survives.
+                foreach (TabPage tabPageItem in this.tabControl1.TabPages.Cast<TabPage>().ToArray())
                 {
                     if (!tabPageItem.Text.Equals("מסך בחירה")) 
                     {

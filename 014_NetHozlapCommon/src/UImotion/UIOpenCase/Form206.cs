@@ -188,7 +188,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             )
         {
             var countTabPages = this.tabControl1.TabPages.Count;
-            foreach (TabPage t in this.tabControl1.TabPages)
+            foreach (TabPage t in this.tabControl1.TabPages.Cast<TabPage>().ToArray())
             {
                 if (t.Text != "מסך בחירה")
                 {

@@ -151,7 +151,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             // Only the tab whose displayed Text equals the selection-screen title is kept, so
             // renaming that tab in the designer changes which tabs survive.
             int numberOfTabs = tabControl1.TabPages.Count;
-            foreach (TabPage tab in tabControl1.TabPages)
+            foreach (TabPage tab in tabControl1.TabPages.Cast<TabPage>().ToArray())
             {
                 if (tab.Text != "מסך בחירה")
                 {

@@ -172,7 +172,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         /// </summary>
         private void SetEndPageToLayoutForm(bool isError = false, int totalCreditors = 0, int totalDebtors = 0, int totalChecks = 0, string unitID = "")
         {
-            foreach (TabPage tab in tabControl1.TabPages)
+            foreach (TabPage tab in tabControl1.TabPages.Cast<TabPage>().ToArray())
             {
                 if (tab.Text != "מסך בחירה")
                 {

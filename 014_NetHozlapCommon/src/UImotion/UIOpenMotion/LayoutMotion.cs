@@ -53,10 +53,50 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
             { 79, new[] { "702", "InsertPdf702", "MotionDebtClaim" } },
             { 82, new[] { "406", "InsertPdfP406_76", "MotionCaseOutOfUnionAndClosing" } },
             { 83, new[] { "227", "InsertPdfP227", "MotionFormalSaleOrder" } },
+            { 8, new[] { "508", "InsertPdfP508_57_V2", "MotionThirdPartySeizureRealization" } },
+            { 2169999, new[] { "508", "InsertPdfP508_56_V2", "MotionThirdPartySeizure_56" } },
+            // the second half of the pages (issue 7): Motion300's debt-fund pages by their pseudo-code 399999<n> (n = page)
+            { 3, new[] { "300", "InsertPdfP300", "MotionThirdPartySeizure" } },
+            { 4, new[] { "504", "InsertPdfP504_14", "MotionRealEstateSeizureRegistration" } },
+            { 20, new[] { "400", "InsertPdfP400_159_V2", "MotionSummitDebtorForInvestigation" } },
+            { 21, new[] { "400", "InsertPdfP400_59_V2", "MotionThirdPartyInvestigation" } },
+            { 24, new[] { "407", "InsertPdfP407_110_V2", "MotionRepresentativeChangeAccount" } },
+            { 25, new[] { "408", "InsertPdfP408", "MotionRepresentorChange" } },
+            { 2599991, new[] { "408", "InsertPdfP408", "MotionRepresentorChange" } },
+            { 2599992, new[] { "408", "InsertPdfP408", "MotionRepresentorChange" } },
+            { 28, new[] { "507", "InsertPdfP507_196", "MotionCaseDebtorRenovation" } },
+            { 289999, new[] { "507", "InsertPdfP507_196", "MotionCaseDebtorRenovation" } },
+            { 31, new[] { "401", "InsertPdfP401_112_V2", "MotionSittingDateDelay" } },
+            { 32, new[] { "401", "InsertPdfP401_113_V2", "MotionSittingDateCancel" } },
+            { 33, new[] { "403", "InsertPdfP403_122_V2", "MotionTransferToOtherUnit" } },
+            { 36, new[] { "214_V2", "InsertPdfP214_63_V2", "MotionExecutionProceedingRenovation" } },
+            { 39, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncreaseAdd" } },
+            { 3999991, new[] { "502", "InsertPdfP502_101_v2", "Motion300.MotionsUcPage.MotionDebtFundIncrease1" } },
+            { 3999995, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease5" } },
+            { 3999996, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease6" } },
+            { 3999997, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease7" } },
+            { 3999998, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease8" } },
+            { 3999999, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease9" } },
+            { 39999910, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease10" } },
+            { 39999913, new[] { "502", "InsertPdfP502_101_V2", "Motion300.MotionsUcPage.MotionDebtFundIncrease13" } },
+            { 46, new[] { "218_V2", "InsertPdfP218", "MotionsPromissoryAndResistance" } },
+            { 47, new[] { "218_V2", "InsertPdfP218", "MotionsPromissoryAndResistance" } },
+            { 48, new[] { "218_V2", "InsertPdfP218", "MotionsPromissoryAndResistance" } },
+            { 49, new[] { "218_V2", "InsertPdfP218", "MotionsPromissoryAndResistance" } },
+            { 50, new[] { "405", "InsertPdfP405_302", "MotionCompromiseSettelmentValidity" } },
+            { 52, new[] { "227", "InsertPdfP227_303", "MotionSaleApproval" } },
+            { 53, new[] { "226", "InsertPdfP226", "MotionIntermediateReport" } },
+            { 54, new[] { "229", "InsertPdfP229", "MotionOfficialRecieverFinalReport" } },
+            { 59, new[] { "213", "InsertPdfP213_98", "MotionWarrantConveyInformation" } },
+            { 60, new[] { "213", "InsertPdfP213_99", "MotionWarrantConveyInformation_99" } },
+            { 65, new[] { "508", "InsertPdfP508_55_V2", "MotionRenewedSeizure" } },
+            { 73, new[] { "73", "InsertPdfP73", "MotionSubmissionTask" } },
+            { 75, new[] { "75", "InsertPdfP75", "MotionWarningDeliveryReport" } },
         };
 
         readonly int MotionType, TelveraCaseID;
         readonly string SourceCaseSequenceNum, MotionName;
+        string sourceNumber;
         readonly float MotionCost;
         readonly bool isCaseTypeDebtor;
         readonly UIModelMotion model = new UIModelMotion();
@@ -115,7 +155,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
                     pages.Add(page);
                 }
             // Each page fills its lists first, then takes the case number, the debtor's address and the other case data.
-            foreach (var prefix in new[] { "InitializeLists", "Add", "Set" })
+            foreach (var prefix in new[] { "InitializeLists", "InitializeProperty", "Add", "Set" })
                 foreach (var page in pages)
                     foreach (var m in page.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(m => m.Name.StartsWith(prefix)))
                         if (m.Name != "SetCaseSequenceNumFromInput" || SourceCaseSequenceNum != "")
@@ -187,28 +227,36 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
         public bool Submit()
         {
             string[] motion = Motions[MotionType];
-            var act = rep.InsertLegalMotionAck("", TelveraCaseID.ToString(), MotionType, MotionName,
-                model.Creditor.FirstName + " " + model.Creditor.LastName, model.Debtor.FirstName + " " + model.Debtor.LastName, MotionCost);
-            ActID = act.ActID;
-
-            bm = NewBaseMotion();
-            object motionForPdf = motion[1].Contains('.')
-                ? Run(Activator.CreateInstance(typeof(BaseMotionPDFView_V2).Assembly.GetType("NetHozlapCommon.PDFMotionView.Motion_V2." + motion[1].Split('.')[0], true)), motion[1].Split('.')[1])
-                : Run(pages[0], motion[1]);
-            new PdfTasks().CreateAndFillPdfFromObject(motionForPdf, Path.Combine(rep.LookupPdfFolder(), motion[0] + ".pdf"), act.PdfFileName);
-
-            xml = NewOpenMotion(act.ActID);
-            var body = (List<string>)Run(pages[0], pages[0].GetType().GetMethods().First(m => m.Name.StartsWith("GetXml")).Name);
-
-            wsRepositoryOpenMotion.CurrentUserId = rep.GetLegalUserID();
-            return wsRepositoryOpenMotion.InsertNewMotion(body.Select(b => new WebApiMotion
+            // The third-party seizure realization goes out once for each execution proceeding chosen on its page.
+            var sources = pages[0] is MotionsUcPage.MotionThirdPartySeizureRealization r
+                ? r.ListDictionarySelectSourceNumber.Select(m => m.SourceCaseSequenceNum).ToList() : new List<string> { SourceCaseSequenceNum };
+            var motions = new List<WebApiMotion>();
+            foreach (string source in sources)
             {
-                BodyBase64 = b,
-                LicenseNumber = model.AttorneyPower.LicenseNumber,
-                DateCreated = DateTime.Now,
-                CaseHozlapID = model.CurrentCase.CaseHozNum,
-                SystemID = act.ActID.ToString()
-            }).ToArray());
+                sourceNumber = source;
+                var act = rep.InsertLegalMotionAck("", TelveraCaseID.ToString(), MotionType, MotionName,
+                    model.Creditor.FirstName + " " + model.Creditor.LastName, model.Debtor.FirstName + " " + model.Debtor.LastName, MotionCost);
+                ActID = act.ActID;
+
+                bm = NewBaseMotion();
+                object motionForPdf = motion[1].Contains('.')
+                    ? Run(Activator.CreateInstance(typeof(BaseMotionPDFView_V2).Assembly.GetType("NetHozlapCommon.PDFMotionView.Motion_V2." + motion[1].Split('.')[0], true)), motion[1].Split('.')[1])
+                    : Run(pages[0], motion[1]);
+                new PdfTasks().CreateAndFillPdfFromObject(motionForPdf, Path.Combine(rep.LookupPdfFolder(), motion[0] + ".pdf"), act.PdfFileName);
+
+                xml = NewOpenMotion(act.ActID);
+                var body = (List<string>)Run(pages[0], pages[0].GetType().GetMethods().First(m => m.Name.StartsWith("GetXml")).Name);
+                motions.AddRange(body.Select(b => new WebApiMotion
+                {
+                    BodyBase64 = b,
+                    LicenseNumber = model.AttorneyPower.LicenseNumber,
+                    DateCreated = DateTime.Now,
+                    CaseHozlapID = model.CurrentCase.CaseHozNum,
+                    SystemID = act.ActID.ToString()
+                }));
+            }
+            wsRepositoryOpenMotion.CurrentUserId = rep.GetLegalUserID();
+            return wsRepositoryOpenMotion.InsertNewMotion(motions.ToArray());
         }
 
         /// <summary>Header, asker and predicate of the court form, as BaseMotionPDFView_V2 builds them.</summary>
@@ -295,9 +343,10 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
             if (t == typeof(TelveraRepository)) return rep;
             if (t == typeof(TelveraCaseParty)) return model.Debtor;
             if (t == typeof(TelveraCaseParty[])) return n.StartsWith("cred") ? listCreditor : listDebtor;
-            if (t == typeof(int)) return n == "actid" ? ActID : n == "motiontype" ? MotionType : n == "casetypeid" ? model.CurrentCase.CaseTypeID : p.HasDefaultValue ? p.DefaultValue : 0;
+            if (t == typeof(int)) return n == "actid" ? ActID : n == "motiontype" ? MotionType : n == "casetypeid" ? model.CurrentCase.CaseTypeID
+                : n == "typeid" ? (MotionType == 2599992 ? 2 : MotionType == 2599991 ? 3 : 1) /* MotionRepresentorChange: change, add, cancel */ : p.HasDefaultValue ? p.DefaultValue : 0;
             if (t == typeof(bool)) return n == "iscasedebtor" ? isCaseTypeDebtor : n == "isclosedebtor" ? MotionType == 28 : n == "issendbynetwork";
-            if (t == typeof(string)) return n.Contains("attorney") ? model.AttorneyPower.Name : n == "casenumber" ? model.CurrentCase.CaseHozNum : SourceCaseSequenceNum;
+            if (t == typeof(string)) return n.Contains("attorney") ? model.AttorneyPower.Name : n == "casenumber" ? model.CurrentCase.CaseHozNum : sourceNumber ?? SourceCaseSequenceNum;
             // What another page of the motion gathers (its GetModel…), else an empty one.
             foreach (var page in pages)
                 foreach (var g in page.GetType().GetMethods().Where(g => g.ReturnType == t && g.GetParameters().Length == 0 && g.Name.StartsWith("GetModel")))

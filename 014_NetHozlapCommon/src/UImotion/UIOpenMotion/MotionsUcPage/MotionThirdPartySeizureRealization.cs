@@ -1,7 +1,8 @@
-using FendeNex.Shared;
+using NetHozlapCommon.Shared;
 using NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.Model.OpenMotion;
 using NetHozlapCommon.NetHozlapWebService;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.Shared;
 using NetHozlapCommon.UImotion.UIOpenMotion;
 using NetHozlapCommon.WebApi;

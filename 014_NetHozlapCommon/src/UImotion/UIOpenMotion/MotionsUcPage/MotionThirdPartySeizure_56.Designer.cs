@@ -1,4 +1,3 @@
-using NetHozlapCommon.UImotion.UserControls;
 
 namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 {

@@ -8,7 +8,6 @@ using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Data.SysTable;
 using NetHozlapCommon.Shared;
-using NetHozlapCommon.UImotion.UserControls;
 using ObroRix.ViewModel;
 using NetHozlapCommon.WebApi;
 
