@@ -88,7 +88,10 @@ namespace NetHozlapCommon.Tests
             string pdf = (string)act["DocPath"];
             var fields = new PdfReader(pdf).AcroFields;
             Assert.Equal(new[] { "לשכת חיפה", "510001-01-24", "חברת", "משה", "Yes" }, new[] { "A1", "A2", "A8", "A15", "C1" }.Select(fields.GetField));
-            Assert.Equal(pdf, File.ReadAllText(Path.Combine(dir, "opened.log")).Trim());
+            // xdg-open runs on its own: wait for it to note the file.
+            string opened = Path.Combine(dir, "opened.log");
+            for (int i = 0; i < 100 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(pdf, File.ReadAllText(opened).Trim());
 
             // Refused before anything is filed: a type sent by "linked tools" only, and a debtor's motion on a creditor's case.
             dialogs.Clear();
