@@ -14,6 +14,7 @@ using NetHozlapCommon.WebApi;
 using NetHozlapCommon.NetHozlapWebService;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Model;
+using NetHozlapCommon.Model.WebApi;
 using NetHozlapCommon.Task;
 
 using NetHozlapTelveraCom;
@@ -381,7 +382,7 @@ namespace NetHozlapTelveraCom
             // The first token picks the launcher mode: "M" for this call, "P" for the PDF call,
             // "C" for cases and "T" for signing. The ids follow in order. Process.Start returns
             // without waiting for the launcher to finish.
-            Process.Start(Helper.AppPath() + "\\NetHozlapWinLauncher.exe", string.Format("{0} {1} {2}", "M", motionId, telveraCaseID));
+            Process.Start(System.IO.Path.Combine(Helper.AppPath(), "NetHozlapWinLauncher.exe"), string.Format("{0} {1} {2}", "M", motionId, telveraCaseID));
          }
          catch (Exception ex)
          {
@@ -407,7 +408,7 @@ namespace NetHozlapTelveraCom
       {
          try
          {
-            Process.Start(Helper.AppPath() + "\\NetHozlapWinLauncher.exe", string.Format("{0} {1} {2}", "P", motionId , telveraCaseID));
+            Process.Start(System.IO.Path.Combine(Helper.AppPath(), "NetHozlapWinLauncher.exe"), string.Format("{0} {1} {2}", "P", motionId , telveraCaseID));
          }
          catch (Exception ex)
          {
@@ -479,7 +480,7 @@ namespace NetHozlapTelveraCom
       {
          try
          {
-            Process.Start(Helper.AppPath() + "\\NetHozlapWinLauncher.exe", string.Format("{0} {1} {2}", "C", hozlapCaseTypeID, telveraCaseID));
+            Process.Start(System.IO.Path.Combine(Helper.AppPath(), "NetHozlapWinLauncher.exe"), string.Format("{0} {1} {2}", "C", hozlapCaseTypeID, telveraCaseID));
          }
          catch (Exception ex)
          {
@@ -496,7 +497,7 @@ namespace NetHozlapTelveraCom
          // When the service returns no range for the city, any zip is accepted.
          if (Information.IsNothing(zipTable) == false)
          {
-            if (Conversions.ToDouble(zipCode) >= zipTable.ZipCodeRangeMin & Conversions.ToDouble(zipCode) <= zipTable.ZipCodeRangeMax)
+            if (Helper.nzDbl(zipCode) >= zipTable.ZipCodeRangeMin & Helper.nzDbl(zipCode) <= zipTable.ZipCodeRangeMax)
             {
                // all ok
                result = string.Empty;
@@ -583,7 +584,7 @@ namespace NetHozlapTelveraCom
             // Launcher arguments are joined with spaces. A path with spaces would split into
             // several arguments, so spaces become '>' and the path stays a single token.
             fileName = fileName.Replace(" ", ">");
-            Process.Start(Helper.AppPath() + "\\NetHozlapWinLauncher.exe", string.Format("{0} {1} {2}", "T", "SignNetCourt", fileName));
+            Process.Start(System.IO.Path.Combine(Helper.AppPath(), "NetHozlapWinLauncher.exe"), string.Format("{0} {1} {2}", "T", "SignNetCourt", fileName));
          }
          catch (Exception ex)
          {

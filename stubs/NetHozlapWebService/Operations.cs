@@ -24,8 +24,8 @@ namespace Stubs.NetHozlapWebService
         // news
         public WebApiEvent[] GetEventsUnread(string userId) => LocalRepository.GetEventsListUnread(userId).ToArray();
         public WebApiEvent[] GetEventsByDate(string userId, DateTime dateArrived) => LocalRepository.GetEventsList(userId, dateArrived).ToArray();
-        public WebApiMasav[] GetMasavsUnread(string userId) => LocalRepository.GetMasavItems(userId, false).ToArray();
-        public WebApiMasav[] GetMasavsAll(string userId) => LocalRepository.GetMasavItems(userId, true).ToArray();
+        public WebApiMasav[] GetMasavsUnread(string userId) => LocalRepository.GetMasavItems(userId, true).ToArray();
+        public WebApiMasav[] GetMasavsAll(string userId) => LocalRepository.GetMasavItems(userId, false).ToArray();
         public WebApiEventPreview[] GetEventPreview(string userId, int[] eventId) => Use((PreviewGetDictionary p) => eventId.Select(p.GetHtmlStringByEventID).ToArray());
         public WebApiEventPreview GetEventPreviewByDBId(string userId, int dbId) => Use((PreviewGetDictionary p) => p.GetEventPreviewByDBId(dbId, false));
         public string GetUpdatePaymentOrderData(string userId, string hozlapCaseNum, int paymentOrderId) => Use((PreviewGetDictionary p) => p.GetEventPreviewByDBId(paymentOrderId).Html);
