@@ -219,14 +219,33 @@ namespace NetHozlapCommon.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts));
             File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "david.ttf"), true);
-            var cert = TestCertificate();
+            // Mono does not load some persisted RSA keys back (about one in eight): such a certificate is removed and another made.
+            for (int attempt = 0; ; attempt++)
+            {
+                var cert = TestCertificate();
+                var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+                store.Open(OpenFlags.ReadWrite); store.Add(cert); store.Close();
+                string pfx = Path.Combine(Data, "lawyer.pfx");
+                File.WriteAllBytes(pfx, cert.Export(X509ContentType.Pfx, "pw"));
+                using (var certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", $"-importKey -c -p pw My \"{pfx}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                { certmgr.StandardOutput.ReadToEnd(); certmgr.WaitForExit(); }
+                if (attempt == 5 || KeyLoadsBack(cert.Thumbprint)) return cert;
+            }
+        }
+
+        static bool KeyLoadsBack(string thumbprint)
+        {
             var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite); store.Add(cert); store.Close();
-            string pfx = Path.Combine(Data, "lawyer.pfx");
-            File.WriteAllBytes(pfx, cert.Export(X509ContentType.Pfx, "pw"));
-            using (var certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", $"-importKey -c -p pw My \"{pfx}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
-            { certmgr.StandardOutput.ReadToEnd(); certmgr.WaitForExit(); }
-            return cert;
+            store.Open(OpenFlags.ReadWrite);
+            bool ok = false;
+            foreach (var c in store.Certificates.Cast<X509Certificate2>().ToList())
+            {
+                bool loads;
+                try { loads = c.PrivateKey != null; } catch { loads = false; }
+                if (!loads) store.Remove(c); else if (c.Thumbprint == thumbprint) ok = true;
+            }
+            store.Close();
+            return ok;
         }
 
         internal static void RestoreHome()
