@@ -583,8 +583,7 @@ namespace LegalGoogleCalSync
 
                 TelveraJumpr tj = new TelveraJumpr();
 
-                if (tj.DaySpanIsEnabled)
-                    tj.DaySpanTransferToServerLocal();
+                tj.DaySpanTransferToServerLocal();
 
                 tj.Dispose();
             }

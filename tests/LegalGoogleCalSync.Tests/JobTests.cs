@@ -97,14 +97,10 @@ namespace LegalGoogleCalSync.Tests
         }
 
         [Fact]
-        public void DaySpanLocal_TransfersOnlyWhenInstalled()
+        public void DaySpanLocal_TransfersToTheLocalServer()
         {
             using (var r = new SyncRun())
             {
-                r.Set("DaySpanInstalled", "0");
-                r.Run("DAYSPANLOCAL");
-                Assert.Equal("", r.HostFile("dayspan.log"));
-                r.Set("DaySpanInstalled", "1");
                 r.Run("DAYSPANLOCAL");
                 Assert.Contains("TransferDataToServerLocal", r.HostFile("dayspan.log"));
             }
