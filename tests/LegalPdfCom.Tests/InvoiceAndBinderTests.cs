@@ -89,6 +89,8 @@ public class InvoiceAndBinderTests : IDisposable
             Assert.True(b.InvoicePrint(InvoiceJson(), false, "FilePrinter"));
             for (int i = 0; i < 100 && (!Directory.Exists(outDir) || Directory.GetFiles(outDir).Length == before.Length); i++) System.Threading.Thread.Sleep(100);
             var printed = Directory.GetFiles(outDir).Except(before).Single();
+            // cups-pdf writes the file while the job runs: wait for its end
+            for (int i = 0; i < 100 && !System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(printed)).TrimEnd().EndsWith("%%EOF"); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal(1, Pages(printed));
             File.Delete(printed);
         }
