@@ -352,32 +352,7 @@ namespace NetHozlapTelveraCom.Tests
                 // a temp home whose Mono store holds a signing certificate with its key, added as with Mono's certmgr
                 Environment.SetEnvironmentVariable("HOME", Path.Combine(env.Dir, "home"));
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(env.Dir, "home", ".config"));
-                // Mono does not load some persisted RSA keys back (about one in eight): such a certificate is removed and another made.
-                for (int attempt = 0; attempt < 5 && !SigningCertificateInStore(); attempt++)
-                {
-                    var kpg = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
-                    kpg.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new Org.BouncyCastle.Security.SecureRandom(), 2048));
-                    var kp = kpg.GenerateKeyPair();
-                    var name = new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test Lawyer 012345678");
-                    var gen = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
-                    gen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.Now.Ticks));
-                    gen.SetIssuerDN(name); gen.SetSubjectDN(name); gen.SetPublicKey(kp.Public);
-                    gen.SetNotBefore(DateTime.UtcNow.AddDays(-1)); gen.SetNotAfter(DateTime.UtcNow.AddDays(30));
-                    gen.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, false,
-                        new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(new[] { new Org.BouncyCastle.Asn1.DerObjectIdentifier("1.3.6.1.4.1.311.20.2.2") }));
-                    var p12 = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
-                    p12.SetKeyEntry("k", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(kp.Private),
-                        new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(gen.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WITHRSA", kp.Private))) });
-                    var ms = new MemoryStream();
-                    p12.Save(ms, "pw".ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
-                    var cert = new X509Certificate2(ms.ToArray(), "pw", X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
-                    var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-                    store.Open(OpenFlags.ReadWrite); store.Add(cert); store.Close();
-                    string pfx = Path.Combine(env.Dir, "lawyer.pfx");
-                    File.WriteAllBytes(pfx, cert.Export(X509ContentType.Pfx, "pw"));
-                    using (var certmgr = Process.Start(new ProcessStartInfo("certmgr", $"-importKey -c -p pw My \"{pfx}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
-                    { certmgr.StandardOutput.ReadToEnd(); certmgr.WaitForExit(); }
-                }
+                SigningCertificate.AddToStore(env.Dir);
 
                 string plea = Path.Combine(env.Dir, "my plea.pdf");
                 File.WriteAllBytes(plea, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n%test plea\n%%EOF\n"));
@@ -400,17 +375,6 @@ namespace NetHozlapTelveraCom.Tests
         }
 
         /// Whether the store holds a certificate whose private key loads; removes any whose key does not.
-        static bool SigningCertificateInStore()
-        {
-            var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            bool ok = false;
-            foreach (var c in store.Certificates.Cast<X509Certificate2>().ToList())
-                if (c.PrivateKey != null) ok = true; else store.Remove(c);
-            store.Close();
-            return ok;
-        }
-
         /// Job 13: the diagnostics.
         [Fact]
         public void TestAndSettings()
