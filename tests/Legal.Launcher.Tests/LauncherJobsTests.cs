@@ -69,9 +69,14 @@ namespace Legal.Launcher.Tests
         [Fact]
         public void HostScreens_StartTheHostGuiWithTheirArgument()
         {
-            foreach (var m in new[] { "mnuPopSearch", "mnuPopCases", "mnuPopCaseDocs", "mnuPopPhonebook", "mnuPopCalendar" }) Menu(m).PerformClick();
             string log = Path.Combine(data, "TelrizoCaseManagerGUI.log");
-            Until(() => File.Exists(log) && File.ReadAllLines(log).Length == 5);
+            int n = 0;
+            foreach (var m in new[] { "mnuPopSearch", "mnuPopCases", "mnuPopCaseDocs", "mnuPopPhonebook", "mnuPopCalendar" })
+            {   // one host start at a time: the stand-in's log is not shared safely between processes
+                Menu(m).PerformClick();
+                n++;
+                Until(() => File.Exists(log) && File.ReadAllLines(log).Length == n);
+            }
             Assert.Equal(new[] { "ShowCalendar", "ShowCaseDocs", "ShowGuiCases", "ShowPhonebook", "ShowSearch" }, File.ReadAllLines(log).OrderBy(l => l));
         }
 
