@@ -97,7 +97,8 @@ namespace LegalOutlook
                 string[] arrCopyAttachments = Strings.Split(sCheckedFiles, "@$@");
                 string[] arrFilesName = Strings.Split(sFileNames, "@$@");
 
-                if (bSaveAsVersion) //Save the first checked file as a new version of an existing document
+                // LegalNetLib's versions are Word documents (SaveAsDocXVersion gives a .docx path), so another type is filed as a new document
+                if (bSaveAsVersion && Path.GetExtension(oAttachments[Convert.ToInt32(arrCopyAttachments[0])].FileName).Equals(".docx", StringComparison.OrdinalIgnoreCase)) //Save the first checked file as a new version of an existing document
                 {
                     string sTargetFile = new DocWorkFlow().SaveAsDocXVersion();
                     if (Strings.Len(sTargetFile) == 0) return;

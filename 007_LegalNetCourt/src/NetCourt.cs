@@ -767,12 +767,11 @@ namespace LegalNetCourt
                     }
                     int CD = Conversions.ToInteger(caseTypeValue);
                     // An old-format number with no case type ID cannot be addressed, so it is
-                    // reported and skipped. This continue bypasses the progress tick and marker,
-                    // so the case is retried on the next run and the bar falls short of 100%.
+                    // reported and skipped; like the other skipped cases it gets a progress tick and a marker.
                     if ((((CD == 0) & !flag)))
                     {
                         this.PUpdateBar(string.Format("{0} מספר בית משפט ישן - לא בפורמט תואם.  מדלג לתיק הבא", CN));
-                        continue;
+                        goto NextCase;
                     }
                     // The court ID argument is always "0" here because CertId is never set.
                     this.SetCaseNum(caseId, "", CN, CTM.ToString(), CertId.ToString(), CD.ToString());
@@ -817,6 +816,7 @@ namespace LegalNetCourt
                         ProjectData.ClearProjectError();
                     }
                 }
+            NextCase:
                 iRow++;
                 // Progress is the share of listed cases done, e.g. 3 of 12 gives 25.
                 this.PUpdateBar((((double)iRow / (double)sListSize) * 100.0), "");
@@ -873,6 +873,7 @@ namespace LegalNetCourt
                 {
                     string sErrMsg = NetHameshpatDll.errHandler.getErrStrNetCourt(res.ErrorID);
                     this.PUpdateBar("NetErrMsg: " + sErrMsg);
+                    return false;
                 }
                 else
                 {
@@ -883,8 +884,6 @@ namespace LegalNetCourt
                     }
                     this.PUpdateBar("נמצאו " + res.ResBody.ResponseData.Data.Count.ToString() + " תוצאות בתשובה לבקשה לצדדים בתיק");
                 }
-                // This is reached even when ErrorID is set; if the body is then null, this line
-                // throws and the caller's catch logs it.
                 var data = res.ResBody.ResponseData.Data;
                 foreach (var item in data)
                 {
@@ -1154,6 +1153,7 @@ namespace LegalNetCourt
                 {
                     string sErrMsg = NetHameshpatDll.errHandler.getErrStrNetCourt(res.ErrorID);
                     this.PUpdateBar("NetErrMsg: " + sErrMsg);
+                    return false;
                 }
                 else
                 {
@@ -1164,8 +1164,6 @@ namespace LegalNetCourt
                     }
                     this.PUpdateBar("נמצאו " + res.ResBody.ResponseData.Activities.Activity.Count.ToString() + " תוצאות בתשובה לבקשה למידע לפעילות בתיק");
                 }
-                // Reached even when ErrorID is set, so a null body here throws and is logged by
-                // the caller.
                 var data = res.ResBody.ResponseData.Activities.Activity;
                 foreach (var item in data)
                 {

@@ -4,7 +4,7 @@ namespace ObroRix.ViewModel
     {
         public P352()
         {
-            // Strings start empty because a null value would throw when the form is filled.
+            // Strings start empty, so the form gets blank fields.
             Arguments = new BaseMotionArguments();
             DescOther = string.Empty;
             DescOther_2 = string.Empty;

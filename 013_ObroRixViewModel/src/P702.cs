@@ -49,7 +49,7 @@ namespace ObroRix.ViewModel
         {
             public UpdateCreditAccountNode()
             {
-                // Strings start empty because a null value throws when it is written to the form.
+                // Strings start empty, so the form gets blank fields.
                 DebtorName = string.Empty;
                 BankName = string.Empty;
                 BankBranchName = string.Empty;

@@ -13,7 +13,7 @@ using Xunit;
 public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
 {
     [Fact]
-    public void OpenDialogs_ReturnChosenDocuments_AndWordDialogListsOnlyWordFiles()
+    public void OpenDialogs_ReturnChosenDocuments_AndWordAndExcelDialogsListOnlyTheirFiles()
     {
         int caseId = LegalEnv.AddCase("9001", "כהן");
         LegalEnv.AddDoc(caseId, "כתב תביעה", ".docx", "a");
@@ -30,6 +30,14 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
             word = new DocWorkFlow().OpenDiaolgDocXInWordApp();
         Assert.Equal(1, listed);
         Assert.Equal("כתב תביעה", word.Subject);
+
+        LegalEnv.AddDoc(caseId, "טבלת תשלומים", ".xlsx", "c");
+        ActDocument sheet;
+        using (new UiDriver(UiDriver.PickCase("frmOpenDoc", "9001"), UiDriver.PickDocs("טבלת תשלומים"),
+            UiDriver.Do("frmOpenDoc", f => { listed = UiDriver.All<ListView>(f).First().Items.Count; }), UiDriver.ClickOK("frmOpenDoc")))
+            sheet = new DocWorkFlow().OpenDiaolgXlsInExcelApp();
+        Assert.Equal(1, listed);
+        Assert.Equal("טבלת תשלומים", sheet.Subject);
     }
 
     [Fact]

@@ -82,6 +82,7 @@ public class BraberioTests : IDisposable
         Assert.Contains("חוזה שכירות", pages[2]);
         Assert.Contains("נספח 1", pages[3]);
         Assert.Contains("contract text", pages[4]);
+        Assert.Contains("נספח", pages[4]);   // the appendix header on its first page
         Assert.Contains("5/7", pages[4].Replace(" ", ""));
         // the TOC bookmarks lead to the first page of each appendix after its divider (pages 5 and 7)
         var marks = SimpleBookmark.GetBookmark(new PdfReader(output));

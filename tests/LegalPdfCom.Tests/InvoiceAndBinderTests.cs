@@ -56,6 +56,15 @@ public class InvoiceAndBinderTests : IDisposable
         var signed = new PdfReader(b.InvoiceSign(json, f["signed.pdf"])).AcroFields;
         Assert.True(signed.VerifySignature(signed.GetSignatureNames().Cast<string>().Single()).Verify());
 
+        // with accessibility the signer image carries its alternate text and the file is tagged, still signed
+        var model = JsonConvert.DeserializeObject<InvoiceModel>(json);
+        model.optionAddAccessibility = true;
+        model.DigitalDetails.SignerImageBase64 = model.LogoImageWideBase64;
+        var tagged = new PdfReader(b.InvoiceSign(JsonConvert.SerializeObject(model), f["tagged.pdf"]));
+        Assert.Contains("/Alt", System.Text.Encoding.ASCII.GetString(tagged.GetPageContent(tagged.NumberOfPages)));
+        Assert.NotNull(tagged.Catalog.Get(PdfName.Structtreeroot));
+        Assert.True(tagged.AcroFields.VerifySignature(tagged.AcroFields.GetSignatureNames().Cast<string>().Single()).Verify());
+
         // the preview opens the PDF through the desktop's opener (xdg-open), here a stand-in that notes the file
         var bin = f["bin"];
         Directory.CreateDirectory(bin);

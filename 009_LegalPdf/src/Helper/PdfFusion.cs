@@ -370,12 +370,11 @@ namespace LegalPdf.Helper
             markInfo.Put(PdfName.Marked, PdfBoolean.Pdftrue);
             catalog.Put(PdfName.Markinfo, markInfo);
             if (catalog.Get(PdfName.Lang) == null) catalog.Put(PdfName.Lang, new PdfString("he-IL"));
-            var prefs = new PdfDictionary();
-            prefs.Put(PdfName.Displaydoctitle, PdfBoolean.Pdftrue);
-            catalog.Put(PdfName.Viewerpreferences, prefs);
             using (var fs = File.Create(output))
             {
-                var st = new PdfStamper(reader, fs);
+                // appended as an update, so a signature made before stays valid
+                var st = new PdfStamper(reader, fs, '\0', true);
+                st.AddViewerPreference(PdfName.Displaydoctitle, PdfBoolean.Pdftrue);   // also writes the catalog again
                 if (catalog.Get(PdfName.Structtreeroot) == null)
                 {
                     var root = new PdfDictionary(PdfName.Structtreeroot);

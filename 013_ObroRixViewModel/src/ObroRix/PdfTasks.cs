@@ -232,7 +232,7 @@ namespace ObroRix
 
         /// <summary>
         /// Every bool property of an item is written under that item's AgentsID. If an item has two
-        /// bools they share one key, and the second Add throws.
+        /// bools they share one key, and the first one is kept.
         /// </summary>
         private void AddListBooleanToPdfFields(Object PdfViewModel)
         {

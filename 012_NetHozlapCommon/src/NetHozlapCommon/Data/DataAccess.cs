@@ -512,6 +512,16 @@ namespace NetHozlapCommon.Data
 
         }
 
+        /// <summary>As ExecuteReader(string), for a command that carries its values as parameters.</summary>
+        public SqlDataReader ExecuteReader(SqlCommand command)
+        {
+            command.Connection = SQLconnect;
+            using (command)
+            {
+                return command.ExecuteReader(CommandBehavior.Default);
+            }
+        }
+
         /// <summary>
         /// Executes inside a shared transaction; finish it with BulkCommit or BulkRollback
         /// </summary>

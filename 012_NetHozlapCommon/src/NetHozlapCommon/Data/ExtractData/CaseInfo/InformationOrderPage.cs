@@ -22,9 +22,11 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             var entities = new List<PreviewGetDictionary.EntityDB>();
             using (var preview = new PreviewGetDictionary())
             {
+                var command = AccountPage.CaseEntities("SELECT TOP 1 dbID,EntityType,Entity,EventRowID,ProcessID,DocUrl FROM EntityDB", hozlapCaseNum, typeof(InformationOrder), licId);
+                command.CommandText += " AND OrderID = @order ORDER BY dbID DESC";
+                command.Parameters.AddWithValue("@order", orderId ?? "");
                 using (DataAccess da = new DataAccess())
-                using (var reader = da.ExecuteReader("SELECT TOP 1 dbID,EntityType,Entity,EventRowID,ProcessID,DocUrl FROM EntityDB WHERE CaseNumber = '" + Sql(hozlapCaseNum)
-                    + "' AND EntityType = '" + typeof(InformationOrder) + "' AND LicenseNumber = '" + Sql(licId) + "' AND OrderID = '" + Sql(orderId) + "' ORDER BY dbID DESC"))
+                using (var reader = da.ExecuteReader(command))
                 {
                     while (reader.Read())
                         entities.Add(preview.ReaderToEntityObject(reader));
@@ -38,11 +40,6 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                 return new KeyValuePair<string, KeyValuePair<string, string>>(preview.CreateHtmlString(entities, true),
                     new KeyValuePair<string, string>(order.UpdateDate.ToString("dd/MM/yyyy"), WebUtility.HtmlEncode(status ?? string.Empty)));
             }
-        }
-
-        private static string Sql(string value)
-        {
-            return (value ?? string.Empty).Replace("'", "''");
         }
     }
 }
