@@ -314,6 +314,13 @@ namespace NetHozlapTelveraCom.Tests
         {
             Assert.Empty(WithDialogs(() => bridge.OpenCaseUIWin(2, 7)));
             LauncherRuns("C 2 7");
+            // a case type with no open-case form ends the launcher with code 2
+            using (var p = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetHozlapWinLauncher.exe"), "C 99 7") { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                Assert.Contains("case type 99", p.StandardError.ReadToEnd());
+                p.WaitForExit();
+                Assert.Equal(2, p.ExitCode);
+            }
         }
 
         /// Job 9: the status of sent motions and open-case requests.
