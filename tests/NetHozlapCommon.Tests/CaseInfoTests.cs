@@ -26,9 +26,29 @@ namespace NetHozlapCommon.Tests
             LocalRepository.SaveEntity(typeof(InformationOrder), new InformationOrder { OrderId = "O-1", AuthenticationNumber = "012345678",
                 UpdateDate = new DateTime(2024, 3, 1) }, EntityStoreTests.NewId(), 0, lic, ev, cas, "0", "", "", "O-1");
 
+            int motionDb = EntityStoreTests.NewId();
             LocalRepository.SaveEntity(typeof(Motion), new Motion { MotionId = 55, MotionName = "בקשה לעיון", PerceptionDate = new DateTime(2024, 4, 1) },
-                EntityStoreTests.NewId(), 0, lic, ev, cas, "55");
+                motionDb, 0, lic, ev, cas, "55");
+            // One stored entity for each of the other tabs, as the event reader saves them.
+            void Save(object e, int evRow, string process = "0", string source = "") =>
+                LocalRepository.SaveEntity(e.GetType(), e, EntityStoreTests.NewId(), 0, lic, evRow, cas, process, source);
+            int evMsg = EntityStoreTests.NewId();
+            EntityStoreTests.AddEvent(evMsg, lic, cas, "הודעת לשכה");
+            Save(new Beeri { ProceedingNumber = "B-1" }, evMsg);
+            Save(new FinancialDebtFund { AdditionalFundDesc = "קרן שכר טרחה", EstimatedOpeningDebtBalance = 5000 }, ev);
+            Save(new ExecutionProceeding { SourceCaseSequenceNum = "7001", ProceedingAmount = 4321.5f, ExecutionProceedingStateDate = new DateTime(2024, 6, 1),
+                HolderDetails = { HolderCasePartyDesc = "מעסיק בדיקה" } }, ev, "0", "7001");
+            Save(new Decision { DecisionName = "החלטה בעיון", DecisionStatusChangeDate = new DateTime(2024, 4, 2) }, ev, "55");
+            Save(new SittingProtocol { MeetingRegistrar = "רשם בדיקה", MeetingDate = new DateTime(2024, 7, 1) }, ev);
+            Save(new PaymentsToMasav { PaymentIdentifier = "P-1", PaymentDate = new DateTime(2024, 5, 10), ReceiptsList = { new PaymentsToMasav.MasavReceiptInfo {
+                PaymentRequestInfoList = { new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo { CaseDisplayIdentifier = cas, PaymentDocumentNumber = "SH-4711", RequestSum = 321.5f },
+                    new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo { CaseDisplayIdentifier = "599999-01-24", PaymentDocumentNumber = "SH-9999", RequestSum = 1 } } } } }, ev);
+            Save(new SubmissionTaskData { SubmissionTaskDesc = "הגשת תצהיר", SubmissionTaskCreateDate = new DateTime(2024, 8, 1) }, ev);
+            // The document uploader (outside this code) marks a stored document on its entity row.
+            using (var db = new NetHozlapCommon.Data.DataAccess())
+                db.ExecuteNonQuery("UPDATE EntityDB SET IsDocInStorage = 1, DocUrl = 'https://docs.test/m55.pdf' WHERE dbID = " + motionDb);
 
+            Func<string, string> enc = System.Net.WebUtility.HtmlEncode;
             var index = new CaseInfoIndex();
             Assert.Contains(System.Net.WebUtility.HtmlEncode("בקשה לעיון"), index.GetCaseDetails(8, "", cas, lic));
             string home = index.GetCaseDetails(6, "", cas, lic);
@@ -43,8 +63,29 @@ namespace NetHozlapCommon.Tests
             Assert.Contains("צו מסירת מידע O-1", orders);
             Assert.Contains("01/03/2024", orders);
             Assert.Contains("חייב 1", orders);
-            for (int tab = 1; tab <= 13; tab++)
-                Assert.NotNull(index.GetCaseDetails(tab, "", cas, lic));
+            // An event with a Beeri entity is listed under the messages, one without under the events.
+            string beeri = index.GetCaseDetails(2, "", cas, lic);
+            Assert.InRange(beeri.IndexOf(enc("הודעת לשכה")), 0, beeri.IndexOf("אירועים"));
+            Assert.True(beeri.IndexOf(enc("פתיחת תיק")) > beeri.IndexOf("אירועים"));
+            string fund = index.GetCaseDetails(5, "", cas, lic);
+            Assert.Contains("קרן שכר טרחה", fund);
+            Assert.Contains("5,000.00", fund);
+            string proceedings = index.GetCaseDetails(7, "", cas, lic);
+            Assert.Contains(">7001</a>", proceedings);
+            Assert.Contains("4,321.50", proceedings);
+            Assert.Contains(enc("מעסיק בדיקה"), proceedings);
+            Assert.Contains(enc("החלטה בעיון"), index.GetCaseDetails(9, "", cas, lic));
+            string sitting = index.GetCaseDetails(10, "", cas, lic);
+            Assert.Contains(enc("רשם בדיקה"), sitting);
+            Assert.Contains(".לא קיים פרוטוקל", sitting);
+            // Only the request of this case is listed, and the month total counts it alone.
+            string masav = index.GetCaseDetails(11, "", cas, lic);
+            Assert.Contains(">SH-4711<", masav);
+            Assert.DoesNotContain("SH-9999", masav);
+            Assert.Contains(">05/2024</td><td style=\"border: 1px solid gray; \">321.50<", masav);
+            Assert.Contains($"href=\"https://docs.test/m55.pdf\">{enc("בקשה")}</a>", index.GetCaseDetails(12, "", cas, lic));
+            Assert.Contains(enc("הגשת תצהיר"), index.GetCaseDetails(13, "", cas, lic));
+            Assert.Equal("", index.GetCaseDetails(14, "", cas, lic));
 
             using (var preview = new PreviewGetDictionary())
             {
