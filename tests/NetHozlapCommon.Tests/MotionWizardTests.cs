@@ -221,5 +221,174 @@ namespace NetHozlapCommon.Tests
                 Assert.Contains("<MotionTypeID>79</MotionTypeID>", p.GetXmlMotionDebtClaim(new BaseOpenMotion()).Single());
             }
         }
+
+        [Fact]
+        public void SeizurePages_NeedTheGoodsThePlaceAndTheHolder_AndSendThem()
+        {
+            using (WebServiceTests.StartService())
+            {
+                var chattels = new LayoutMotion(1, 7, "", 0f);
+                var c = Page<MotionChattelsSeizure>(chattels);
+                Assert.Equal("חסר פרטי מיטלטלין.\n", chattels.ValidatePage(0));
+                In(c, "input1").Text = "מקרר";
+                Assert.Contains("<ChattelType>מקרר</ChattelType>", c.GetXmlMotionChattelsSeizure(new BaseOpenMotion()).Single());
+
+                var expel = new LayoutMotion(7, 7, "", 0f);
+                var e = Page<MotionExpelSeizure>(expel);
+                In(e, "input5").Text = "";
+                Assert.Equal("חסר כתובת לביצוע.\n", expel.ValidatePage(0));
+                In(e, "input1").Text = "2024-0042";
+                string xml = e.GetXmlMotionExpelSeizure(new BaseOpenMotion()).Single();
+                Assert.Contains("<SourceCaseSequenceNum>2024-0042</SourceCaseSequenceNum>", xml);
+                Assert.DoesNotContain("<StreetAndBuilding>", xml);
+
+                var third = new LayoutMotion(2169999, 7, "", 0f);
+                var t = Page<MotionThirdPartySeizure_56>(third);
+                Assert.StartsWith("חסר שם של הגורם.\n", third.ValidatePage(0));
+                In(t, "input2").Text = "בנק לאומי";
+                In(t, "input8").Text = "סניף ראשי";
+                Assert.Equal("", third.ValidatePage(0));
+                xml = t.GetXmlMotionThirdPartySeizure_56(new BaseOpenMotion()).Single();
+                Assert.Contains("<HolderCasePartyDesc>בנק לאומי</HolderCasePartyDesc>", xml);
+                Assert.Contains("<AddressDesc>סניף ראשי</AddressDesc>", xml);
+
+                var realization = new LayoutMotion(8, 7, "", 0f);
+                var r = Page<MotionThirdPartySeizureRealization>(realization);
+                Assert.StartsWith("חסר מספר הליך.\n", realization.ValidatePage(0));
+                r.ListDictionarySelectSourceNumber.Add(new MotionThirdPartySeizureRealization.ListDictionarySourceNumber { SourceCaseSequenceNum = "2024-0042", HolderID = 192, HolderCasePartyID = 6002 });
+                xml = r.GetXmlMotionThirdPartySeizureRealization(new BaseOpenMotion(), "2024-0042").Single();
+                Assert.Contains("<SourceCaseSequenceNum>2024-0042</SourceCaseSequenceNum>", xml);
+                Assert.Contains("<HolderCasePartyID>6002</HolderCasePartyID>", xml);
+            }
+        }
+
+        [Fact]
+        public void FilesUnionPages_NeedTheSingleCaseAndTheReason()
+        {
+            using (WebServiceTests.StartService())
+            {
+                var cancel = new LayoutMotion(19, 7, "", 0f);
+                var c = Page<MotionFilesUnionCancel>(cancel);
+                Assert.StartsWith("חובה להוסיף מספר תיק פרטני\n", cancel.ValidatePage(0));
+                In(c, "inputSunCase").Text = "400001-03-22";
+                In(c, "input4").Text = "התיק נפרד";
+                Assert.Equal("", cancel.ValidatePage(0));
+                string xml = c.GetXmlFileUnionCancel(new BaseOpenMotion()).Single();
+                Assert.Contains("<CaseNumber>400001</CaseNumber>", xml);
+                Assert.Contains("<CaseMonth>03</CaseMonth>", xml);
+
+                var closing = new LayoutMotion(82, 7, "", 0f);
+                var p = Page<MotionCaseOutOfUnionAndClosing>(closing);
+                Assert.StartsWith("לא נבחרה סיבה לסגירת תיק.\n", closing.ValidatePage(0));
+                In(p, "input1").SelectedKeyValueItem = new KeyValuePair<int, string>(3, "תשלום מלא");
+                Assert.Contains("<CaseCloseReasonID>3</CaseCloseReasonID>", p.GetXmlMotionCaseOutOfUnionAndClosing(new BaseOpenMotion()).Single());
+            }
+        }
+
+        [Fact]
+        public void DebtorOrderPages_RefuseWithTheirOwnMessages_AndSendWhatWasFilled()
+        {
+            using (WebServiceTests.StartService())
+            {
+                var leaving = new LayoutMotion(10, 7, "", 0f);
+                var l = Page<MotionLeavingPrevention>(leaving);
+                Assert.Equal("חסר סכום החוב או לא בפורמט הנכון (חובה סכום שלם).", leaving.ValidatePage(0));
+                In(l, "input7").Text = "2500";
+                Assert.Equal("", leaving.ValidatePage(0));
+                Assert.Contains("<SeizureSum>2500</SeizureSum>", l.GetXmlLeavingPrevention(new BaseOpenMotion()).Single());
+
+                var habeas = new LayoutMotion(12, 7, "", 0f);
+                var h = Page<MotionHabeasCorpus>(habeas);
+                In(h, "input7").Text = "";
+                Assert.Equal("חסר מיקוד.", habeas.ValidatePage(0).Trim());
+                ((CheckBox)h.Controls.Find("checkBox1", true)[0]).Checked = true;
+                Assert.Contains("<IsPersonalDelivery>1</IsPersonalDelivery>", h.GetXmlMotionHabeasCorpus(new BaseOpenMotion()).Single());
+
+                var warrant = new LayoutMotion(14, 7, "", 0f);
+                var w = Page<MotionEvictionWarrant>(warrant);
+                Assert.Equal("חסר מועד פינוי.\n", warrant.ValidatePage(0));
+                In(w, "input1").Text = "02/03/2025";
+                Assert.Equal("", warrant.ValidatePage(0));
+                Assert.Contains("<EvictionDate>2025-03-02T00:00:00</EvictionDate>", w.GetXmlMotionEvictionWarrant(new BaseOpenMotion()).Single());
+
+                var limit = new LayoutMotion(63, 7, "", 0f);
+                var m = Page<MotionLimitDebtor>(limit);
+                Assert.StartsWith("סוג הגבלה ", limit.ValidatePage(0));
+                ((CheckBox)m.Controls.Find("checkBox4", true)[0]).Checked = true;
+                Assert.Equal("", limit.ValidatePage(0));
+                Assert.Contains("<LimitationTypeId>1</LimitationTypeId>", m.GetXmlLimitDebtor(new BaseOpenMotion()).Single());
+
+                var debit = new LayoutMotion(16, 7, "", 0f);
+                var d = Page<MotionDebitOrderPayment>(debit);
+                Assert.Equal("חסר סכום צו חיוב חודשי\n", debit.ValidatePage(0));
+                In(d, "input1").Text = "1234.5";
+                Assert.Contains("<MonthlyPayment>1,234.50</MonthlyPayment>", d.GetXmlMotionDebitOrderPayment(new BaseOpenMotion()).Single());
+            }
+        }
+
+        [Fact]
+        public void AssetPages_NeedTheAssetAndTheReceiver_AndSendTheAssets()
+        {
+            using (WebServiceTests.StartService())
+            {
+                var sale = new LayoutMotion(83, 7, "", 0f);
+                var s = Page<MotionFormalSaleOrder>(sale);
+                Assert.StartsWith("חובה להוסיף גוש.\n", sale.ValidatePage(0));
+                In(s, "input8").Text = "6106";
+                In(s, "input7").Text = "52";
+                Assert.Equal("", sale.ValidatePage(0));
+                Assert.Contains("<Block>6106</Block>", s.GetXmlMotionFormalSaleOrder(new BaseOpenMotion()).Single());
+
+                // The real-estate page takes the typed parcel into its assets once it passes.
+                var estate = new LayoutMotion(26, 7, "", 0f);
+                var e1 = Page<MotionDetailsRealEstateOfficialReceiver1>(estate);
+                var e2 = Page<MotionDetailsRealEstateOfficialReceiver2>(estate);
+                Assert.StartsWith("חסר רחוב ומספר בית.\n", estate.ValidatePage(0));
+                In(e1, "input7").Text = "הרצל 1";
+                In(e1, "input5").SelectedKeyValueItem = new KeyValuePair<int, string>(4000, "חיפה");
+                In(e1, "input8").Text = "3100000";
+                In(e1, "input1").Text = "6106";
+                In(e1, "input2").Text = "52";
+                Assert.Equal("", estate.ValidatePage(0));
+                In(e2, "input4").Text = "033333333";
+                string xml = e1.GetXmlMotionDetailsRealEstateOfficialReceiver(new BaseOpenMotion(), e2.GetModelDetailsRealEstateOfficialReceiver2()).Single();
+                Assert.Contains("<Block>6106</Block>", xml);
+                Assert.Contains("<LegalEntityNumber>033333333</LegalEntityNumber>", xml);
+
+                // The other-asset page sends the asset shown when none was added to its list.
+                var other = new LayoutMotion(67, 7, "", 0f);
+                var o = Page<MotionDetailsOtherAssetOfficialReceiver>(other);
+                Assert.Equal("חסר מספר זיהוי של הכונס.\n", other.ValidatePage(0));
+                In(o, "input2").Text = "מניות";
+                other.ValidatePage(0);
+                Assert.Contains("<OtherAssetTypeID>3</OtherAssetTypeID>", o.GetXmlMotionDetailsOtherAssetOfficialReceiver(new BaseOpenMotion()).Single());
+            }
+        }
+
+        [Fact]
+        public void ProceedingCancelAndPartyDetailsPages_SendTheScopeAndOnlyWhatChanged()
+        {
+            using (WebServiceTests.StartService())
+            {
+                var cancel = new LayoutMotion(37, 7, "", 0f);
+                var c = Page<MotionExecutionProceedingCancel>(cancel);
+                In(c, "input3").SelectedKeyValueItem = new KeyValuePair<int, string>(3, "");
+                Assert.Equal("חסר סוג הליך\n", cancel.ValidatePage(0));
+                var type = ExecutionProceedingType.executionProceedingType.First();
+                In(c, "input5").SelectedKeyValueItem = type;
+                Assert.Equal("", cancel.ValidatePage(0));
+                string xml = c.GetXmlExecutionProceedingCancel(new BaseOpenMotion()).Single();
+                Assert.Contains("<EventLevelId>3</EventLevelId>", xml);
+                Assert.Contains("<ExecutionProceedingTypeID>" + type.Key + "</ExecutionProceedingTypeID>", xml);
+
+                var details = new LayoutMotion(56, 7, "", 0f);
+                var d = Page<MotionChangeFactorDetailsNotRep>(details);
+                In(d, "input3").Text = "ויצמן 5";
+                xml = d.GetXmlChangeFactorDetailsNotRep(new BaseOpenMotion()).Single();
+                Assert.Contains("<StreetAndBuilding>ויצמן 5</StreetAndBuilding>", xml);
+                Assert.Contains("<IsStreetAndBuildingChanged>1</IsStreetAndBuildingChanged>", xml);
+                Assert.Contains("<IsFirstNameChanged>0</IsFirstNameChanged>", xml);
+            }
+        }
     }
 }
