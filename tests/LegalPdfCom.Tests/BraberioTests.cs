@@ -175,12 +175,6 @@ public class BraberioTests : IDisposable
         Assert.ThrowsAny<Exception>(() => b.ValidateSignerCertificate(Convert.ToBase64String(Encoding.UTF8.GetBytes("not a certificate"))));
     }
 
-    static void Certmgr(string args)
-    {
-        using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", args) { UseShellExecute = false, RedirectStandardOutput = true }))
-        { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
-    }
-
     [Fact]
     public void Sign_pdf_gov_and_net_formats_with_store_certificate()
     {
@@ -189,10 +183,7 @@ public class BraberioTests : IDisposable
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", f["config"]);
         try
         {
-            var cert = new X509Certificate2(Convert.FromBase64String(b.CreateSignerCertificate("Lawyer 012345678", DateTime.Now.AddYears(1))), (string)null, X509KeyStorageFlags.Exportable);
-            File.WriteAllBytes(f["lawyer.pfx"], cert.Export(X509ContentType.Pfx, "pw"));
-            Certmgr($"-add -c -p pw My \"{f["lawyer.pfx"]}\"");
-            Certmgr($"-importKey -c -p pw My \"{f["lawyer.pfx"]}\"");
+            SigningCertificate.AddToStore(f.Dir);
 
             var pdf = f.Pdf("plea.pdf", false, "plea");
             var signed = b.SignFileAsGovILFormat(pdf, f["gov.pdf"], "012345678");
