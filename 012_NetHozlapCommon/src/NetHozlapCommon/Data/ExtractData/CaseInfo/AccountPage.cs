@@ -2,7 +2,6 @@ using NetHozlapCommon.Model.Events.Entity;
 using NetHozlapCommon.Shared;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
@@ -35,25 +34,9 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             return html;
         }
 
-        /// <summary>The query's WHERE on a case's stored entities of one type, its values as parameters.</summary>
-        internal static SqlCommand CaseEntities(string select, string hozlapCaseNum, Type entityType, string licId)
-        {
-            var command = new SqlCommand(select + " WHERE CaseNumber = @case AND EntityType = @type AND LicenseNumber = @lic");
-            command.Parameters.AddWithValue("@case", hozlapCaseNum ?? "");
-            command.Parameters.AddWithValue("@type", entityType.ToString());
-            command.Parameters.AddWithValue("@lic", licId ?? "");
-            return command;
-        }
-
         public List<AccountPageLawyer> GetAccounts(string hozlapCaseNum, string licId)
         {
-            var items = new List<AccountActivityPageForLawyer>();
-            using (DataAccess da = new DataAccess())
-            using (var reader = da.ExecuteReader(CaseEntities("SELECT Entity FROM EntityDB", hozlapCaseNum, typeof(AccountActivityPageForLawyer), licId)))
-            {
-                while (reader.Read())
-                    items.Add((AccountActivityPageForLawyer)Helper.DesrializeJson(Helper.nzStr(reader["Entity"]), typeof(AccountActivityPageForLawyer)));
-            }
+            var items = LocalRepository.GetEntityList<AccountActivityPageForLawyer>(licId, hozlapCaseNum);
             CaseInfoIndex.counterStatus = items.Count;
 
             var accounts = new List<AccountPageLawyer>();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using NetHozlapCommon.Model.Events.Entity;
@@ -22,8 +23,11 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             var entities = new List<PreviewGetDictionary.EntityDB>();
             using (var preview = new PreviewGetDictionary())
             {
-                var command = AccountPage.CaseEntities("SELECT TOP 1 dbID,EntityType,Entity,EventRowID,ProcessID,DocUrl FROM EntityDB", hozlapCaseNum, typeof(InformationOrder), licId);
-                command.CommandText += " AND OrderID = @order ORDER BY dbID DESC";
+                var command = new SqlCommand("SELECT TOP 1 dbID,EntityType,Entity,EventRowID,ProcessID,DocUrl FROM EntityDB WHERE CaseNumber = @case"
+                    + " AND EntityType = @type AND LicenseNumber = @lic AND OrderID = @order ORDER BY dbID DESC");
+                command.Parameters.AddWithValue("@case", hozlapCaseNum ?? "");
+                command.Parameters.AddWithValue("@type", typeof(InformationOrder).ToString());
+                command.Parameters.AddWithValue("@lic", licId ?? "");
                 command.Parameters.AddWithValue("@order", orderId ?? "");
                 using (DataAccess da = new DataAccess())
                 using (var reader = da.ExecuteReader(command))
