@@ -497,7 +497,7 @@ namespace NetHozlapTelveraCom
          // When the service returns no range for the city, any zip is accepted.
          if (Information.IsNothing(zipTable) == false)
          {
-            if (Helper.nzDbl(zipCode) >= zipTable.ZipCodeRangeMin & Helper.nzDbl(zipCode) <= zipTable.ZipCodeRangeMax)
+            if (Conversions.ToDouble(zipCode) >= zipTable.ZipCodeRangeMin & Conversions.ToDouble(zipCode) <= zipTable.ZipCodeRangeMax)
             {
                // all ok
                result = string.Empty;

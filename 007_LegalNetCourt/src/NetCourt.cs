@@ -771,7 +771,11 @@ namespace LegalNetCourt
                     if ((((CD == 0) & !flag)))
                     {
                         this.PUpdateBar(string.Format("{0} מספר בית משפט ישן - לא בפורמט תואם.  מדלג לתיק הבא", CN));
-                        goto NextCase;
+                        iRow++;
+                        this.PUpdateBar((((double)iRow / (double)sListSize) * 100.0), "");
+                        this.AddCaseListFile(CCNFull, iType);
+                        i += 1L;
+                        continue;
                     }
                     // The court ID argument is always "0" here because CertId is never set.
                     this.SetCaseNum(caseId, "", CN, CTM.ToString(), CertId.ToString(), CD.ToString());
@@ -816,7 +820,6 @@ namespace LegalNetCourt
                         ProjectData.ClearProjectError();
                     }
                 }
-            NextCase:
                 iRow++;
                 // Progress is the share of listed cases done, e.g. 3 of 12 gives 25.
                 this.PUpdateBar((((double)iRow / (double)sListSize) * 100.0), "");

@@ -252,6 +252,8 @@ namespace LegalPdfCom
 
             options.DocumentNames = outputFileNamesLst;
             options.DocumentEnumbers = outputEnumberLst;
+            options.RenderTOC = true;
+            options.RenderPageDivider = true;
 
             var optionsJson = options.GetAsJsonSerialize();
             var filesPath = outputFilesLst.JoinAsString(";");

@@ -6,7 +6,6 @@ namespace Syncfusion.Licensing
 
     public static class SyncfusionLicenseProvider
     {
-        public static void RegisterLicense(string licenseKey) { }
         public static bool ValidateLicense(Platform platform) => false;
     }
 }

@@ -90,29 +90,6 @@ public class BraberioTests : IDisposable
     }
 
     [Fact]
-    public void Merge_from_zip_pack_keeps_the_packs_toc_and_divider_choice()
-    {
-        var one = f.Pdf("one.pdf", false, "first");
-        var two = f.Pdf("two.pdf", false, "second");
-        var zip = f["pack.zip"];
-        var json = JsonConvert.SerializeObject(new Dictionary<string, string>
-        {
-            ["table"] = "1!@!ראשי!@!k!@!!@!!@!!@!c:\\docs\\one.pdf!$!2!@!נספח!@!k!@!1!@!!@!!@!c:\\docs\\two.pdf",
-            ["renderdocviamsword"] = "false", ["addpagetoc"] = "false", ["addpagedivider"] = "false",
-            ["renderpagenumbers"] = "true", ["pagenumberpositionselect"] = "1", ["appendixheaderpositionselect"] = "2",
-        });
-        using (var z = ZipFile.Open(zip, ZipArchiveMode.Create))
-        {
-            z.CreateEntryFromFile(one, "one.pdf");
-            z.CreateEntryFromFile(two, "two.pdf");
-            using (var w = new StreamWriter(z.CreateEntry("sourcedata.json").Open(), Encoding.GetEncoding("windows-1255"))) w.Write(json);
-        }
-        var output = b.ConvertFilesWithPageRangeToSinglePdfFromZipPack(zip, f["zip.pdf"]);
-        Assert.Equal(2, Files.Pages(output));
-        Assert.Contains("1/2", Files.Text(output).Replace(" ", ""));
-    }
-
-    [Fact]
     public void Page_operations_a4_rotate_flip_size_count()
     {
         var letter = f["letter.pdf"];

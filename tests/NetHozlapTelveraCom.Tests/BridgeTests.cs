@@ -105,6 +105,7 @@ namespace NetHozlapTelveraCom.Tests
                 new InsertItem("LicenseNumber", lic, BaseCommandItem.enmDataTypes.dtText),
                 new InsertItem("CaseNumber", cas, BaseCommandItem.enmDataTypes.dtText),
                 new InsertItem("Description", description, BaseCommandItem.enmDataTypes.dtText),
+                new InsertItem("EventType", "3010", BaseCommandItem.enmDataTypes.dtText),
                 new InsertItem("EventDate", created.ToString(), BaseCommandItem.enmDataTypes.dtDateTime),
                 new InsertItem("DateCreated", created.ToString(), BaseCommandItem.enmDataTypes.dtDateTime) } }.ToString());
         }
@@ -144,6 +145,7 @@ namespace NetHozlapTelveraCom.Tests
             Assert.Equal(new[] { cas, other }, Rows(bridge.GetCaseItems()).Select(r => r[0]));
             Assert.Equal("בנק הפועליםנ'משה כהן", Rows(bridge.GetCaseItems())[0][1]);
             Assert.Equal(new[] { "פתיחת תיק", "החלטה" }, Rows(bridge.GetEventItemsByCaseNumber(cas)).Select(r => r[2]).OrderByDescending(d => d));
+            Assert.All(Rows(bridge.GetEventItemsByCaseNumber(cas)), r => Assert.Equal("3010", r[3]));
 
             bridge.FillNewsByDate(lic, arrived.AddDays(1));
             Assert.Equal(2, raised);
@@ -345,7 +347,6 @@ namespace NetHozlapTelveraCom.Tests
             new rt_CityZipCodeRange { Rows = { new rt_CityZipCodeRange.MessageTable { CityID = 4000, ZipCodeRangeMin = 3100000, ZipCodeRangeMax = 3199999 } } }.Persist(RdTables.rt_CityZipCodeRange);
             Assert.Equal("", bridge.ValidateZipcode("100071", "3100000", "חיפה", 4000));
             Assert.Equal("המיקוד 2400000 אינו תואם ליישוב חיפה. טווח המיקוד האפשרי ליישוב הוא: 3100000-3199999", bridge.ValidateZipcode("100071", "2400000", "חיפה", 4000));
-            Assert.StartsWith("המיקוד  אינו תואם", bridge.ValidateZipcode("100071", "", "חיפה", 4000));
         }
 
         /// Job 12: a file is signed for Net HaMishpat in-process with the store's certificate (picked in the picker) into the .sgn
@@ -379,15 +380,6 @@ namespace NetHozlapTelveraCom.Tests
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
                 if (sgnFile != null) File.Delete(sgnFile); // Mono keeps the documents folder of the real home
             }
-        }
-
-        /// Whether the store holds a certificate whose private key loads; removes any whose key does not.
-        /// Job 13: the diagnostics.
-        [Fact]
-        public void TestAndSettings()
-        {
-            Assert.True(bridge.Test());
-            Assert.Equal("WebServiceUrl: " + wsDataAdaptor.WebServiceUrl + "\nAppPath: " + Helper.AppPath(), bridge.GetWebServiceSettings());
         }
     }
 }

@@ -100,7 +100,7 @@ namespace LegalNetLib.Core
                 cmd.Items.Add(new InsertItem("DocVerDate", targetAct.DateCreated.ToString("yyyyMMdd"), BaseCommandItem.enmDataTypes.dtDate));
             }
             string sql = cmd.ToString();
-            db.ExecuteNonQuery(sql);
+            db.Insert(sql, cmd.Values());
         }
         
         public int ImportFileAsEventDoc(string sourceFilePath, int targetCaseId, string description, bool useModifiedAsNowForFile, int actKindID = 2)

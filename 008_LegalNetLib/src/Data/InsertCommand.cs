@@ -13,21 +13,18 @@ namespace LegalNetLib.Data
         public string Value;
         public enmDataTypes DataType;
 
-        /// <summary>The value as an SQL literal; a dtDate value comes as "yyyyMMdd".</summary>
-        public string SqlValue()
+        /// <summary>The value as a command parameter; a dtDate value comes as "yyyyMMdd".</summary>
+        public object ParameterValue()
         {
-            if (Value == null) return "NULL";
+            if (Value == null) return null;
             switch (DataType)
             {
                 case enmDataTypes.dtNumeric:
-                    return Convert.ToDouble(Value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                    return Convert.ToDouble(Value, CultureInfo.InvariantCulture);
                 case enmDataTypes.dtDate:
-                    DateTime d = DateTime.ParseExact(Value, "yyyyMMdd", CultureInfo.InvariantCulture);
-                    return Settings.IsSQLDB() ? "'" + d.ToString("yyyyMMdd") + "'" : "'" + d.ToString("yyyy-MM-dd") + "'";
-                case enmDataTypes.dtMemo:
-                    return "'" + Value.Replace("'", "''") + "'";
+                    return DateTime.ParseExact(Value, "yyyyMMdd", CultureInfo.InvariantCulture);
                 default:
-                    return "N'" + Value.Replace("'", "''") + "'";
+                    return Value;
             }
         }
     }
@@ -52,10 +49,16 @@ namespace LegalNetLib.Data
             Table = table;
         }
 
+        /// <summary>The INSERT statement; its values @p0, @p1, … are given by Values().</summary>
         public override string ToString()
         {
             return string.Format("INSERT INTO {0} ({1}) VALUES ({2})", Table,
-                string.Join(", ", Items.Select(i => i.Field)), string.Join(", ", Items.Select(i => i.SqlValue())));
+                string.Join(", ", Items.Select(i => i.Field)), string.Join(", ", Items.Select((i, n) => "@p" + n)));
+        }
+
+        public object[] Values()
+        {
+            return Items.Select(i => i.ParameterValue()).ToArray();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -25,10 +24,9 @@ namespace LegalPdf.Helper
         static readonly string[] ImageExt = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
 
         #region Licensing
-        /// <summary>Registers the PDF library licence key from the setting SyncfusionLicenseKey (none is shipped).</summary>
+        /// <summary>No licence key is shipped, so none is registered.</summary>
         public void Init()
         {
-            SyncfusionLicenseProvider.RegisterLicense(ConfigurationManager.AppSettings["SyncfusionLicenseKey"] ?? string.Empty);
         }
 
         public bool CheckLicensing()

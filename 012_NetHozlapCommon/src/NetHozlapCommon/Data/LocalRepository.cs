@@ -407,6 +407,7 @@ ORDER BY dbID", eventRowID.ToString()), 0);
                     wap.CaseNumber = reader["CaseNumber"].ToString();
                     wap.CaseDescription = ((Helper.nzStr(reader["CreditorName1"]) + "נ'" + Helper.nzStr(reader["DebitorName1"]))).Trim();
                     wap.UnitId = Helper.nzInt(reader["UnitId"].ToString());
+                    wap.EventType = Helper.nzInt(reader["EventType"].ToString());
 
                     if (wap.CaseDescription == "נ'") wap.CaseDescription = "";
 

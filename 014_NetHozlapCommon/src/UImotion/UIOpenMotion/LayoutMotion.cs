@@ -55,7 +55,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
             { 83, new[] { "227", "InsertPdfP227", "MotionFormalSaleOrder" } },
             { 8, new[] { "508", "InsertPdfP508_57_V2", "MotionThirdPartySeizureRealization" } },
             { 2169999, new[] { "508", "InsertPdfP508_56_V2", "MotionThirdPartySeizure_56" } },
-            // the second half of the pages (issue 7): Motion300's debt-fund pages by their pseudo-code 399999<n> (n = page)
+            // the second half of the pages: Motion300's debt-fund pages by their pseudo-code 399999<n> (n = page)
             { 3, new[] { "300", "InsertPdfP300", "MotionThirdPartySeizure" } },
             { 4, new[] { "504", "InsertPdfP504_14", "MotionRealEstateSeizureRegistration" } },
             { 20, new[] { "400", "InsertPdfP400_159_V2", "MotionSummitDebtorForInvestigation" } },
