@@ -211,4 +211,14 @@ public class BraberioTests : IDisposable
         var small = b.ImageResizeKeepAspect(png, f["small.png"], 100, 100);
         using (var i = Image.FromFile(small)) Assert.Equal(new Size(100, 50), i.Size);
     }
+
+    [Fact]
+    public void Image_without_dpi_is_taken_at_96_dpi()
+    {
+        // a JPEG that libgdiplus writes has no density and reads back as 0 DPI
+        using (var bmp = new Bitmap(800, 400)) bmp.Save(f["nodpi.jpg"], System.Drawing.Imaging.ImageFormat.Jpeg);
+        using (var i = Image.FromFile(b.ImageResizeKeepAspect(f["nodpi.jpg"], f["small.png"], 100, 100))) Assert.Equal(new Size(100, 50), i.Size);
+        var page = new PdfReader(b.ConvertFilesToSinglePdfWithOptions(f["nodpi.jpg"], f["img.pdf"], "{\"ImageFitInA4Page\":false}")).GetPageSize(1);
+        Assert.Equal(new[] { 600f, 300f }, new[] { page.Width, page.Height });
+    }
 }

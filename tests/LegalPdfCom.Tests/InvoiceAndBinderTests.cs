@@ -101,6 +101,9 @@ public class InvoiceAndBinderTests : IDisposable
             // cups-pdf writes the file while the job runs: wait for its end
             for (int i = 0; i < 100 && !System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(printed)).TrimEnd().EndsWith("%%EOF"); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal(1, Pages(printed));
+            // the invoice is printed as a page image (no text layer for pdftotext): a blank page holds no image
+            var reader = new PdfReader(printed);
+            Assert.Contains(Enumerable.Range(1, reader.XrefSize - 1).Select(reader.GetPdfObject).OfType<PdfDictionary>(), d => PdfName.Image.Equals(d.Get(PdfName.Subtype)));
             File.Delete(printed);
         }
         finally

@@ -326,8 +326,8 @@ namespace LegalPdf.Helper
             Rectangle destRectangle = new Rectangle(0, 0, width, height);
             Bitmap thumb = new Bitmap(width, height);
 
-            // Copying the source DPI keeps the physical print size in step with the pixel scale.
-            thumb.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            // Copying the source DPI (the screen's 96 where the image gives none) keeps the physical print size in step with the pixel scale.
+            thumb.SetResolution(image.HorizontalResolution > 0 ? image.HorizontalResolution : 96, image.VerticalResolution > 0 ? image.VerticalResolution : 96);
 
             using (var graphics = Graphics.FromImage(thumb))
             {

@@ -64,7 +64,7 @@ namespace LegalPdf.Helper
                 {
                     if (frames > 1) bmp.SelectActiveFrame(FrameDimension.Page, i);
                     var img = iTextSharp.text.Image.GetInstance(ImageHelper.ImageToPngBytes(bmp));
-                    float w = bmp.Width * 72f / bmp.HorizontalResolution, h = bmp.Height * 72f / bmp.VerticalResolution;
+                    float w = bmp.Width * 72f / (bmp.HorizontalResolution > 0 ? bmp.HorizontalResolution : 96), h = bmp.Height * 72f / (bmp.VerticalResolution > 0 ? bmp.VerticalResolution : 96);
                     var a4 = w > h ? iTextSharp.text.PageSize.A4.Rotate() : iTextSharp.text.PageSize.A4;
                     if (fitInA4) { img.ScaleToFit(a4.Width, a4.Height); doc.SetPageSize(a4); }
                     else { img.ScaleAbsolute(w, h); doc.SetPageSize(new iTextSharp.text.Rectangle(w, h)); }
