@@ -5,7 +5,8 @@
 // the schema script <name>.sql found beside it or in the program folder. Jet SQL is translated for
 // SQLite (#dates#, TOP n, Now(), Date(), LEN, & concatenation, DELETE *, @@IDENTITY); [names] and
 // IIF run as they are. Any other provider string (SQLOLEDB, SQLNCLI, MSOLEDBSQL) goes, without its
-// Provider key, to System.Data.SqlClient. Positional ? parameters are bound in order.
+// Provider key, to System.Data.SqlClient. Parameters are bound in order; on Jet, as Jet does, by position
+// whatever their names (? or @name).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -269,6 +270,7 @@ namespace Stubs.OleDb
                 s = Regex.Replace(s, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
                 s = Regex.Replace(s, @"\bDELETE\s*\*", "DELETE", RegexOptions.IgnoreCase);
                 s = Regex.Replace(s, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
+                s = Regex.Replace(s, @"@\w+", "?");
                 return s.Replace("&", "||");
             });
             if (limit != null) r = r.TrimEnd().TrimEnd(';') + " LIMIT " + limit;

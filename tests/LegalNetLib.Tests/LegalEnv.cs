@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -27,11 +28,32 @@ public static class LegalEnv
         RegData.RegSet("SharedPath", Share);
         RegData.RegSet("UseSaveWithListDialog", "0");
         RegData.CurrentUserName = "tester";
+        CreateTables(sql => sql);
+    }
+
+    static void CreateTables(Func<string, string> dialect)
+    {
         using (DataAccess db = new DataAccess())
         {
             foreach (string sql in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LegalDB.sql")).Split(';').Where(s => s.Contains("CREATE")))
-                db.ExecuteNonQuery(sql.Trim());
+                db.ExecuteNonQuery(dialect(sql.Trim()));
         }
+    }
+
+    /// <summary>Until disposed, LegalNetLib works on a new Access database (the OleDb stand-in's SQLite file) with LegalDB.sql's tables.</summary>
+    public static IDisposable OnAccess()
+    {
+        string sqlServer = RegData.RegGet("ConnectionString");
+        RegData.RegSet("ConnectionString", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Share, Guid.NewGuid().ToString("N") + ".mdb"));
+        CreateTables(sql => Regex.Replace(sql, @"int IDENTITY\(1,1\)", "INTEGER").Replace("(max)", ""));
+        return new Undo(() => RegData.RegSet("ConnectionString", sqlServer));
+    }
+
+    sealed class Undo : IDisposable
+    {
+        readonly Action undo;
+        public Undo(Action undo) { this.undo = undo; }
+        public void Dispose() { undo(); }
     }
 
     /// <summary>Stops the stand-in, removes the shared folder and lets the next Legal test run start.</summary>

@@ -40,17 +40,20 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
         Assert.Equal("טבלת תשלומים", sheet.Subject);
     }
 
-    [Fact]
-    public void OpenDialog_DoubleClickReturnsTheDocument()
+    [Theory, InlineData(false), InlineData(true)]
+    public void OpenDialog_DoubleClickReturnsTheDocument(bool access)
     {
-        int caseId = LegalEnv.AddCase("9002", "לוי");
-        int actId = LegalEnv.AddDoc(caseId, "הסכם", ".docx", "a");
-        List<ActDocument> docs;
-        using (new UiDriver(UiDriver.PickCase("frmOpenDoc", "9002"), UiDriver.PickDocs("הסכם"),
-            UiDriver.Do("frmOpenDoc", f => f.GetType().GetMethod("matterDocs1_DocDblClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { null, new LegalNetLib.UIControls.DVDocSelectedEventArgs { Document = ActDocument.GetDocument(actId) } }))))
-            docs = new DocWorkFlow().OpenDiaolgFiles();
-        Assert.Equal(actId, docs.Single().ID);
+        using (access ? LegalEnv.OnAccess() : null)
+        {
+            int caseId = LegalEnv.AddCase("9002", "לוי");
+            int actId = LegalEnv.AddDoc(caseId, "הסכם", ".docx", "a");
+            List<ActDocument> docs;
+            using (new UiDriver(UiDriver.PickCase("frmOpenDoc", "9002"), UiDriver.PickDocs("הסכם"),
+                UiDriver.Do("frmOpenDoc", f => f.GetType().GetMethod("matterDocs1_DocDblClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new LegalNetLib.UIControls.DVDocSelectedEventArgs { Document = ActDocument.GetDocument(actId) } }))))
+                docs = new DocWorkFlow().OpenDiaolgFiles();
+            Assert.Equal(actId, docs.Single().ID);
+        }
     }
 
     [Fact]
