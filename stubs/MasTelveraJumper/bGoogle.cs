@@ -19,7 +19,8 @@ namespace MasTelveraJumper
         public void PrepareLegalCalendarForSync() => Store.SetSetting("GCalendarPrepared", DateTime.Now);
 
         public string GetLegalCalendar => Store.Table(Store.Rows("diary").Where(r => !Store.Bool(Store.Get(r, "Deleted"))), Cols);
-        public string GetLegalCalendarDeletedItems => Store.Table(Store.Where("diary", "Deleted", "1"), "ID", "ActGUID");
+        public string GetLegalCalendarDeletedItems => Store.Table(Store.Where("diary", "Deleted", "1")
+            .Where(r => !Store.Bool(Store.Get(Store.Find("gcal_trace", "DiaryID", Store.Get(r, "ID")), "DeletedInGoogle"))), "ID", "ActGUID");
 
         public void UpdateTraceInsertInGoogle(int id, string actGuid)
         {
@@ -44,6 +45,7 @@ namespace MasTelveraJumper
             int id = Store.Insert("diary", "ActTeur", subject, "StartDate", D(start), "EndDate", D(end), "StartTime", T(start), "EndTime", T(end),
                 "ActChange", DateTime.Now, "ActGUID", actGuid, "Calendar", calendarName, "Deleted", false);
             Store.Update("diary", "ID", id, "ActID", id);
+            UpdateTraceInsertInGoogle(id, actGuid);
         }
 
         public void UpdateLegalItem(int actId, DateTime start, DateTime end) =>

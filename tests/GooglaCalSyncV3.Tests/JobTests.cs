@@ -48,6 +48,7 @@ namespace GooglaCalSyncV3.Tests
                 Assert.Equal("cancelled", (string)r.Events.Single(e => (string)e["Id"] == (string)ev2["Id"])["Status"]);
                 Assert.Equal("1", (string)r.Table("gcal_trace").Single(t => (string)t["DiaryID"] == "2")["DeletedInGoogle"]);
                 Assert.Equal(2, r.Events.Count);
+                Assert.DoesNotContain("ERROR RemoveItem", r.Run("SYNC"));
             }
         }
 
@@ -83,6 +84,22 @@ namespace GooglaCalSyncV3.Tests
                 Assert.Equal("15:00", (string)diary[0]["StartTime"]);
                 Assert.Equal("09:00", (string)diary[1]["StartTime"]);
                 Assert.Equal(new DateTime(2027, 1, 11, 9, 0, 0), (DateTime)r.Events.Single(e => (string)e["Id"] == "ev2")["Start"]["DateTime"]);
+            }
+        }
+
+        [Fact]
+        public void Sync2_AnEventMadeInGoogleComesIntoTheDiaryOnce()
+        {
+            using (var r = new SyncRun())
+            {
+                r.Google = new JObject { ["Calendars"] = new JArray(Cal()), ["Events"] = new JObject { ["cal1"] = new JArray(
+                    Ev("ev1", "lunch with client", "2027-01-05T13:00:00", "2027-01-05T14:00:00", DateTime.Now)) } };
+                r.Run("SYNC2");
+                var google = r.Google;
+                google["Events"]["cal1"][0]["Updated"] = DateTime.Now.AddMinutes(2);   // changed in Google after that sync
+                r.Google = google;
+                Assert.Contains("Sync2 Finished", r.Run("SYNC2"));
+                Assert.Single(r.Table("diary"));
             }
         }
 
