@@ -102,7 +102,7 @@ sealed class Session : IDisposable
             || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) && d.Year >= 1753;
     }
 
-    // Date-shaped text is kept as 'yyyy-MM-dd HH:mm:ss.fff' so that it compares and sorts like SQL Server datetimes.
+    // Date-shaped text bound for a date column is kept as 'yyyy-MM-dd HH:mm:ss.fff' so that it compares and sorts like SQL Server datetimes.
     public static object NormDate(object v) => v is string s && s.Length >= 8 && s.Length <= 27 && char.IsDigit(s[0])
         && DateTime.TryParseExact(s, DateFmts, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) && d.Year >= 1753 ? Canon(d) : v;
 
@@ -111,6 +111,40 @@ sealed class Session : IDisposable
         if (name == null) return null;
         var n = Unq(name.Split('.')[^1]);
         return Query("SELECT rootpage FROM sqlite_master WHERE type IN ('table','view') AND name = @n COLLATE NOCASE", new() { ["@n"] = n })[0].Rows.FirstOrDefault()?[0];
+    }
+
+    // The columns of the tables a statement names, in order, and whether each holds dates.
+    List<(string Table, string Col, bool Date)> Columns(List<T> t)
+    {
+        var names = t.Where(x => x.K is 'i' or 'q').Select(x => Unq(x.S)).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        return Query("SELECT m.name, p.name, lower(p.type) LIKE '%date%' FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' ORDER BY m.name, p.cid", new())[0]
+            .Rows.Where(r => names.Contains((string)r[0])).Select(r => ((string)r[0], (string)r[1], (long)r[2] == 1)).ToList();
+    }
+
+    // Whether the value at i goes to a date column: compared with one (Col = v, v < Col, Col BETWEEN v AND v), or inserted into one.
+    static bool ForDateColumn(List<T> t, int i, List<(string Table, string Col, bool Date)> cols)
+    {
+        bool DateCol(int k) => k >= 0 && k < t.Count && t[k].K is 'i' or 'q' && cols.Any(c => c.Date && c.Col.Equals(Unq(t[k].S), StringComparison.OrdinalIgnoreCase));
+        bool Cmp(int k) => k >= 0 && k < t.Count && t[k].S is "=" or "<" or ">" or "<=" or ">=" or "<>" or "!=";
+        int pv = Prev(t, i);
+        if (Cmp(pv) && DateCol(Prev(t, pv)) || Next(t, i, out var nx) && Cmp(nx) && Next(t, nx, out var nc) && DateCol(nc)) return true;
+        if (pv >= 0 && Is(t[pv], "AND")) pv = Prev(t, Prev(t, pv));
+        if (pv >= 0 && Is(t[pv], "BETWEEN")) return DateCol(Prev(t, pv));
+        // INSERT [INTO] table [(columns)] VALUES (...)[, (...)]: the column at the value's place
+        int ins = t.FindIndex(x => Is(x, "INSERT")), val = t.FindIndex(x => Is(x, "VALUES")), open = -1, place = 0;
+        if (ins < 0 || val < 0 || i < val) return false;
+        for (int k = i - 1, depth = 0; k > val && open < 0; k--)
+            if (t[k].S == ")") depth++;
+            else if (t[k].S == "(") { if (depth-- == 0) open = k; }
+            else if (t[k].S == "," && depth == 0) place++;
+        if (open < 0 || !(Is(t[Prev(t, open)], "VALUES") || t[Prev(t, open)].S == ",")) return false;
+        int tb = ins;
+        do Next(t, tb, out tb); while (tb < val && Unq(t[tb].S).Equals("INTO", StringComparison.OrdinalIgnoreCase));
+        var table = Unq(t[tb].S);
+        var names = Next(t, tb, out var cl) && t[cl].S == "(" && cl < val ? Items(t, cl + 1, Close(t, cl)).Select(c => Unq(c.First(x => x.K != 'w').S))
+            : cols.Where(c => c.Table.Equals(table, StringComparison.OrdinalIgnoreCase)).Select(c => c.Col);
+        var col = names.ElementAtOrDefault(place);
+        return cols.Any(c => c.Date && c.Table.Equals(table, StringComparison.OrdinalIgnoreCase) && c.Col.Equals(col, StringComparison.OrdinalIgnoreCase));
     }
 
     static object Convert_(string type, object v, int style)
@@ -317,6 +351,7 @@ sealed class Session : IDisposable
     {
         t = t.Where(x => x.K != 'c').ToList();
         var first = t.FirstOrDefault(x => x.K == 'i').U;
+        List<(string Table, string Col, bool Date)> columns = null;
         for (int i = 0; i < t.Count; i++)
         {
             var x = t[i];
@@ -324,9 +359,11 @@ sealed class Session : IDisposable
             {
                 var v = x.S[0] == '\'' ? x.S : x.S[1..];
                 var nd = NormDate(v[1..^1].Replace("''", "'"));
-                t[i] = new T('s', nd is string s && s != v[1..^1].Replace("''", "'") ? "'" + s + "'" : v);
+                t[i] = new T('s', nd is string s && s != v[1..^1].Replace("''", "'") && ForDateColumn(t, i, columns ??= Columns(t)) ? "'" + s + "'" : v);
                 continue;
             }
+            if (x.K == 'i' && p.TryGetValue(x.S, out var pv1) && pv1 is string ps && NormDate(ps) is string pn && pn != ps && ForDateColumn(t, i, columns ??= Columns(t)))
+                p[x.S] = pn;
             if (x.K == 'o' && x.S == "+")
             {
                 bool Texty(int k) => k >= 0 && k < t.Count && (t[k].K == 's' || t[k].K == 'i' && p.TryGetValue(t[k].S, out var pv) && pv is string);
@@ -352,9 +389,6 @@ sealed class Session : IDisposable
                 case "CURRENT_TIMESTAMP": t[i] = new T('i', Now); break;
                 case "SCOPE_IDENTITY" when call: t.RemoveRange(i, Close(t, op) - i + 1); t.Insert(i, new T('i', "last_insert_rowid()")); break;
                 case "@@IDENTITY": t[i] = new T('i', "last_insert_rowid()"); break;
-                case "@@ROWCOUNT": t[i] = new T('i', "changes()"); break;
-                case "@@TRANCOUNT": t[i] = new T('n', tran.ToString()); break;
-                case "@@VERSION": t[i] = new T('s', "'Microsoft SQL Server stand-in on SQLite " + raw.sqlite3_libversion().utf8_to_string() + "'"); break;
                 case "DATEADD" or "DATEDIFF" or "DATEPART" when call && Next(t, op, out var pt) && t[pt].K == 'i': t[pt] = new T('s', "'" + t[pt].S + "'"); break;
                 case "CONVERT" when call:
                     int cm = t.FindIndex(op, x => x.S == ",");

@@ -309,7 +309,7 @@ sealed class Reader(byte[] data)
                 return Session.Canon(t == 0x2B ? dt.AddMinutes(BitConverter.ToInt16(v, tl + 3)) : dt);
             case 0x24: return new Guid(v).ToString().ToUpperInvariant();
             case 0xA5 or 0xAD or 0x22: return v;
-            default: return Session.NormDate(enc.GetString(v));
+            default: return enc.GetString(v);
         }
     }
 }

@@ -44,12 +44,12 @@ namespace LegalGoogleCalSync.Tests
         {
             using (var r = new SyncRun())
             using (var sql = LegalDb(r, Case(1, "תא 1234-05-2019") + Case(2, "א 4611/2007", 34) + Case(3, "5555-01-20", 1, "N'סגור'") +
-                                       Case(4, "") + Case(5, "6666-02-20") + "INSERT INTO tblBankNetSyncCases VALUES(5);"))
+                                       Case(4, "") + Case(5, "6666-02-20") + Case(6, "5432-11-24") + "INSERT INTO tblBankNetSyncCases VALUES(5);"))
             {
                 r.Run("NETSYNCCASESEND");
                 var msg = Queue(r).Single();
                 Assert.Equal("dan@firm.co.il", (string)msg["UserDatesSending"]);
-                Assert.Equal(new[] { "1|1234-05-19|תא|12|False|C1", "2|4611/07|א|12|True|C2" }, msg["Items"].Select(i =>
+                Assert.Equal(new[] { "1|1234-05-19|תא|12|False|C1", "2|4611/07|א|12|True|C2", "6|5432-11-24||12|False|C6" }, msg["Items"].Select(i =>
                     string.Join("|", i["CaseID"], i["CourtCaseNum"], i["CourtProcName"], i["CourtNum"], i["IsDrivingCase"], i["CaseNum"])));
                 using (var c = new SqlConnection(sql.ConnectionString("Legal")))
                 {
@@ -57,7 +57,7 @@ namespace LegalGoogleCalSync.Tests
                     var rd = new SqlCommand("SELECT NetSyncCaseID FROM tblBankNetSyncCases ORDER BY NetSyncCaseID", c).ExecuteReader();
                     var marked = new System.Collections.Generic.List<int>();
                     while (rd.Read()) marked.Add(Convert.ToInt32(rd[0]));
-                    Assert.Equal(new[] { 1, 2, 5 }, marked);
+                    Assert.Equal(new[] { 1, 2, 5, 6 }, marked);
                 }
                 Assert.Contains("no new cases found", r.Run("NETSYNCCASESEND"));
                 Assert.Single(Queue(r));

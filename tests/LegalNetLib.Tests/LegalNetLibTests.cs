@@ -62,11 +62,11 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
         int caseId = LegalEnv.AddCase("9003", "מזרחי");
         string path;
         using (new UiDriver(UiDriver.PickCase("frmSaveDoc", "9003"),
-            UiDriver.Do("frmSaveDoc", f => UiDriver.All<TextBox>(f).Last().Text = "מכתב ללקוח"), UiDriver.ClickOK("frmSaveDoc")))
+            UiDriver.Do("frmSaveDoc", f => UiDriver.All<TextBox>(f).Last().Text = "2024-03-05"), UiDriver.ClickOK("frmSaveDoc")))
             path = new DocWorkFlow().SaveAsDocXInLegalDB(@"C:\TELVERA\Dataout\12_טיוטה.docx");
         object[] row = LegalEnv.Rows("SELECT ActID, CaseID, ActTeur, FromName FROM tblCaseAct WHERE DocPath=@p0", path).Single();
-        Assert.Equal(Path.Combine(LegalEnv.Share, "Dataout", row[0] + "_מכתב ללקוח.docx"), path);
-        Assert.Equal(new object[] { caseId, "מכתב ללקוח", "tester" }, row.Skip(1));
+        Assert.Equal(Path.Combine(LegalEnv.Share, "Dataout", row[0] + "_2024-03-05.docx"), path);
+        Assert.Equal(new object[] { caseId, "2024-03-05", "tester" }, row.Skip(1));
         Assert.True(Directory.Exists(Path.GetDirectoryName(path)));
     }
 
