@@ -2,6 +2,7 @@
 // the licence number the data is kept under). Station pairing stands for the licence server and always refuses.
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Data.ExtractData;
@@ -68,7 +69,14 @@ namespace Stubs.NetHozlapWebService
         public SeizurePropertyType[] GetSeizurePropertyTypes(string userId) { using (var t = new SeizurePropertyType(true)) return t.GetList().ToArray(); }
         public string GetUnitName(string userId, int unitID) { using (var t = new OrganizationUnit(true)) return t.GetUnitName(unitID); }
         public City[] GetCityList(string userId) { using (var t = new City(true)) return t.GetCityList().ToArray(); }
-        public CityZipCodeRange GetCityZipCode(string userId, int cityID) { using (var t = new CityZipCodeRange(true)) return t.GetCityZipCode(cityID); }
+        // With no row for the city the service returns no range (012 itself reads a missing row as 0-0).
+        public CityZipCodeRange GetCityZipCode(string userId, int cityID)
+        {
+            using (var db = new NetHozlapCommon.Data.DataAccess())
+            using (var r = db.ExecuteReader(new SqlCommand("SELECT 1 FROM rt_CityZipCodeRange WHERE CityID=@cityID") { Parameters = { new SqlParameter("@cityID", cityID) } }))
+                if (!r.Read()) return null;
+            using (var t = new CityZipCodeRange(true)) return t.GetCityZipCode(cityID);
+        }
         public bool ExistZipCodeInCityRange(string userId, int cityID, int zipCode) { using (var t = new CityZipCodeRange(true)) return t.ExistZipCodeInCityRange(cityID, zipCode); }
         public Bank[] GetBankList(string userId) { using (var t = new Bank(true)) return t.GetBankList().ToArray(); }
         public BankBranch[] GetBankBranchList(string userId, int bankID) { using (var t = new BankBranch(true)) return t.GetBankBranchList(bankID).ToArray(); }

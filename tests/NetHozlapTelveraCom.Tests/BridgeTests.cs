@@ -338,7 +338,7 @@ namespace NetHozlapTelveraCom.Tests
             Assert.Equal("SRC-61", Rows(bridge.GetOpenCaseResponseItems(lic, "SRC-61")).Single()[3]);
         }
 
-        /// Job 11: a zip in the city's range passes; one outside, or none, gets the message with the range.
+        /// Job 11: a zip in the city's range passes; one outside, or none, gets the message with the range; a city with no range takes any zip.
         [Fact]
         public void ValidateZipcode()
         {
@@ -346,6 +346,7 @@ namespace NetHozlapTelveraCom.Tests
             Assert.Equal("", bridge.ValidateZipcode("100071", "3100000", "חיפה", 4000));
             Assert.Equal("המיקוד 2400000 אינו תואם ליישוב חיפה. טווח המיקוד האפשרי ליישוב הוא: 3100000-3199999", bridge.ValidateZipcode("100071", "2400000", "חיפה", 4000));
             Assert.StartsWith("המיקוד  אינו תואם", bridge.ValidateZipcode("100071", "", "חיפה", 4000));
+            Assert.Equal("", bridge.ValidateZipcode("100071", "2400000", "עכו", 4001));
         }
 
         /// Job 12: a file is signed for Net HaMishpat in-process with the store's certificate (picked in the picker) into the .sgn
