@@ -4,9 +4,11 @@
 // string argument (the request XML); the reply is the case file <data>/<Operation>/<key>.xml, where
 // <key> is the request's RequestData values joined by '-' (e.g. GetPleaList/1-9623-06-2018.xml for
 // case 9623-06-18 of numerator group 1, GetSystemTable/rt_City.xml, GetDocument/188065094.xml).
-// Trailing values are dropped until a file fits; none fitting gives a reply whose MessageId is 1.
+// Trailing values are dropped until a file fits; none fitting gives a reply whose MessageId is 1, under the root
+// its reader expects (<request root>Response, or the one in ReplyRoots).
 // Start: mono CourtServices.exe <port> <data folder>  (or env COURT_STANDIN_PORT / COURT_STANDIN_DIR).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -21,6 +23,10 @@ namespace CourtServices
     {
         readonly HttpListener _listener = new HttpListener();
         readonly string _dataDir;
+        // Reply roots that are not <request root>Response: the sittings reply keeps the request's root, and the submissions
+        // request is named GetSubbmissionsByCase.
+        static readonly Dictionary<string, string> ReplyRoots = new Dictionary<string, string>
+            { ["GetSittingsByCaseID"] = "GetSittingsByCaseID", ["GetCaseSubmission"] = "GetSubmissionsByCaseResponse" };
 
         public CourtServer(int port, string dataDir)
         {
@@ -71,7 +77,8 @@ namespace CourtServices
                 string file = Path.Combine(_dataDir, operation, (n == 0 ? "default" : string.Join("-", values.Take(n))) + ".xml");
                 if (File.Exists(file)) return File.ReadAllText(file);
             }
-            return new XElement(request.Name.LocalName + "Response", new XElement("ResponseHeader", new XElement("RequestId", 1),
+            string root;
+            return new XElement(ReplyRoots.TryGetValue(operation, out root) ? root : request.Name.LocalName + "Response", new XElement("ResponseHeader", new XElement("RequestId", 1),
                 new XElement("MessageId", 1), new XElement("MessageDesc", "no case file " + operation + "/" + string.Join("-", values) + ".xml"))).ToString();
         }
 

@@ -82,6 +82,12 @@ public class CourtRequestsTests
         var parties = new GetCasePartiesRequest { CaseNum = "1-01-20", NumeratorID = "1" };
         new NetMishpatDataAdaptor().Fill(parties);
         Assert.Equal("1", parties.Res.ErrorID);
+        var submissions = new GetCaseSubmissionRequest { CaseNum = "1-01-20", NumeratorID = "1" };
+        new NetMishpatDataAdaptor().Fill(submissions);
+        Assert.Equal("1", submissions.Res.ErrorID);
+        var sittings = new GetCaseSittingRequest { CaseNum = "1-01-20", NumeratorID = "1" };
+        new NetMishpatDataAdaptor().Fill(sittings);
+        Assert.Equal("1", sittings.Res.ResponseHeader.ErrorId);
     }
 
     [Fact]
