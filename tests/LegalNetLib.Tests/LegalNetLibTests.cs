@@ -40,17 +40,20 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
         Assert.Equal("טבלת תשלומים", sheet.Subject);
     }
 
-    [Fact]
-    public void OpenDialog_DoubleClickReturnsTheDocument()
+    [Theory, InlineData(false), InlineData(true)]
+    public void OpenDialog_DoubleClickReturnsTheDocument(bool access)
     {
-        int caseId = LegalEnv.AddCase("9002", "לוי");
-        int actId = LegalEnv.AddDoc(caseId, "הסכם", ".docx", "a");
-        List<ActDocument> docs;
-        using (new UiDriver(UiDriver.PickCase("frmOpenDoc", "9002"), UiDriver.PickDocs("הסכם"),
-            UiDriver.Do("frmOpenDoc", f => f.GetType().GetMethod("matterDocs1_DocDblClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { null, new LegalNetLib.UIControls.DVDocSelectedEventArgs { Document = ActDocument.GetDocument(actId) } }))))
-            docs = new DocWorkFlow().OpenDiaolgFiles();
-        Assert.Equal(actId, docs.Single().ID);
+        using (access ? LegalEnv.OnAccess() : null)
+        {
+            int caseId = LegalEnv.AddCase("9002", "לוי");
+            int actId = LegalEnv.AddDoc(caseId, "הסכם", ".docx", "a");
+            List<ActDocument> docs;
+            using (new UiDriver(UiDriver.PickCase("frmOpenDoc", "9002"), UiDriver.PickDocs("הסכם"),
+                UiDriver.Do("frmOpenDoc", f => f.GetType().GetMethod("matterDocs1_DocDblClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new LegalNetLib.UIControls.DVDocSelectedEventArgs { Document = ActDocument.GetDocument(actId) } }))))
+                docs = new DocWorkFlow().OpenDiaolgFiles();
+            Assert.Equal(actId, docs.Single().ID);
+        }
     }
 
     [Fact]
@@ -59,11 +62,11 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
         int caseId = LegalEnv.AddCase("9003", "מזרחי");
         string path;
         using (new UiDriver(UiDriver.PickCase("frmSaveDoc", "9003"),
-            UiDriver.Do("frmSaveDoc", f => UiDriver.All<TextBox>(f).Last().Text = "מכתב ללקוח"), UiDriver.ClickOK("frmSaveDoc")))
+            UiDriver.Do("frmSaveDoc", f => UiDriver.All<TextBox>(f).Last().Text = "2024-03-05"), UiDriver.ClickOK("frmSaveDoc")))
             path = new DocWorkFlow().SaveAsDocXInLegalDB(@"C:\TELVERA\Dataout\12_טיוטה.docx");
         object[] row = LegalEnv.Rows("SELECT ActID, CaseID, ActTeur, FromName FROM tblCaseAct WHERE DocPath=@p0", path).Single();
-        Assert.Equal(Path.Combine(LegalEnv.Share, "Dataout", row[0] + "_מכתב ללקוח.docx"), path);
-        Assert.Equal(new object[] { caseId, "מכתב ללקוח", "tester" }, row.Skip(1));
+        Assert.Equal(Path.Combine(LegalEnv.Share, "Dataout", row[0] + "_2024-03-05.docx"), path);
+        Assert.Equal(new object[] { caseId, "2024-03-05", "tester" }, row.Skip(1));
         Assert.True(Directory.Exists(Path.GetDirectoryName(path)));
     }
 
