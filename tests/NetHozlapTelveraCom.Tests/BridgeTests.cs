@@ -340,7 +340,7 @@ namespace NetHozlapTelveraCom.Tests
             Assert.Equal("SRC-61", Rows(bridge.GetOpenCaseResponseItems(lic, "SRC-61")).Single()[3]);
         }
 
-        /// Job 11: a zip in the city's range passes; one outside, or none, gets the message with the range; a city with no range takes any zip.
+        /// Job 11: a zip in the city's range passes; one outside gets the message with the range; a city with no range takes any zip.
         [Fact]
         public void ValidateZipcode()
         {
