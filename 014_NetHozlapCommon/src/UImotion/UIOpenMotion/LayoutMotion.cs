@@ -150,6 +150,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion
                         "NetHozlapCommon.UImotion." + (name.Contains('.') ? name : "UIOpenMotion.MotionsUcPage." + name), true));
                     var tab = new TabPage(page.Name);
                     page.Dock = DockStyle.Fill;
+                    page.AutoScroll = true;
                     tab.Controls.Add(page);
                     tabControl1.TabPages.Add(tab);
                     pages.Add(page);
