@@ -174,13 +174,13 @@ public sealed class UiDriver : IDisposable
         };
     }
 
-    /// <summary>Clicks the form's OK button (the one whose DialogResult is OK).</summary>
+    /// <summary>Clicks the form's OK button (the one whose DialogResult is OK, else the one named metroButtonOK or the AcceptButton).</summary>
     public static Func<Form, bool> ClickOK(string formName)
     {
         return f =>
         {
             if (f.Name != formName && f.GetType().Name != formName) return false;
-            All<Button>(f).First(b => b.DialogResult == DialogResult.OK).PerformClick();
+            All<Button>(f).First(b => b.DialogResult == DialogResult.OK || b.Name == "metroButtonOK" || b == f.AcceptButton).PerformClick();
             return true;
         };
     }

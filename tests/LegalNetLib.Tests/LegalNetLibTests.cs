@@ -68,6 +68,19 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
     }
 
     [Fact]
+    public void SaveDialog_WithNoCaseChosen_WarnsAndStaysOpen()
+    {
+        int caseId = LegalEnv.AddCase("9008", "שמעוני");
+        string warning = null, path;
+        // The warning's own message loop must run the driver, so the first click comes after the step returns.
+        using (new UiDriver(UiDriver.Do("frmSaveDoc", f => f.BeginInvoke((Action)(() => UiDriver.ClickOK("frmSaveDoc")(f)))), UiDriver.Do("MessageBoxForm", f => { warning = f.Text; f.Close(); }),
+            UiDriver.PickCase("frmSaveDoc", "9008"), UiDriver.ClickOK("frmSaveDoc")))
+            path = new DocWorkFlow().SaveAsDocXInLegalDB("מסמך");
+        Assert.Equal("שים לב", warning);
+        Assert.Equal(caseId, LegalEnv.Rows("SELECT CaseID FROM tblCaseAct WHERE DocPath=@p0", path).Single()[0]);
+    }
+
+    [Fact]
     public void SaveAsDialog_WithList_GivesTheCaseAndThePickedDocumentsName()
     {
         int caseId = LegalEnv.AddCase("9007", "רון");

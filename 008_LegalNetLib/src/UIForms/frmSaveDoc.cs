@@ -14,7 +14,7 @@ namespace LegalNetLib.UIForms
         protected readonly MatterTree matterTree1 = new MatterTree { Dock = DockStyle.Fill };
         protected readonly TextBox txtFileName = new TextBox { Dock = DockStyle.Fill };
         protected readonly Panel panelMain = new Panel { Dock = DockStyle.Fill };
-        readonly MetroButton metroButtonOK = new MetroButton { Text = "שמור מסמך", DialogResult = DialogResult.OK, Dock = DockStyle.Left, Width = 124, FontSize = MetroFramework.MetroButtonSize.Tall, UseSelectable = true };
+        readonly MetroButton metroButtonOK = new MetroButton { Text = "שמור מסמך", Dock = DockStyle.Left, Width = 124, FontSize = MetroFramework.MetroButtonSize.Tall, UseSelectable = true };
         readonly MetroButton metroButtonCancel = new MetroButton { Text = "בטל", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right, Width = 98, FontSize = MetroFramework.MetroButtonSize.Tall, UseSelectable = true };
         private ViewMatterTreeItem SelectedMatter;
 
@@ -68,8 +68,8 @@ namespace LegalNetLib.UIForms
             }
             Datamodel.Matter = SelectedMatter;
             Datamodel.FileName = txtFileName.Text.Trim();
-            if (abort)
-                DialogResult = DialogResult.None;
+            if (!abort)
+                DialogResult = DialogResult.OK;
         }
     }
 }

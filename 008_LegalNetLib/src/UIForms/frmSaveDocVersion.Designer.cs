@@ -92,7 +92,6 @@ namespace LegalNetLib.UIForms
             // 
             // metroButtonOK
             // 
-            this.metroButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.metroButtonOK.FontSize = MetroFramework.MetroButtonSize.Tall;
             this.metroButtonOK.Location = new System.Drawing.Point(3, 5);
             this.metroButtonOK.Name = "metroButtonOK";

@@ -116,10 +116,10 @@ namespace LegalNetLib.UIForms
             // Copied even when validation fails, so Datamodel.Matter may be null or have ID 0
             // after a cancelled close.
             Datamodel.Matter = this.SelectedMatter;
-            // The OK button carries DialogResult.OK from the designer; resetting it to None here
-            // keeps the form open.
-            if (this.IsAbortFormClose)
-                DialogResult = DialogResult.None;
+            // The OK button carries no DialogResult; the form closes with OK only when nothing was
+            // refused, so a refusal keeps it open.
+            if (!this.IsAbortFormClose)
+                DialogResult = DialogResult.OK;
         }
     }
 
