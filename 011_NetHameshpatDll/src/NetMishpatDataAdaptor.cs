@@ -440,7 +440,7 @@ namespace NetHameshpatDll
             {
                 // "/select," makes Explorer open the folder's parent with the PdfResponse folder
                 // highlighted.
-                Process.Start("explorer", @"/select," + pdf_file_path);
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + pdf_file_path.Replace('\\', '/') + "\"") : new ProcessStartInfo("explorer", @"/select," + pdf_file_path));
             }
 
 

@@ -145,7 +145,7 @@ namespace NetHameshpatDll
 
         public static void ShowCaseListFolder()
         {
-            Process.Start("explorer.exe", CaseListPath);
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + CaseListPath.Replace('\\', '/') + "\"") : new ProcessStartInfo("explorer.exe", CaseListPath));
         }
         public static int CountCaseListFiles()
         {
@@ -257,7 +257,7 @@ namespace NetHameshpatDll
         }
         public static void ShowXmlFolder()
         {
-            Process.Start("explorer.exe", RequestPath);
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + RequestPath.Replace('\\', '/') + "\"") : new ProcessStartInfo("explorer.exe", RequestPath));
         }
         /// <summary>
         /// Each file is deleted on its own, so a locked file does not stop the rest. Both folders

@@ -200,7 +200,7 @@ namespace ObroRix
 
         public static void ShowFolder(string folder)
         {
-            Process.Start("Explorer", folder);
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + folder.Replace('\\', '/') + "\"") : new ProcessStartInfo("Explorer", folder));
         }
 
         /// <summary>
