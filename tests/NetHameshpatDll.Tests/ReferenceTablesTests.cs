@@ -23,6 +23,8 @@ public class ReferenceTablesTests
     [Fact]
     public void UpdateStoresEveryTableAndLookupsReadThem()
     {
+        // As for a new user, the XML folders do not exist yet.
+        System.IO.Directory.Delete(StaticVariables.GetLocalDataPath() + "\\XML Files", true);
         var titles = TestEnv.AcceptDialogs(() => UpdateTables.UpdateTablesFun(), "btnUpdate");
         Assert.Single(titles);
         var names = new NetHameshpatTablesDataSet().Tables.Cast<System.Data.DataTable>().Select(t => t.TableName).ToArray();
