@@ -20,7 +20,7 @@ namespace MasTelveraJumper
 
         public string GetLegalCalendar => Store.Table(Store.Rows("diary").Where(r => !Store.Bool(Store.Get(r, "Deleted"))), Cols);
         public string GetLegalCalendarDeletedItems => Store.Table(Store.Where("diary", "Deleted", "1")
-            .Where(r => !Store.Bool(Store.Get(Store.Find("gcal_trace", "DiaryID", Store.Get(r, "ID")), "DeletedInGoogle"))), "ID", "ActGUID");
+            .Where(r => Store.Where("gcal_trace", "DiaryID", Store.Get(r, "ID")).Any(t => !Store.Bool(Store.Get(t, "DeletedInGoogle")))), "ID", "ActGUID");
 
         public void UpdateTraceInsertInGoogle(int id, string actGuid)
         {

@@ -24,10 +24,12 @@ namespace GooglaCalSyncV3.Tests
         public void Sync_InsertsNew_UpdatesChanged_DeletesBinItems_AndStoresTrace()
         {
             using (var r = new SyncRun(SyncRun.Diary(1, "hearing", "25/12/2026 09:30", "25/12/2026 10:15", Yesterday),
-                                       SyncRun.Diary(2, "meeting", "26/12/2026 11:00", "26/12/2026 11:00", Yesterday, postponed: true)))
+                                       SyncRun.Diary(2, "meeting", "26/12/2026 11:00", "26/12/2026 11:00", Yesterday, postponed: true),
+                                       SyncRun.Diary(3, "dropped", "27/12/2026 09:00", "27/12/2026 10:00", Yesterday, deleted: true)))
             {
                 string o = r.Run("SYNC");
                 Assert.Contains("Sync Finished", o);
+                Assert.DoesNotContain("Deleting", o);   // item 3 went to the bin before it ever reached Google
                 var ev = r.Events.Single(e => (string)e["Summary"] == "כהן דיון hearing, 4711, dan");
                 Assert.Equal(new DateTime(2026, 12, 25, 9, 30, 0), (DateTime)ev["Start"]["DateTime"]);
                 Assert.Equal(new DateTime(2026, 12, 25, 10, 15, 0), (DateTime)ev["End"]["DateTime"]);
@@ -42,7 +44,7 @@ namespace GooglaCalSyncV3.Tests
                 diary[0]["StartTime"] = "12:00"; diary[0]["EndTime"] = "13:00"; diary[0]["ActChange"] = Tomorrow;
                 diary[1]["Deleted"] = "1";
                 r.Write("diary", diary);
-                r.Run("SYNC");
+                Assert.Contains("Deleting: 1/1", r.Run("SYNC"));
                 ev = r.Events.Single(e => (string)e["Id"] == (string)ev["Id"]);
                 Assert.Equal(new DateTime(2026, 12, 25, 12, 0, 0), (DateTime)ev["Start"]["DateTime"]);
                 Assert.Equal("cancelled", (string)r.Events.Single(e => (string)e["Id"] == (string)ev2["Id"])["Status"]);
