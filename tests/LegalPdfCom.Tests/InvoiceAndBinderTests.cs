@@ -101,9 +101,10 @@ public class InvoiceAndBinderTests : IDisposable
             // cups-pdf writes the file while the job runs: wait for its end
             for (int i = 0; i < 100 && !System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(printed)).TrimEnd().EndsWith("%%EOF"); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal(1, Pages(printed));
-            // the invoice is printed as a page image (no text layer for pdftotext): a blank page holds no image
-            var reader = new PdfReader(printed);
-            Assert.Contains(Enumerable.Range(1, reader.XrefSize - 1).Select(reader.GetPdfObject).OfType<PdfDictionary>(), d => PdfName.Image.Equals(d.Get(PdfName.Subtype)));
+            // the invoice is printed as a page image (no text layer for pdftotext) that fills the A4 page 1:1: 96 ppi across
+            // and down (a blank page lists no image; one drawn into the margins is shrunk and squeezed, 127x116 ppi)
+            var image = Run("pdfimages", $"-list \"{printed}\"").Split('\n')[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "96", "96" }, image.Skip(12).Take(2));
             File.Delete(printed);
         }
         finally

@@ -1168,9 +1168,9 @@ namespace LegalPdf.Core
         {
             var pageWidth = PrintableImages[PrintableImagesStartPageIndex].Width;
             var pageHeight = PrintableImages[PrintableImagesStartPageIndex].Height;
-            // Mono's print surface has an empty clip (0x0): the margin bounds stand for it there.
-            var cliWidth = (int)(e.Graphics.VisibleClipBounds.IsEmpty ? e.MarginBounds.Width : e.Graphics.VisibleClipBounds.Width);
-            var cliHeight = (int)(e.Graphics.VisibleClipBounds.IsEmpty ? e.MarginBounds.Height : e.Graphics.VisibleClipBounds.Height);
+            // Mono's print surface has an empty clip (0x0): the page bounds stand for it there.
+            var cliWidth = (int)(e.Graphics.VisibleClipBounds.IsEmpty ? e.PageBounds.Width : e.Graphics.VisibleClipBounds.Width);
+            var cliHeight = (int)(e.Graphics.VisibleClipBounds.IsEmpty ? e.PageBounds.Height : e.Graphics.VisibleClipBounds.Height);
 
             // A landscape page image is rotated 270 degrees. It is first moved down by the clip
             // height so the rotated image lands inside the visible area, and it is drawn at its
