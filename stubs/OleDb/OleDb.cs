@@ -69,14 +69,15 @@ namespace Stubs.OleDb
             else Inner.Open();
         }
 
-        // The schema script that stands for the shipped .mdb: <name>.sql beside the file or in the program folder.
+        // The schema script that stands for the shipped .mdb: <name>.sql beside the file or in the program folder. Its SQL
+        // Server column types are taken as SQLite's: int IDENTITY(1,1) becomes INTEGER (a numbered key) and (max) goes.
         void CreateFromScript(string path)
         {
             string name = Path.GetFileNameWithoutExtension(path.Replace('\\', '/')) + ".sql";
             string script = new[] { Path.GetDirectoryName(Path.GetFullPath(path)), AppDomain.CurrentDomain.BaseDirectory }
                 .Select(dir => Path.Combine(dir, name)).FirstOrDefault(File.Exists);
             if (script == null) return;
-            using (var cmd = Inner.CreateCommand()) { cmd.CommandText = File.ReadAllText(script); cmd.ExecuteNonQuery(); }
+            using (var cmd = Inner.CreateCommand()) { cmd.CommandText = Regex.Replace(File.ReadAllText(script), @"int IDENTITY\(1,1\)", "INTEGER").Replace("(max)", ""); cmd.ExecuteNonQuery(); }
         }
 
         public new OleDbCommand CreateCommand() => new OleDbCommand("", this);

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -28,24 +27,23 @@ public static class LegalEnv
         RegData.RegSet("SharedPath", Share);
         RegData.RegSet("UseSaveWithListDialog", "0");
         RegData.CurrentUserName = "tester";
-        CreateTables(sql => sql);
+        CreateTables();
     }
 
-    static void CreateTables(Func<string, string> dialect)
+    static void CreateTables()
     {
         using (DataAccess db = new DataAccess())
         {
             foreach (string sql in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LegalDB.sql")).Split(';').Where(s => s.Contains("CREATE")))
-                db.ExecuteNonQuery(dialect(sql.Trim()));
+                db.ExecuteNonQuery(sql.Trim());
         }
     }
 
-    /// <summary>Until disposed, LegalNetLib works on a new Access database (the OleDb stand-in's SQLite file) with LegalDB.sql's tables.</summary>
+    /// <summary>Until disposed, LegalNetLib works on a new Access database, LegalDB.mdb in a new folder, which the OleDb stand-in builds from LegalDB.sql.</summary>
     public static IDisposable OnAccess()
     {
         string sqlServer = RegData.RegGet("ConnectionString");
-        RegData.RegSet("ConnectionString", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Share, Guid.NewGuid().ToString("N") + ".mdb"));
-        CreateTables(sql => Regex.Replace(sql, @"int IDENTITY\(1,1\)", "INTEGER").Replace("(max)", ""));
+        RegData.RegSet("ConnectionString", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Directory.CreateDirectory(Path.Combine(Share, Guid.NewGuid().ToString("N"))).FullName, "LegalDB.mdb"));
         return new Undo(() => RegData.RegSet("ConnectionString", sqlServer));
     }
 
