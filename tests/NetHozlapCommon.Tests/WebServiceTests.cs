@@ -214,23 +214,35 @@ namespace NetHozlapCommon.Tests
         };
 
         /// Job 7: a PDF is signed with the store's certificate (picked in the picker) into the Net HaMishpat .sgn envelope, the
-        /// finalize dialog is offered; GetSignDoc returns the signed XML of a file.
+        /// finalize dialog's "show file" and "show folder" hand the .sgn and its folder to the desktop's opener (xdg-open, here
+        /// noting them); GetSignDoc returns the signed XML of a file.
         [Fact]
         public void CourtSignature()
         {
             var cert = UseTempHomeWithCertificate();
+            string path = Environment.GetEnvironmentVariable("PATH"), opened = Path.Combine(Data, "opened.log");
             try
             {
+                Directory.CreateDirectory(Path.Combine(Data, "bin"));
+                File.WriteAllText(Path.Combine(Data, "bin", "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Data, "bin", "xdg-open")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", Path.Combine(Data, "bin") + ":" + path);
                 string pdf = Path.Combine(Data, "plea.pdf");
                 File.WriteAllBytes(pdf, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n%test plea\n%%EOF\n"));
                 var seen = new List<string>();
-                Action<Form> answer = f => { seen.Add(f.GetType().Name); PickCertificate(f); };
-                WithDialogs(() => Task.DocSignTask.SignForNetCourt(pdf), answer);
+                string pick = null;
+                Action<Form> answer = f => { seen.Add(f.GetType().Name);
+                    if (f is UIMotions.UISignDoc.frmNetSignFinalize) ((Button)f.Controls.Find(pick, true)[0]).PerformClick(); else PickCertificate(f); };
+                foreach (string choice in new[] { "btnShowFilePreview", "btnShowFolder" }) { pick = choice; WithDialogs(() => Task.DocSignTask.SignForNetCourt(pdf), answer); }
                 Assert.Equal(new[] { "Form", "frmNetSignFinalize" }, seen.Distinct());
 
                 var now = DateTime.Now;
                 var sgn = new System.Xml.XmlDocument();
-                sgn.Load(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Legal NetSign", now.Year.ToString(), now.Month.ToString("00"), now.Day.ToString("00"), "plea.sgn"));
+                string sgnFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Legal NetSign", now.Year.ToString(), now.Month.ToString("00"), now.Day.ToString("00"), "plea.sgn");
+                sgn.Load(sgnFile);
+                // xdg-open runs on its own: wait for it to note both
+                for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 2); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(new[] { sgnFile, Path.GetDirectoryName(sgnFile) }, File.Exists(opened) ? File.ReadAllLines(opened) : new string[0]);
                 Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(pdf)), sgn.GetElementsByTagName("DocumentContent")[0].InnerText);
                 Assert.Equal(Convert.ToBase64String(cert.RawData), sgn.GetElementsByTagName("CertBase64")[0].InnerText);
                 Assert.NotEmpty(sgn.GetElementsByTagName("SignatureValue", "http://www.w3.org/2000/09/xmldsig#")[0].InnerText);
@@ -239,7 +251,7 @@ namespace NetHozlapCommon.Tests
                 WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(pdf), answer);
                 Assert.Contains("SignatureValue", signedXml);
             }
-            finally { RestoreHome(); }
+            finally { RestoreHome(); Environment.SetEnvironmentVariable("PATH", path); }
         }
 
         /// Job 8: a plea with an image, a TIFF and two pages of a PDF becomes one PDF (TOC, cover pages, bookmarks, page

@@ -177,7 +177,7 @@ namespace NetHozlapCommon.Shared
         /// <summary>Opens a file, folder or address with the program the shell gives it.</summary>
         public static void ShowFolder(string folder)
         {
-            Process.Start(folder);
+            OpenFile(folder);
         }
 
         /// <summary>Opens the file with its shell program (arguments passed on); waitForExit blocks until that program ends.</summary>
