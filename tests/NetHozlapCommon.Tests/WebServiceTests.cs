@@ -94,6 +94,7 @@ namespace NetHozlapCommon.Tests
                 Assert.True(LocalRepository.ExistNewCases(lic));
                 Assert.True(File.Exists(Path.Combine(arch, "ev1.net")));
                 Assert.Empty(Directory.GetFiles(inDir));
+                using (var db = new DataAccess()) Assert.Equal(new DateTime(2024, 3, 5, 10, 0, 0), Shared.Helper.nzDateTime(db.ExecuteScalar("SELECT CreationDate FROM FilesIN WHERE FileName='ev1.net' AND DateInData IS NOT NULL")));
 
                 string big = Path.Combine(dir, "big.net");
                 File.WriteAllText(big, EventFile(lic, "big.net", EventXml(lic, "520002-01-24", "אירוע א", 2000), EventXml(lic, "520003-01-24", "אירוע ב", 2000)));

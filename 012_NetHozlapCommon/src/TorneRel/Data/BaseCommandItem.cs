@@ -15,7 +15,7 @@ namespace NetHozlapCommon.Data
             dtDateTime,
             // The names the 014 event writers use for the same types.
             dbString = dtText, Text = dtText, dbNumeric = dtNumeric, Numeric = dtNumeric,
-            dbDate = dtDate, Date = dtDate, dbDateTime = dtDateTime,
+            dbDate = dtDate, Date = dtDateTime, dbDateTime = dtDateTime,
         }
 
         // A date item is Helper.ToMsSqlDateTime of a midnight value (".fff" in the NetHozlapCommon.Shared helper).
