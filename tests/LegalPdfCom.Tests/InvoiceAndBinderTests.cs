@@ -66,16 +66,10 @@ public class InvoiceAndBinderTests : IDisposable
         Assert.True(tagged.AcroFields.VerifySignature(tagged.AcroFields.GetSignatureNames().Cast<string>().Single()).Verify());
 
         // the preview opens the PDF through the desktop's opener (xdg-open), here a stand-in that notes the file
-        var bin = f["bin"];
-        Directory.CreateDirectory(bin);
-        File.WriteAllText(Path.Combine(bin, "xdg-open"), $"#!/bin/sh\necho \"$1\" > \"{f["opened.txt"]}\"\n");
-        System.Diagnostics.Process.Start("chmod", $"+x {Path.Combine(bin, "xdg-open")}").WaitForExit();
-        var path = Environment.GetEnvironmentVariable("PATH");
-        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-        try { b.InvoicePreviewPdf(json); }
-        finally { Environment.SetEnvironmentVariable("PATH", path); }
-        for (int i = 0; i < 50 && !File.Exists(f["opened.txt"]); i++) System.Threading.Thread.Sleep(100);
-        Assert.Contains("1,462.50", Text(File.ReadAllText(f["opened.txt"]).Trim()));
+        var opener = new DesktopOpener(f.Dir);
+        using (opener) b.InvoicePreviewPdf(json);
+        for (int i = 0; i < 50 && !File.Exists(opener.Log); i++) System.Threading.Thread.Sleep(100);
+        Assert.Contains("1,462.50", Text(File.ReadAllText(opener.Log).Trim()));
     }
 
     static string Run(string exe, string args)

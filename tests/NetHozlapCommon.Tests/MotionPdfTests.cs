@@ -19,24 +19,20 @@ namespace NetHozlapCommon.Tests
     public class MotionPdfTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "hozlap-motion-" + Guid.NewGuid().ToString("N"));
-        readonly string path = Environment.GetEnvironmentVariable("PATH");
+        readonly DesktopOpener opener;
         readonly List<string> dialogs = new List<string>();
 
         public MotionPdfTests()
         {
             Directory.CreateDirectory(Path.Combine(dir, "pdf"));
-            Directory.CreateDirectory(Path.Combine(dir, "bin"));
             Environment.SetEnvironmentVariable("TELVERA_STANDIN_DIR", dir);
             // The desktop's PDF viewer: xdg-open notes the file it is asked to open.
-            string open = Path.Combine(dir, "bin", "xdg-open");
-            File.WriteAllText(open, "#!/bin/sh\necho \"$1\" >> '" + dir + "/opened.log'\n");
-            Process.Start("chmod", "+x " + open).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "bin") + ":" + path);
+            opener = new DesktopOpener(dir);
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("PATH", path);
+            opener.Dispose();
             Environment.SetEnvironmentVariable("TELVERA_STANDIN_DIR", null);
             try { Directory.Delete(dir, true); } catch { }
         }
@@ -89,7 +85,7 @@ namespace NetHozlapCommon.Tests
             var fields = new PdfReader(pdf).AcroFields;
             Assert.Equal(new[] { "לשכת חיפה", "510001-01-24", "חברת", "משה", "Yes" }, new[] { "A1", "A2", "A8", "A15", "C1" }.Select(fields.GetField));
             // xdg-open runs on its own: wait for it to note the file.
-            string opened = Path.Combine(dir, "opened.log");
+            string opened = opener.Log;
             for (int i = 0; i < 100 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal(pdf, File.ReadAllText(opened).Trim());
 

@@ -221,13 +221,10 @@ namespace NetHozlapCommon.Tests
         public void CourtSignature()
         {
             var cert = UseTempHomeWithCertificate();
-            string path = Environment.GetEnvironmentVariable("PATH"), opened = Path.Combine(Data, "opened.log");
+            var opener = new DesktopOpener(Data);
+            string opened = opener.Log;
             try
             {
-                Directory.CreateDirectory(Path.Combine(Data, "bin"));
-                File.WriteAllText(Path.Combine(Data, "bin", "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Data, "bin", "xdg-open")).WaitForExit();
-                Environment.SetEnvironmentVariable("PATH", Path.Combine(Data, "bin") + ":" + path);
                 string pdf = Path.Combine(Data, "plea.pdf");
                 File.WriteAllBytes(pdf, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n%test plea\n%%EOF\n"));
                 var seen = new List<string>();
@@ -252,7 +249,7 @@ namespace NetHozlapCommon.Tests
                 WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(pdf), answer);
                 Assert.Contains("SignatureValue", signedXml);
             }
-            finally { RestoreHome(); Environment.SetEnvironmentVariable("PATH", path); }
+            finally { RestoreHome(); opener.Dispose(); }
         }
 
         /// Job 8: a plea with an image, a TIFF and two pages of a PDF becomes one PDF (TOC, cover pages, bookmarks, page

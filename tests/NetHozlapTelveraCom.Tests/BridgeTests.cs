@@ -31,7 +31,8 @@ namespace NetHozlapTelveraCom.Tests
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "telveracom-" + Guid.NewGuid().ToString("N"));
         readonly SqlServerStandIn sql = new SqlServerStandIn();
-        readonly string conStrFile = Path.Combine(Helper.AppPath(), "DataAccessConStr.txt"), path = Environment.GetEnvironmentVariable("PATH");
+        readonly string conStrFile = Path.Combine(Helper.AppPath(), "DataAccessConStr.txt");
+        readonly DesktopOpener opener;
         readonly Stubs.NetHozlapWebService.Server ws;
 
         public StandIns()
@@ -45,11 +46,8 @@ namespace NetHozlapTelveraCom.Tests
             ws = new Stubs.NetHozlapWebService.Server(port, 0, Path.Combine(Dir, "ws"));
 
             Directory.CreateDirectory(Path.Combine(Dir, "pdf"));
-            Directory.CreateDirectory(Path.Combine(Dir, "bin"));
             Environment.SetEnvironmentVariable("TELVERA_STANDIN_DIR", Dir);
-            File.WriteAllText(Path.Combine(Dir, "bin", "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + Dir + "/opened.log'\n");
-            Process.Start("chmod", "+x " + Path.Combine(Dir, "bin", "xdg-open")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Dir, "bin") + ":" + path);
+            opener = new DesktopOpener(Dir);
             File.WriteAllText(Path.Combine(Dir, "settings.json"), new JObject { ["HozlapPdfFolder"] = Path.Combine(Dir, "pdf"), ["DirShared"] = Path.Combine(Dir, "shared"), ["HozKLUserId"] = "727272" }.ToString());
             Table("hozlap_cases", new { _CaseID = "7", _IsCreditor = "1", ID = "7", CaseHozNum = "510001-01-24", Debitor = "כהן משה", Creditor = "בנק", UnitId = "2", Power = "P1", CaseNum = "77", CaseTypeID = "2" });
             Table("hozlap_parties", Party("1", "בנק", "הפועלים"), Party("0", "משה", "כהן"));
@@ -79,7 +77,7 @@ namespace NetHozlapTelveraCom.Tests
             ws.Dispose();
             File.Delete(conStrFile);
             sql.Dispose();
-            Environment.SetEnvironmentVariable("PATH", path);
+            opener.Dispose();
             Environment.SetEnvironmentVariable("TELVERA_STANDIN_DIR", null);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
