@@ -17,7 +17,7 @@ namespace Legal.Launcher
         {
             bool Abort = false;
 
-            if (PF is null)
+            if (PF is null || PF.IsDisposed)
             {
                 PF = new PopForm();
             }
