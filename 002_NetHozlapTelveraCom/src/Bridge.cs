@@ -225,6 +225,10 @@ namespace NetHozlapTelveraCom
       public string GetEventItemsByCaseNumber(string caseNumber)
       {
          var sb = new StringBuilder();
+         if (Information.IsNothing(EventItems))
+         {
+            return "";
+         }
          // Passing false for TextCompare makes the match case-sensitive. VB CompareString treats
          // null and "" as equal.
          var eventList = EventItems.Where(m => Operators.CompareString(m.CaseNumber, caseNumber, false) == 0).ToArray();
@@ -497,7 +501,7 @@ namespace NetHozlapTelveraCom
          // When the service returns no range for the city, any zip is accepted.
          if (Information.IsNothing(zipTable) == false)
          {
-            if (Conversions.ToDouble(zipCode) >= zipTable.ZipCodeRangeMin & Conversions.ToDouble(zipCode) <= zipTable.ZipCodeRangeMax)
+            if (Information.IsNumeric(zipCode) && (Conversions.ToDouble(zipCode) >= zipTable.ZipCodeRangeMin & Conversions.ToDouble(zipCode) <= zipTable.ZipCodeRangeMax))
             {
                // all ok
                result = string.Empty;
