@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using LegalNetLib.Core;
 using LegalNetLib.UIModels;
 using LegalNetLib.WorkFlow;
@@ -76,7 +77,7 @@ namespace LegalOutlook
             int iSelCase = SelectCase();
             if (iSelCase == 0) return;
 
-            foreach (Outlook.MailItem oSelItem in selection)
+            foreach (Outlook.MailItem oSelItem in selection.OfType<Outlook.MailItem>())
             {
                 Outlook.Attachments oAttachments = oSelItem.Attachments;
                 if (oAttachments.Count == 0) continue;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -63,7 +64,7 @@ namespace LegalOutlook
                 {
                     string sTempFolderName = Conversions.ToString(oBase.bFiles.GetTempFolderName);
                     //Foreach mailitem
-                    foreach (Outlook.MailItem oSelItem in selection)
+                    foreach (Outlook.MailItem oSelItem in selection.OfType<Outlook.MailItem>())
                     {
                         Outlook.Attachments oAttachments = oSelItem.Attachments;
 
@@ -142,7 +143,7 @@ namespace LegalOutlook
                                 oBase.bFiles.FolderCreate(ref sFilePath);
                                 oBase.bDocs.FileUpdateToAct(ref sTargetFile, ref iVersionDocID);
 
-                                oBase.bDocs.FileUpdateHasVersions(ref iDocID);
+                                oBase.bDocs.FileUpdateHasVersions(ref iFromActID);
 
                                 oAttachments[attId].SaveAsFile(sTargetFile);
                                 // This return also ends the method after the first mail that has
