@@ -55,9 +55,9 @@ namespace GooglaCalSyncV3
         /// <returns></returns>
         public bool TestAPI()
         {
-            // Creates the calendar if it is missing, renames it to a backup name, then checks that
-            // the calendar list can still be read.
-            string calName = tj.GcalAcl.CalendarName;
+            // Creates a separate test calendar if it is missing, renames it to a backup name, then
+            // checks that the calendar list can still be read.
+            string calName = tj.GcalAcl.CalendarName + "_test";
             SetCalendarService();
             SetOrCreateGoogleCalendar(calName);
             DeleteCalendar(calName);
@@ -566,11 +566,12 @@ namespace GooglaCalSyncV3
                             l.ShowHiddenInvitations = true;
                             events = l.Execute();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            // A failed request leaves nextPageToken unchanged, so the loop
-                            // condition is re-checked with the previous token.
-                            continue;
+                            // A failed request ends the listing of this calendar; the error is
+                            // reported and the items read so far are kept.
+                            Console.WriteLine("ERROR ListEvents(" + cle.Id + ")::" + ex.Message);
+                            break;
                         }
                         foreach (Event e in events.Items)
                         {
