@@ -276,7 +276,7 @@ namespace LegalGoogleCalSync
 			string NetSyncPass = tj.NetSyncAcl.Key2;
 
 			UriBuilder ur = default(UriBuilder);
-			string strUrl = NetSyncDomain + "/" + "MyCourtDates/" + "IndexJson" + "?" + "u=" + HttpUtility.UrlEncode(NetSyncUser) + "&" + "p=" + HttpUtility.UrlEncode(NetSyncPass);
+			string strUrl = NetSyncDomain + "MyCourtDates/" + "IndexJson" + "?" + "u=" + HttpUtility.UrlEncode(NetSyncUser) + "&" + "p=" + HttpUtility.UrlEncode(NetSyncPass);
 
 			ur = new UriBuilder(strUrl);
 			var webRequest = (HttpWebRequest)WebRequest.Create(ur.Uri);
@@ -350,7 +350,7 @@ namespace LegalGoogleCalSync
 			}
 
 			UriBuilder ur = default(UriBuilder);
-			string strUrl = NetSyncDomain + "/" + "Account/" + "TestLogin" + "?" 
+			string strUrl = NetSyncDomain + "Account/" + "TestLogin" + "?" 
 				+ "u=" + HttpUtility.UrlEncode(NetSyncUser) + "&" 
 				+ "p=" + HttpUtility.UrlEncode(NetSyncPass) + "&" 
 				+ "firmName=" + HttpUtility.UrlEncode(firm.FirmName) + "&" 
