@@ -317,15 +317,14 @@ namespace LegalGoogleCalSync
 
                 NetSyncTelvera.CourtNumLogic ObjCNL = new NetSyncTelvera.CourtNumLogic();
 
-                // The format check runs on the number saved before cleaning, but parsing uses the
-                // cleaned number. Separators are never removed by the cleaning, so the counts
-                // match, apart from a backslash, which only counts as a slash after cleaning.
-                if (ObjCNL.IsNewCourtNum(tempNum))
+                // The format check and the parsing both use the cleaned number, so a backslash
+                // counts as a slash.
+                if (ObjCNL.IsNewCourtNum(CourtCase.CourtCaseNum))
                 {
                     tempNum = ObjCNL.GetNewNum(CourtCase.CourtCaseNum);
                     tempProcName = ObjCNL.GetNewProc(CourtCase.CourtCaseNum);
                 }
-                else if (ObjCNL.IsOldCourtNum(tempNum))
+                else if (ObjCNL.IsOldCourtNum(CourtCase.CourtCaseNum))
                 {
                     tempNum = ObjCNL.GetOldNum(CourtCase.CourtCaseNum);
                     tempProcName = ObjCNL.GetOldProc(CourtCase.CourtCaseNum);
