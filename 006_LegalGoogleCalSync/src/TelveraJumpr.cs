@@ -296,9 +296,9 @@ namespace LegalGoogleCalSync
 		public void SetCalendarLastSyncTime(DateTime dateLastSyncSuccess)
 		{
 			// Must stay in the format GetCalendarLastSyncTime parses: two-digit day, then month,
-			// then four-digit year and 24-hour time. The "/" follows the current culture here but
-			// is expected literally when parsing.
-			NewLateBinding.LateCall(NewLateBinding.LateGet(oj, null, "bGoogle", new object[] { }, null, null, null), null, "SetCalendarLastSyncTime", new object[] { dateLastSyncSuccess.ToString("dd/MM/yyyy HH:mm") }, null, null, null, true);
+			// then four-digit year and 24-hour time. The invariant culture keeps the "/" literal,
+			// as expected when parsing.
+			NewLateBinding.LateCall(NewLateBinding.LateGet(oj, null, "bGoogle", new object[] { }, null, null, null), null, "SetCalendarLastSyncTime", new object[] { dateLastSyncSuccess.ToString("dd/MM/yyyy HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo) }, null, null, null, true);
 		}
 
 		public DateTime GetCalendarLastSyncTime()
