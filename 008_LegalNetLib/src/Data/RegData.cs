@@ -108,7 +108,7 @@ namespace LegalNetLib.Data
         {
             string rootKey = @"HKEY_CURRENT_USER";
             string companyKey = @"Software\Telrizo\Telvera\LM";
-            return Microsoft.Win32.Registry.GetValue(rootKey + "\\" + companyKey, key, defaultValue).ToString();
+            return (Microsoft.Win32.Registry.GetValue(rootKey + "\\" + companyKey, key, defaultValue) ?? defaultValue).ToString();
         }
 
         public static void RegSetDWORD(string key, string value)
@@ -129,7 +129,7 @@ namespace LegalNetLib.Data
         {
             string rootKey = @"HKEY_CURRENT_USER";
             string companyKey = @"Software\Telrizo\Telvera";   
-            return Microsoft.Win32.Registry.GetValue(rootKey + "\\" + companyKey, key, defaultValue).ToString();
+            return (Microsoft.Win32.Registry.GetValue(rootKey + "\\" + companyKey, key, defaultValue) ?? defaultValue).ToString();
         }
 
         public static string RegGetCUFromPath(string path, string key, string defaultValue = "")
