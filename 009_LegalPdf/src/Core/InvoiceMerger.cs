@@ -707,11 +707,11 @@ namespace LegalPdf.Core
                 }
 
                 //first bring to size limit*100%
-                if (picture.Height > maxHeight)
+                if ((picture.Height * scale) > maxHeight)
                 {
-                    // When the picture's own height is over the limit, this replaces any
-                    // width-based ratio. In the 1000x200 example, 100 / 200 still gives 0.5, so
-                    // the result is 50%.
+                    // When the scaled height is over the limit, the scale is lowered so the height
+                    // fits it. In the 1000x200 example the scaled height is 100, not over the
+                    // limit, so the result stays 50%.
                     scale = maxHeight / picture.Height;
                 }
 
