@@ -90,9 +90,12 @@ namespace LegalPdf.Helper
         /// <returns></returns>
         public static string LoadFileAsImageBase64(string fileName)
         {
-            // The image loaded here is never disposed, so the file stays locked until the image is
-            // finalized.
-            return Convert.ToBase64String(ImageToByteArray(Image.FromFile(fileName)));
+            // The image loaded here is disposed once its bytes are read, which releases the file
+            // lock.
+            using (Image image = Image.FromFile(fileName))
+            {
+                return Convert.ToBase64String(ImageToByteArray(image));
+            }
         }
 
         /// <summary>
@@ -126,9 +129,12 @@ namespace LegalPdf.Helper
         /// <returns></returns>
         public static Image LoadStreamAsImage(Stream stream)
         {
-            // Closing the stream straight after loading can break later access to images that GDI+
-            // reads lazily, such as further frames of a multi-page TIFF.
-            Image image = Image.FromStream(stream);
+            // The data is copied to a memory stream that stays open for the lifetime of the image,
+            // so GDI+ can still read lazily, such as further frames of a multi-page TIFF.
+            MemoryStream ms = new MemoryStream();
+            stream.CopyTo(ms);
+            ms.Position = 0;
+            Image image = Image.FromStream(ms);
             stream.Close();
             stream.Dispose();
             stream = null;
@@ -372,7 +378,7 @@ namespace LegalPdf.Helper
                 output = input;
             using (Image image = Image.FromFile(input))
             {
-                using (Image newImage = ResizeImageKeepAspect(image, maxWidth, maxHeight))
+                using (Image newImage = (maxWidth == 0 && maxHeight == 0) ? ResizeImage(image, image.Width, image.Height) : ResizeImageKeepAspect(image, maxWidth, maxHeight))
                 {
                     // The source is disposed before saving so its file lock is released and the
                     // same path can be overwritten; the outer using then disposes it a second
@@ -607,9 +613,11 @@ namespace LegalPdf.Helper
         /// <param name="outFile"></param>
         public static void ShrinkImageToJpeg(string inFile, string outFile)
         {
-            // The source image is not disposed here, so the input file stays locked until it is
-            // finalized.
-            ByteArrayToFile(ImageToJpegBytes(LoadFileAsImage(inFile), quality: 30), outFile);
+            // The source image is disposed once encoded, which releases the input file lock.
+            using (Image image = LoadFileAsImage(inFile))
+            {
+                ByteArrayToFile(ImageToJpegBytes(image, quality: 30), outFile);
+            }
         }
 
         public static byte[] ShrinkImageToJpeg(byte[] imageBytes, long quality = 30)
