@@ -116,7 +116,7 @@ namespace LegalPdf.Helper
             compositeField.Bounds = label.Bounds;
 
             // Draw the whole page number with page count in footer.
-            compositeField.Draw(label.Graphics, new System.Drawing.PointF(20, 150));
+            compositeField.Draw(label.Graphics, new System.Drawing.PointF(20, 0));
 
             // Finally, add the footer template to the bottom of the template.
             pdfDocument.Template.Bottom = label;
@@ -223,7 +223,7 @@ namespace LegalPdf.Helper
             WordDocument document = new(stream1);
             document.MailMerge.ExecuteGroup(tocItemsMergeData);
             // Replace text in cell as right to left
-            ReplaceTextInTableColumnWithRTLContent(document.Sections[0].Tables[0], "שם הנספח", tocResult.Items);
+            ReplaceTextInTableColumnWithRTLContent((WTable)document.Sections[0].Tables[0], "שם הנספח", tocResult.Items);
             //Then convert
             PdfDocument tocItemsPdfDocument1 = document.ConvertDocToPdfDocument();
             document.Close();
@@ -340,10 +340,10 @@ namespace LegalPdf.Helper
             //4.1 The TOC text
             tocResult.FirstTocPageIndex = pageIndex;
             // The TOC gets one page for up to 21 document entries and one more page for each
-            // further 20. For example, 22 entries in docsPageCount give (20 / 20) + 1 = 2 pages,
-            // and 21 entries give (19 / 20) + 1 = 1 page. This must match the page breaks made by
+            // further 21. For example, 22 entries in docsPageCount give (21 / 21) + 1 = 2 pages,
+            // and 21 entries give (20 / 21) + 1 = 1 page. This must match the page breaks made by
             // the i % 21 check below.
-            tocResult.TotalTocPages = ((docsPageCount.Count - 2) / (entriesTocPageOne - 1)) + 1;
+            tocResult.TotalTocPages = ((docsPageCount.Count - 1) / entriesTocPageOne) + 1;
             // The first appendix starts after the first document's pages and all TOC pages. For
             // example, 3 leading pages and 1 TOC page give 5. The caption below adds one more to
             // this value.
