@@ -41,7 +41,7 @@ namespace LegalPdfCom
                 {
                     FileName = fileFullPath,
                     Arguments = args,
-                    Verb = "",
+                    Verb = verb,
                     UseShellExecute = true,
                 };
 
