@@ -17,6 +17,17 @@ namespace NetHameshpatDll
         public string RequestPath;
         public string ResponsePath;
         public string LastError = "";
+        private string responseBase;
+        private string builtResponsePath;
+
+        private void ResetResponsePath()
+        {
+            if (this.ResponsePath != this.builtResponsePath)
+            {
+                this.responseBase = this.ResponsePath;
+            }
+            this.ResponsePath = this.responseBase;
+        }
 
         public NetMishpatDataAdaptor()
         {
@@ -52,6 +63,7 @@ namespace NetHameshpatDll
                 // second produce distinct request and response file names, e.g. "05032024
                 // 141503123".
                 string dt = System.DateTime.Now.ToString("ddMMyyyy HHmmssfff");
+                ResetResponsePath();
 
                 if (ReqHeader is NetHameshpatDll.Requests.GetPleasListByCase)
                 {
@@ -61,8 +73,8 @@ namespace NetHameshpatDll
 
                     this.RequestPath = StaticVariables.RequestPath + "\\GetPleasListByCaseForm" + dt + ".XML";
                     // ResponsePath is treated as a base directory and has the file name appended
-                    // to it. Calling Fill again on the same instance appends a second file name
-                    // onto the previous full path.
+                    // to it. Calling Fill again on the same instance starts again from that base
+                    // directory.
                     if (this.ResponsePath != null && this.ResponsePath != "")
                     {
                         this.ResponsePath = this.ResponsePath + "\\GetPleasListByCaseForm" + dt + ".XML";
@@ -184,6 +196,7 @@ namespace NetHameshpatDll
                     #endregion
                 }
 
+                this.builtResponsePath = this.ResponsePath;
                 // Both folders must exist before the request and response files are written.
                 // DirectoryInfo.Create also creates any missing parent folders.
                 DirectoryInfo directoryInfo = new DirectoryInfo(Path.GetDirectoryName(RequestPath));
@@ -201,6 +214,7 @@ namespace NetHameshpatDll
                 // ResponsePath is passed by ref, so the final response location can differ from
                 // the name built above. The read on the next line uses that updated value.
                 Req.BuildXMLResponceFile(RequestPath,ref ResponsePath);
+                this.builtResponsePath = this.ResponsePath;
                 Req.ReadFromResponceFile(ResponsePath);
             }
             catch (Exception exp)
@@ -230,6 +244,7 @@ namespace NetHameshpatDll
                 // overload. Two requests of the same type made within one second get the same file
                 // names.
                 string dt = System.DateTime.Now.ToString("ddMMyyyy HHmmss");
+                ResetResponsePath();
 
                 if (ReqHeader is NetHameshpatDll.Requests.CaseFeeCalculateRequest)
                 {
@@ -284,6 +299,7 @@ namespace NetHameshpatDll
                     #endregion
                 }
 
+                this.builtResponsePath = this.ResponsePath;
                 Req.BuildXMLRequestFile(RequestPath);
                 Req.BuildXMLResponceFile(RequestPath, ResponsePath);
                 if (!String.IsNullOrEmpty(Req.RefToLastError))
@@ -400,10 +416,9 @@ namespace NetHameshpatDll
             {
                 string base64_encoded = response.DocumentList[i].DocumentContent;
 
-                // The name has second resolution and depends only on documentId. Several documents
-                // in one response saved within the same second map to the same name, and
-                // File.Create overwrites the earlier one.
-                string pdf_file_name = documentId + "_" + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".pdf";
+                // The name has second resolution and depends on documentId and the document's
+                // index in the response, so documents saved within the same second stay distinct.
+                string pdf_file_name = documentId + "_" + i + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".pdf";
 
                 if (!System.IO.Directory.Exists(pdf_file_path))
                 {
