@@ -394,12 +394,10 @@ namespace NetHameshpatDll
                                     {
                                         if (reader.NodeType == XmlNodeType.Element)
                                         {
-                                            // The field variables live outside the dt_data loop,
-                                            // so a field missing from one dt_data keeps the
-                                            // previous row's value, or 0 and "" on the first row.
+                                            // The field variables are reset after each dt_data,
+                                            // so a field missing from one dt_data gets 0 or "".
                                             // Only a text node directly after the start tag is
-                                            // taken, so an element with no text also keeps the old
-                                            // value.
+                                            // taken, so an element with no text gets them too.
                                             switch (reader.Name.ToLower())
                                             {
                                                 case "rowkey":
@@ -424,6 +422,8 @@ namespace NetHameshpatDll
                                     // column.
                                     ds.Tables[i].Rows.Add(rowKey1, key, value);
                                     rowKey1--;
+                                    key = 0;
+                                    value = "";
                                 }
                             }
                         }
@@ -491,6 +491,10 @@ namespace NetHameshpatDll
                                     // stay in the dt_BankBranch column order.
                                     ds.Tables[i].Rows.Add(rowKey1, bankBranchId, bankId, bankBranchName, activitystatusId);
                                     rowKey1--;
+                                    bankBranchId = 0;
+                                    bankId = 0;
+                                    bankBranchName = "";
+                                    activitystatusId = 0;
                                 }
                             }
                         }
@@ -575,12 +579,21 @@ namespace NetHameshpatDll
                                             }
                                         }
                                     }
-                                    // Both dates are passed on as the response text. Any
-                                    // conversion to the column types happens inside Rows.Add, and
-                                    // a value that cannot be converted throws there, before
-                                    // anything is saved.
-                                    ds.Tables[i].Rows.Add(rowKey1, lawId1, lawClauseId1, lawClauseNumber1, lawClauseDesc1, lawSubClause1, lawClauseStartDate1, lawClauseExpireDate1);
+                                    // Both dates are passed on as the response text, or as DBNull
+                                    // when empty. Any conversion to the column types happens
+                                    // inside Rows.Add, and a value that cannot be converted throws
+                                    // there, before anything is saved.
+                                    ds.Tables[i].Rows.Add(rowKey1, lawId1, lawClauseId1, lawClauseNumber1, lawClauseDesc1, lawSubClause1,
+                                        string.IsNullOrEmpty(lawClauseStartDate1) ? (object)DBNull.Value : lawClauseStartDate1,
+                                        string.IsNullOrEmpty(lawClauseExpireDate1) ? (object)DBNull.Value : lawClauseExpireDate1);
                                     rowKey1--;
+                                    lawId1 = 0;
+                                    lawClauseId1 = 0;
+                                    lawClauseNumber1 = "";
+                                    lawClauseDesc1 = "";
+                                    lawSubClause1 = "";
+                                    lawClauseStartDate1 = "";
+                                    lawClauseExpireDate1 = "";
                                 }
                             }
                         }
@@ -653,6 +666,11 @@ namespace NetHameshpatDll
                                     // dt_CourtLevelCaseTypeInterest column order.
                                     ds.Tables[i].Rows.Add(rowKey1, courtLevelCaseTypeInterestId, courtLevelId, proceedingId, caseTypeId, caseInterestId);
                                     rowKey1--;
+                                    courtLevelCaseTypeInterestId = 0;
+                                    courtLevelId = 0;
+                                    proceedingId = 0;
+                                    caseTypeId = 0;
+                                    caseInterestId = 0;
                                 }
                             }
                         }
@@ -699,6 +717,8 @@ namespace NetHameshpatDll
                                     }
                                     ds.Tables[i].Rows.Add(rowKey1, organizationUnitId, proceedingId);
                                     rowKey1--;
+                                    organizationUnitId = 0;
+                                    proceedingId = 0;
                                 }
                             }
                         }
