@@ -34,8 +34,8 @@ namespace NetHameshpatDll
             if (path.Length == 0)
                 path = TelveraPath;
             RegistryKey HKU = Registry.CurrentUser;
-            // Opened writable, but nothing here creates it, so the subkey must already exist.
-            RegistryKey pKey = HKU.OpenSubKey(path, true);
+            // Opened writable, and created first if the subkey does not exist yet.
+            RegistryKey pKey = HKU.CreateSubKey(path);
             pKey.SetValue(key, value);
         }
 
