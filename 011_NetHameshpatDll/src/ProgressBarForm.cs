@@ -392,7 +392,7 @@ namespace NetHameshpatDll
                                 {
                                     while (reader.Read() && reader.Name.ToLower() != "dt_data")
                                     {
-                                        if (reader.NodeType == XmlNodeType.Element)
+                                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                                         {
                                             // The field variables are reset after each dt_data,
                                             // so a field missing from one dt_data gets 0 or "".
@@ -451,7 +451,7 @@ namespace NetHameshpatDll
                                 {
                                     while (reader.Read() && reader.Name.ToLower() != "dt_data")
                                     {
-                                        if (reader.NodeType == XmlNodeType.Element)
+                                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                                         {
                                             switch (reader.Name.ToLower())
                                             {
@@ -523,7 +523,7 @@ namespace NetHameshpatDll
                                 {
                                     while (reader.Read() && reader.Name.ToLower() != "dt_data")
                                     {
-                                        if (reader.NodeType == XmlNodeType.Element)
+                                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                                         {
                                             switch (reader.Name.ToLower())
                                             {
@@ -620,7 +620,7 @@ namespace NetHameshpatDll
                                 {
                                     while (reader.Read() && reader.Name.ToLower() != "dt_data")
                                     {
-                                        if (reader.NodeType == XmlNodeType.Element)
+                                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                                         {
                                             switch (reader.Name.ToLower())
                                             {
@@ -694,7 +694,7 @@ namespace NetHameshpatDll
                                 {
                                     while (reader.Read() && reader.Name.ToLower() != "dt_data")
                                     {
-                                        if (reader.NodeType == XmlNodeType.Element)
+                                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                                         {
                                             switch (reader.Name.ToLower())
                                             {

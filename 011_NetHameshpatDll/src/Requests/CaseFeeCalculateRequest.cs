@@ -211,7 +211,7 @@ namespace NetHameshpatDll.Requests
             XmlReader reader = XmlReader.Create(ResponseFile, settings);
             while (reader.Read())
             {
-                if (reader.NodeType == XmlNodeType.Element)
+                if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                 {
                     switch (reader.Name.ToLower())
                     {

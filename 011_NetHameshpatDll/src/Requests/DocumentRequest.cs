@@ -232,7 +232,7 @@ namespace NetHameshpatDll.Requests
             XmlReader reader = XmlReader.Create(ResponseFile, settings);
             while (reader.Read())
             {
-                if (reader.NodeType == XmlNodeType.Element)
+                if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                 {
                     switch (reader.Name.ToLower())
                     {
@@ -309,7 +309,7 @@ namespace NetHameshpatDll.Requests
                             // before it would keep the loop reading past the end of the document.
                             while (reader.Name.ToLower() != "documentenvelope")
                             {
-                                if (reader.NodeType == XmlNodeType.Element)
+                                if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                                 {
                                     switch (reader.Name.ToLower())
                                     {

@@ -444,6 +444,8 @@ namespace NetHameshpatDll.Requests
 
                         if (xr.NodeType == XmlNodeType.Element)
                         {
+                            if (xr.IsEmptyElement)
+                                continue;
                             switch (xr.Name.ToLower())
                             {
                                 case "decisionid":

@@ -338,7 +338,7 @@ namespace NetHameshpatDll.Requests
                 if (reader.Name.ToLower() == "documenttypestobesubmitted") { break; }
 
 
-                if (reader.NodeType == XmlNodeType.Element)
+                if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                 {
                     switch (reader.Name.ToLower())
                     {
@@ -378,7 +378,7 @@ namespace NetHameshpatDll.Requests
                 while (reader.Read())
                     {
 
-                        if (reader.NodeType == XmlNodeType.Element)
+                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                         {
                             string S = reader.Name.ToLower();
                             switch (S)

@@ -391,7 +391,7 @@ namespace NetHameshpatDll.Requests
                     GetPleasListByCaseResponse.Plea p = new GetPleasListByCaseResponse.Plea();
                     while ((reader.Read()) && (reader.Name.ToLower() != "plea"))
                     {
-                        if (reader.NodeType == XmlNodeType.Element)
+                        if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
                         {
                             string S = reader.Name.ToLower();
                             switch (S.ToLower())

@@ -291,7 +291,7 @@ namespace NetHameshpatDll.Requests
                     // the end tag. It only ends when that node appears or the stream runs out.
                     while (xmlReader.Read() && !(xmlReader.Name.ToLower() == "entitydata"))
                     {
-                        if (xmlReader.NodeType == XmlNodeType.Element)
+                        if (xmlReader.NodeType == XmlNodeType.Element && !xmlReader.IsEmptyElement)
                         {
                             switch (xmlReader.Name.ToLower().ToLower())
                             {

@@ -140,7 +140,7 @@ namespace NetHameshpatDll.Requests
                         while (r.Read() && r.Name.ToLower() != "dt_data")
                         {
 
-                            if (r.NodeType == XmlNodeType.Element)
+                            if (r.NodeType == XmlNodeType.Element && !r.IsEmptyElement)
                             {
                                 switch (r.Name.ToLower())
                                 {
