@@ -184,8 +184,8 @@ namespace NetHameshpatDll.Requests
                                 }
                             }
                         }
-                        // The locals are not reset between rows, so a field missing from one row
-                        // carries over the value from the row before it.
+                        // The locals are reset after each row, so a field missing from one row
+                        // stays empty.
                         Law law = new Law();
                         law.LawClauseNumber = LawClauseNumber.ToString();
                         law.LawClauseDesc = LawClauseDesc;
@@ -193,6 +193,11 @@ namespace NetHameshpatDll.Requests
                         law.LawClauseStartDate = LawClauseStartDate;
                         law.LawClauseExpireDate = LawClauseExpireDate;
                         LawList.Add(law);
+                        LawClauseNumber = "";
+                        LawClauseDesc = "";
+                        LawSubClause = "";
+                        LawClauseStartDate = "";
+                        LawClauseExpireDate = "";
                     }
                 }
             }
