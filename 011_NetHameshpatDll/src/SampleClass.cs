@@ -58,8 +58,8 @@ namespace NetHameshpatDll
 
             GetOptionalSubmissions r5 = new GetOptionalSubmissions();
             r5.CaseNum = "תק11/2009";
-            r4.PreviousCID = "1";
-            r4.NumeratorID = "1";
+            r5.PreviousCID = "1";
+            r5.NumeratorID = "1";
             NetMishpatDataAdaptor adapter5 = new NetMishpatDataAdaptor();
             adapter5.Fill(r5);
             GetOptionalSubmissionsResponse resP5 = r5.Res;
@@ -79,11 +79,11 @@ namespace NetHameshpatDll
             resP6.GetDocumentTypeByID(resP6.PleasList[0].DocumentTypeID);
 
             GetProcessListRequest r7 = new GetProcessListRequest();
-            r6.CaseNum = "תק11/2009";
-            r4.PreviousCID = "1";
-            r4.NumeratorID = "1";
+            r7.CaseNum = "תק11/2009";
+            r7.PreviousCID = "1";
+            r7.NumeratorID = "1";
             NetMishpatDataAdaptor adapter7 = new NetMishpatDataAdaptor();
-            adapter7.Fill(r6);
+            adapter7.Fill(r7);
             GetProcessListResponse resP7 = r7.Res;
             resP7.GetDocumentTypeByID(resP7.EntityDataList[0].DocumentTypeID);
             resP7.GetIntityTypeNameByEntityType(resP7.EntityDataList[0].EntityType);
