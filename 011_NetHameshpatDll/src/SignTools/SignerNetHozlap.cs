@@ -31,10 +31,9 @@ namespace NetHameshpatDll.SignTools
         private X509Certificate2 _Cert;
         /// <summary>
         /// Set by Sign and used by the certificate-selection code. GetCertificate calls that code
-        /// too, so Sign must have run on this instance first, or the log call finds a null
-        /// delegate.
+        /// too; until Sign runs, it holds a delegate that does nothing.
         /// </summary>
-        private Action<string> _logMethod;
+        private Action<string> _logMethod = s => { };
 
         /// <summary>
         /// Function to Sign Document
