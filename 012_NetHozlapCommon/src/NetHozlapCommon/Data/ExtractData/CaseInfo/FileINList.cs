@@ -132,9 +132,9 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             bool firstTime = true;
 
             string previousFileName = string.Empty;
-            // Names are sorted as strings, so numbers of different lengths come out of numeric
-            // order. For example "10" sorts before "9" and shows as a false gap.
-            foreach (FilesIN file in files.OrderBy(m => m.FileName))
+            // Names are sorted by their numeric value, so numbers of different lengths keep
+            // numeric order. For example "9" sorts before "10".
+            foreach (FilesIN file in files.OrderBy(m => Helper.nzInt64(Path.GetFileNameWithoutExtension(m.FileName))).ThenBy(m => m.FileName))
             {
                 string fileNameTemp = Path.GetFileNameWithoutExtension(file.FileName);
 
@@ -223,7 +223,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             sb.Append(this.GetStringHeaderForTable());
 
             string previousFileName = string.Empty;
-            foreach (FilesIN file in files.OrderBy(m => m.FileName))
+            foreach (FilesIN file in files.OrderBy(m => Helper.nzInt64(Path.GetFileNameWithoutExtension(m.FileName))).ThenBy(m => m.FileName))
             {
                 string fileNameTemp = Path.GetFileNameWithoutExtension(file.FileName);
 
