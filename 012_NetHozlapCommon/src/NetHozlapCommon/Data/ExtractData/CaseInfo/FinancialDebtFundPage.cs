@@ -62,7 +62,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                 IEnumerable<string> s = from m in propertyList
                                         select string.Format(@"<tr style=""background-color:#FBF9EC;vertical-align:top""><td style=""width:27%""><b>{0}</b></td><td style=""padding-right:15px"">{1}</td><tr>",
                                             m.Key,
-                                            m.Value);
+                                            System.Net.WebUtility.HtmlEncode(m.Value));
 
                 resultHtmlString.Append(string.Concat(s));
 
