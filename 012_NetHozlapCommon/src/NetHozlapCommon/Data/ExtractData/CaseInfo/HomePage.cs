@@ -174,13 +174,13 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 
             sb.Append("<div dir=\"rtl\" style=\"width:98%;  font-family:Arial;font-size:1em;border-color:black\">");
             sb.Append("<table style=\"width:100%\">");
-            sb.Append("<tr style=\"background-color:#FBF9EC;vertical-align:top\"><td style=\"width:27%\"><b>מספר תיק הוצל\"פ</b></td><td style=\"padding-right:15px\">" + hozlapCaseNum + "</td></tr>");
+            sb.Append("<tr style=\"background-color:#FBF9EC;vertical-align:top\"><td style=\"width:27%\"><b>מספר תיק הוצל\"פ</b></td><td style=\"padding-right:15px\">" + System.Net.WebUtility.HtmlEncode(hozlapCaseNum) + "</td></tr>");
 
             if (!string.IsNullOrEmpty(unitedCaseNum))
             {
-                sb.Append("<tr style=\"background-color:#FBF9EC;color:crimson;vertical-align:top\"><td style=\"width:27%\"><b>מספר תיק איחוד</b></td><td style=\"padding-right:15px\"><a href=\"#united\" style=\"color:crimson\">" + unitedCaseNum + "</a></td></tr>");
+                sb.Append("<tr style=\"background-color:#FBF9EC;color:crimson;vertical-align:top\"><td style=\"width:27%\"><b>מספר תיק איחוד</b></td><td style=\"padding-right:15px\"><a href=\"#united\" style=\"color:crimson\">" + System.Net.WebUtility.HtmlEncode(unitedCaseNum) + "</a></td></tr>");
             }
-            var lstKeys = dictionary.Select(m => string.Format("<tr style=\"background-color:#FBF9EC;vertical-align:top\"><td style=\"width:30%\"><b>{0}</b></td><td style=\"padding-right:15px\">{1}</td><tr>", m.Key, m.Value));
+            var lstKeys = dictionary.Select(m => string.Format("<tr style=\"background-color:#FBF9EC;vertical-align:top\"><td style=\"width:30%\"><b>{0}</b></td><td style=\"padding-right:15px\">{1}</td><tr>", System.Net.WebUtility.HtmlEncode(m.Key), System.Net.WebUtility.HtmlEncode(m.Value)));
             sb.Append(string.Join("", lstKeys));
             sb.Append("</table>");
             sb.Append("</div>");
@@ -199,12 +199,12 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             }
             else
             {
-                sb.Append(first.Key + "   " + first.Value);
+                sb.Append(first.Key + "   " + System.Net.WebUtility.HtmlEncode(first.Value));
             }
 
             sb.Append("</h3>");
             sb.Append("<table style=\"width:98%\">");
-            var lstKeys = dictionary.Select(a => string.Format("<tr style=\"background-color:" + color + ";vertical-align:top\"><td style=\"width:50%\"><b>{0}</b></td><td style=\"padding-right:15px\">{1}</td><tr>", a.Key, a.Value)); ;
+            var lstKeys = dictionary.Select(a => string.Format("<tr style=\"background-color:" + color + ";vertical-align:top\"><td style=\"width:50%\"><b>{0}</b></td><td style=\"padding-right:15px\">{1}</td><tr>", a.Key, System.Net.WebUtility.HtmlEncode(a.Value))); ;
 
             sb.Append(string.Join("", lstKeys));
             sb.Append("</table>");
