@@ -85,13 +85,15 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             {
                 Dictionary<string, int> eventList = new Dictionary<string, int>();
                 // Grouping by both columns returns a case once per IsNew value. A case with two
-                // IsNew values makes Add throw on the duplicate key, and the caller then shows the
-                // error div.
+                // IsNew values keeps one entry, and a value other than 1 takes precedence.
                 IDataReader reader = db.ExecuteReader(String.Format("SElECT CaseNumber,IsNew From ItemsCase WHERE LicenseNumber='{0}' GROUP BY CaseNumber,IsNew",
                    EscapeSql(licId), typeof(NetHozlapCommon.Model.Events.Entity.Case).ToString()), DataAccess.HOZLAPI_CTR);
                 while (reader.Read())
                 {
-                    eventList.Add(reader["CaseNumber"].nzStr(), reader["IsNew"].nzInt());
+                    string caseNumber = reader["CaseNumber"].nzStr();
+                    int isNew = reader["IsNew"].nzInt();
+                    if (!eventList.ContainsKey(caseNumber) || isNew != 1)
+                        eventList[caseNumber] = isNew;
                 }
                 return eventList;
             }
