@@ -97,7 +97,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
 
             var bagKeyValue = propertyBag.Select(m => String.Format("<tr style=\"background-color:#EFFBFB\">" +
                                                                       "<td style=\"width:27%;vertical-align: top\"><b>{0}</b></td>" +
-                                                                      "<td style=\"padding-right:15px;vertical-align: top\">{1}</td><tr>", m.Key, m.Value));
+                                                                      "<td style=\"padding-right:15px;vertical-align: top\">{1}</td><tr>", m.Key, System.Net.WebUtility.HtmlEncode(m.Value)));
 
             sbHtmlPage.Append(string.Join("", bagKeyValue));
             sbHtmlPage.Append("</table>");
