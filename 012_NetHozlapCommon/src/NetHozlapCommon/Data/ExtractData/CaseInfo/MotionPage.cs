@@ -122,10 +122,10 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     }
                 }
 
-                // && binds tighter than ||, so this selects decisions whose ProcessID.ToString()
-                // is null, or any row (motion or decision) whose ProcessID is 0. Rows with
-                // ProcessID 0 are listed here after all the motion groups.
-                foreach (var decision in entityDblist.Where(m => m.Value.EntityType == "NetHozlapCommon.Model.Events.Entity.Decision" + MODEL_ASSEMBLY & m.Value.ProcessID.ToString() == null || m.Value.ProcessID == 0).OrderByDescending(m => m.Value.DateChange).ToList())
+                // Selects decisions whose ProcessID.ToString() is null or whose ProcessID is 0,
+                // and which no motion above already listed. These are shown after all the
+                // motion groups.
+                foreach (var decision in entityDblist.Where(m => m.Value.EntityType == "NetHozlapCommon.Model.Events.Entity.Decision" + MODEL_ASSEMBLY && (m.Value.ProcessID.ToString() == null || m.Value.ProcessID == 0) && !entityDblist.Any(x => x.Value.EntityType == "NetHozlapCommon.Model.Events.Entity.Motion" + MODEL_ASSEMBLY && x.Value.ProcessID == m.Value.ProcessID)).OrderByDescending(m => m.Value.DateChange).ToList())
                 {
                     object objDecision = Helper.DesrializeJson(decision.Value.Entity, Type.GetType(decision.Value.EntityType, throwOnError: true));
                     propertyBag = pg.GetPropertyBag(objDecision);
@@ -397,9 +397,9 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             htmlString.Append("<div><h3 style=\" font-size:1.4em\">");
             htmlString.Append(GetEntityFriendlyName(entityType));
             htmlString.Append("</h3></div>");
-            // The iframe and the full table are emitted once per property in the bag, so a bag
-            // with n entries gives n copies; an empty bag gives only the heading.
-            foreach (var item in propertyBag)
+            // The iframe and the full table are emitted once; an empty bag gives only the
+            // heading.
+            foreach (var item in propertyBag.Take(1))
             {
                 // Only an exact empty string skips the iframe; a null DocUrl still enters this
                 // block.
