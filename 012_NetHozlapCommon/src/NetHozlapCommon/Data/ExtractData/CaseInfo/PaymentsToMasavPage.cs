@@ -294,10 +294,9 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     if (isFirtRow)
                     {
                         date.Append("<tr style=\"vertical-align: top;\">");
-                        // Rowspan is the count of all requests in the receipt, including requests
-                        // of other cases that are filtered out below.
-                        date.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "תאריך חיוב").Value), r.PaymentRequestInfoList.Count()));
-                        date.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "שם פרטי של הזוכה").Value + " " + ls.FirstOrDefault(m => m.Key == "שם משפחה של הזוכה").Value), r.PaymentRequestInfoList.Count()));
+                        // Every request row repeats these cells, so each cell spans one row.
+                        date.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "תאריך חיוב").Value), 1));
+                        date.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "שם פרטי של הזוכה").Value + " " + ls.FirstOrDefault(m => m.Key == "שם משפחה של הזוכה").Value), 1));
                     }
 
                     isFirtRow = false;
@@ -306,21 +305,20 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     ls = srtprgd.GetPropertyBag(r, false, false, false, false);
                     // The charge type cell is built once per receipt and repeated at the start of
                     // each matching request row.
-                    string firstArr = String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "סוג חיוב").Value), r.PaymentRequestInfoList.Count());
+                    string firstArr = String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "סוג חיוב").Value), 1);
                     foreach (PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo p in r.PaymentRequestInfoList.Where(m => m.CaseDisplayIdentifier == hozlapCaseNum))
                     {
                         sb.Append(date.ToString());
                         sb.Append(firstArr);
                         ls = srtprgd.GetPropertyBag(p, false, false, false, false);
-                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "סוג שובר").Value), r.PaymentRequestInfoList.Count()));
-                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "מספר תיק").Value), r.PaymentRequestInfoList.Count()));
-                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "סכום שובר  /דרישת תשלום").Value), r.PaymentRequestInfoList.Count()));
-                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "מספר שובר /דרישת תשלום").Value), r.PaymentRequestInfoList.Count()));
+                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "סוג שובר").Value), 1));
+                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "מספר תיק").Value), 1));
+                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "סכום שובר  /דרישת תשלום").Value), 1));
+                        sb.Append(String.Format("<td style=\"border: 1px solid gray; \" rowspan=\"{1}\">{0}</td>", HtmlText(ls.FirstOrDefault(m => m.Key == "מספר שובר /דרישת תשלום").Value), 1));
 
-                        // Link text is built as "kl:" + case identifier + "&&", and then every
-                        // non-empty SourceCaseSequenceNum is appended in turn. Later links
-                        // therefore carry all the earlier numbers too. For example, sequences 5
-                        // and 7 give "kl:X&&5" and then "kl:X&&57".
+                        // Link text is built as "kl:" + case identifier + "&&", and then each
+                        // non-empty SourceCaseSequenceNum is appended for its own link only. For
+                        // example, sequences 5 and 7 give "kl:X&&5" and then "kl:X&&7".
                         var currCsi = "kl:" + p.CaseDisplayIdentifier + "&&";
                         sb.Append("<td style=\"border:1px solid gray\"><table>");
                         foreach (PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo.InfoOrderOrExePro infoOOAExP in p.InfoOrderOrExeProList)
@@ -329,11 +327,11 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                             if (!String.IsNullOrEmpty(infoOOAExP.SourceCaseSequenceNum))
                             {
                                 ls = srtprgd.GetPropertyBag(infoOOAExP, false, false, false, false);
-                                currCsi += infoOOAExP.SourceCaseSequenceNum;
+                                var link = currCsi + infoOOAExP.SourceCaseSequenceNum;
                                 sb.Append("<tr style=\"vertical-align: top;\"><td>");
                                 // The href is HTML-encoded, so the "&&" reaches the markup as
                                 // "&amp;&amp;".
-                                sb.Append(String.Format("<a href=\"{1}\">{0}</a>", HtmlText(ls.FirstOrDefault(m => m.Key == "מספר הליך").Value), HtmlText(currCsi)));
+                                sb.Append(String.Format("<a href=\"{1}\">{0}</a>", HtmlText(ls.FirstOrDefault(m => m.Key == "מספר הליך").Value), HtmlText(link)));
                                 sb.Append("</td></tr>");
                             }
                         }
