@@ -105,7 +105,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     strBranch.Append(@"<tr style=""border:1px solid gray;padding-bottom:5px;vertical-align: top"">");
                     // The cell uses the "שם מסמך" entry from the document's property bag when
                     // there is one, and otherwise the document type.
-                    strBranch.Append(string.Format("<td style=\"width:15%\">{0}</td>", HtmlText((propertyBag.FirstOrDefault(m => m.Key == "שם מסמך").Key != string.Empty) ? propertyBag.FirstOrDefault(m => m.Key == "שם מסמך").Value : doc.DocumentType.ToString())));
+                    strBranch.Append(string.Format("<td style=\"width:15%\">{0}</td>", HtmlText((!string.IsNullOrEmpty(propertyBag.FirstOrDefault(m => m.Key == "שם מסמך").Key)) ? propertyBag.FirstOrDefault(m => m.Key == "שם מסמך").Value : doc.DocumentType.ToString())));
                     // The link is built from the document id and the row's dbID, so each document
                     // links to storage for the entity row it came from.
                     strBranch.Append(string.Format("<td style=\"width:10%\"><a href =\"{0}\" target=\"_blank\">הצג מסמך</a></td>", HtmlText(prevobj.GetAzureStoregePath(doc.DocumentId, sub.dbID))));
