@@ -433,7 +433,7 @@ namespace NetHozlapCommon.Data.ExtractData
             sb.Append("<div style=\"width:100%\">");
             sb.Append("<table style=\"width:100%\">");
 
-            string htmlphr = string.Concat(propertyBag.Select(m => string.Format("<tr style=\"background-color:#FBF9EC;vertical-align:top\"><td style=\"width:27%;\"><b>{0}</b></td><td style=\"padding-right:15px\">{1}</td></tr>", m.Key, m.Value)));
+            string htmlphr = string.Concat(propertyBag.Select(m => string.Format("<tr style=\"background-color:#FBF9EC;vertical-align:top\"><td style=\"width:27%;\"><b>{0}</b></td><td style=\"padding-right:15px\">{1}</td></tr>", System.Net.WebUtility.HtmlEncode(m.Key), System.Net.WebUtility.HtmlEncode(m.Value))));
             
             sb.Append(htmlphr);
 
@@ -452,13 +452,13 @@ namespace NetHozlapCommon.Data.ExtractData
                 htmlphr = string.Concat(propertyBag.Select(a => string.Format("<th style=\"text-align:right;padding-bottom:5px\">{0}</th>", a.Key)));
                 string first = "<tr style=\"border:1px solid;padding-bottom:5px;vertical-align:top\">" + htmlphr + "</tr>";
 
-                htmlphr = string.Concat(propertyBag.Select(a => string.Format("<td style=\"padding-left:50px\">{0}</td>", a.Value)));
+                htmlphr = string.Concat(propertyBag.Select(a => string.Format("<td style=\"padding-left:50px\">{0}</td>", System.Net.WebUtility.HtmlEncode(a.Value))));
                 propertyBag = new List<KeyValuePair<string, string>>();
                 return first + "<tr style=\"border:1px solid;padding-bottom:5px;vertical-align:top\">" + htmlphr + "</tr>";
             }
             else
             {
-                htmlphr = string.Concat(propertyBag.Select(a => string.Format("<td style=\"padding-left:50px;padding-bottom:5px\">{0}</td>", a.Value)));
+                htmlphr = string.Concat(propertyBag.Select(a => string.Format("<td style=\"padding-left:50px;padding-bottom:5px\">{0}</td>", System.Net.WebUtility.HtmlEncode(a.Value))));
                 propertyBag = new List<KeyValuePair<string, string>>();
                 return "<tr style=\"border:1px solid;padding-bottom:5px;vertical-align:top\">" + htmlphr + "</tr>";
             }
@@ -500,14 +500,14 @@ namespace NetHozlapCommon.Data.ExtractData
                 if (s.Count() != 1 && attr.Prompt == null)
                 {
                     if (Helper.nzInt(field.GetValue(entity)) == 0) return string.Empty;
-                    retValue = db.ExecuteScalar(string.Format("SELECT {0} FROM {1} WHERE {2} = {3}", attr.Description, s[0], s[1], field.GetValue(entity)));
+                    retValue = db.ExecuteScalar(string.Format("SELECT {0} FROM {1} WHERE {2} = {3}", attr.Description, s[0], s[1], Helper.nzInt(field.GetValue(entity))));
                 }
                 else if (s.Count() != 1 && !string.IsNullOrEmpty(attr.Prompt))
                 {
                     if (attr.GroupName == "rt_FinancialDebtFundType.DebtFundTypeID")
                     {
                         PromptArr = attr.Prompt.Split(':');
-                        retValue = db.ExecuteScalar(string.Format("SELECT {0} FROM {1} WHERE {3} <= {2} AND {4} >= {2}", attr.Description, s[0], field.GetValue(entity), PromptArr[0], PromptArr[1]));
+                        retValue = db.ExecuteScalar(string.Format("SELECT {0} FROM {1} WHERE {3} <= '{2}' AND {4} >= '{2}'", attr.Description, s[0], EscapeSqlLiteral(field.GetValue(entity)), PromptArr[0], PromptArr[1]));
                     }
                     else if (attr.GroupName == "rt_MasavReturnReason.SAPPaymentReceiptStatusID")
                     {
@@ -525,7 +525,7 @@ namespace NetHozlapCommon.Data.ExtractData
                 }
                 else
                 {
-                    retValue = db.ExecuteScalar(string.Format("SELECT {0} FROM {1} WHERE RowKey = {2}", attr.Description, attr.GroupName, field.GetValue(entity)));
+                    retValue = db.ExecuteScalar(string.Format("SELECT {0} FROM {1} WHERE RowKey = '{2}'", attr.Description, attr.GroupName, EscapeSqlLiteral(field.GetValue(entity))));
                 }
 
                 return retValue;
