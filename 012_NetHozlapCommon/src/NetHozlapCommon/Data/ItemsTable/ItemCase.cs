@@ -91,6 +91,9 @@ namespace NetHozlapCommon.Data.ItemsTable
 					DebtorCreditorNames = Helper.nzStr(dr["CreditorName1"]) + " , " + Helper.nzStr(dr["DebitorName1"])
 				});
 			}
+			dr.Dispose();
+			dr = null;
+
 			return webApiItemCases;
 		}
 		/// <summary>
@@ -332,7 +335,10 @@ namespace NetHozlapCommon.Data.ItemsTable
 				command.Items.Add(new UpdateItem() { Field = "CaseCloseDate", Value = CaseCloseDate.ToString("yyyy-MM-dd HH:mm:ss.sss"), DataType = BaseCommandItem.enmDataTypes.dtDateTime });
 			}
 			command.Items.Add(new UpdateItem() { Field = "CaseStatusId", Value = CaseStatusId.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-			command.Items.Add(new UpdateItem() { Field = "CaseStatusChangeDate", Value = CaseStatusChangeDate.ToString("yyyy-MM-dd HH:mm:ss.sss"), DataType = BaseCommandItem.enmDataTypes.dtDateTime });
+			if (CaseStatusChangeDate != System.DateTime.MinValue)
+			{
+				command.Items.Add(new UpdateItem() { Field = "CaseStatusChangeDate", Value = CaseStatusChangeDate.ToString("yyyy-MM-dd HH:mm:ss.sss"), DataType = BaseCommandItem.enmDataTypes.dtDateTime });
+			}
 			command.Items.Add(new UpdateItem() { Field = "CaseCloseReasonId", Value = CaseCloseReasonId.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
 			command.Items.Add(new UpdateItem() { Field = "LegalEntityNumber", Value = LegalEntityNumber.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
 			// IsNew is written to a column named IsUpdate here, so an existing row keeps its IsNew
