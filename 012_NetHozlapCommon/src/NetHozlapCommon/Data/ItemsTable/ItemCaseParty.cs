@@ -99,7 +99,7 @@ namespace NetHozlapCommon.Data.ItemsTable
             List<ItemCaseParty> q = new List<ItemCaseParty>();
             // Same shape as GetCasePartyList, filtered on TelveraPartyId and ordered by
             // OrdinalNumber.
-            System.Data.IDataReader dr = db.ExecuteReader(string.Format(@"SELECT * FROM ItemsCaseParty WHERE TelveraPartyId = '{0}' AND IsCreditor =  {1} ORDER BY OrdinalNumber", telveraCaseId, (isCreditor ? 1 : 0)));
+            System.Data.IDataReader dr = db.ExecuteReader(string.Format(@"SELECT ItemsCaseParty.*,rt_City.Value AS CityName FROM ItemsCaseParty LEFT JOIN rt_City ON ItemsCaseParty.CityID = rt_City.RowKey WHERE TelveraPartyId = '{0}' AND IsCreditor =  {1} ORDER BY OrdinalNumber", telveraCaseId, (isCreditor ? 1 : 0)));
             while (dr.Read())
             {
                 q.Add(ReaderToObject(dr));
@@ -131,7 +131,7 @@ namespace NetHozlapCommon.Data.ItemsTable
             q.WarningDate = Helper.nzDateTime(dr["WarningDate"]);
             q.TransmissionStatusId = Helper.nzInt(dr["TransmissionStatusId"]);
             q.IsLimitedDebtor = Helper.nzStr(dr["IsLimitedDebtor"]);
-            q.ParticipationPercent = Helper.nzInt(dr["ParticipationPercent"]);
+            q.ParticipationPercent = (dr["ParticipationPercent"] is DBNull) ? 0f : Convert.ToSingle(dr["ParticipationPercent"]);
             q.IsDebtorAbilityInvestigationExecuted = Helper.nzStr(dr["IsDebtorAbilityInvestigationExecuted"]);
             q.IsExecutionProceedingDelay = Helper.nzStr(dr["IsExecutionProceedingDelay"]);
             q.TelveraPartyId = Helper.nzInt(dr["TelveraPartyId"]);
@@ -261,6 +261,7 @@ namespace NetHozlapCommon.Data.ItemsTable
             ins.Items.Add(new InsertItem() { Field = "TransmissionStatusId", Value = this.TransmissionStatusId.ToString(), DataType = InsertItem.enmDataTypes.dtNumeric });
             ins.Items.Add(new InsertItem() { Field = "IsLimitedDebtor", Value = this.IsLimitedDebtor.ToString(), DataType = InsertItem.enmDataTypes.dtText });
             ins.Items.Add(new InsertItem() { Field = "ParticipationPercent", Value = this.ParticipationPercent.ToString(), DataType = InsertItem.enmDataTypes.dtNumeric });            
+            ins.Items.Add(new InsertItem() { Field = "IsDebtorAbilityInvestigationExecuted", Value = this.IsDebtorAbilityInvestigationExecuted.ToString(), DataType = InsertItem.enmDataTypes.dtText });
             ins.Items.Add(new InsertItem() { Field = "IsExecutionProceedingDelay", Value = this.IsExecutionProceedingDelay.ToString(), DataType = InsertItem.enmDataTypes.dtText });
             ins.Items.Add(new InsertItem() { Field = "TelveraPartyId", Value = this.TelveraPartyId.ToString(), DataType = InsertItem.enmDataTypes.dtNumeric });
             ins.Items.Add(new InsertItem() { Field = "Address", Value = this.Address.ToString(), DataType = InsertItem.enmDataTypes.dtText });
