@@ -118,7 +118,7 @@ namespace NetHozlapCommon.Data.MotionTable
         
         private int GetFileID(int numerator, int numeratorYearIter)
         {
-            IDataReader dr = db.ExecuteReader($@"SELECT dbID FROM {FileOutModel._DBTABLE} WHERE {FileOutModel._F_Numerator}={numerator} AND {FileOutModel._F_NumeratorYearIter}={numeratorYearIter}");
+            IDataReader dr = db.ExecuteReader($@"SELECT dbID FROM {FileOutModel._DBTABLE} WHERE {FileOutModel._F_Numerator}={numerator} AND {FileOutModel._F_NumeratorYearIter}={numeratorYearIter} ORDER BY {FileOutModel._F_dbID}");
             int id = 0;
             while (dr.Read())
             {
