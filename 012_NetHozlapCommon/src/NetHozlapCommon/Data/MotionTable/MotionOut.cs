@@ -406,7 +406,7 @@ namespace NetHozlapCommon.Data.MotionTable
 
         public WebApiMotionOutStatusModelAllStepDateCreated GetMotionOutStatusAllStepDateCreated(int systemID, string licId)
         {
-            return GetListMotionsOutStatusAllStepDateCreated(new List<int>() { systemID }, licId).First();
+            return GetListMotionsOutStatusAllStepDateCreated(new List<int>() { systemID }, licId).FirstOrDefault();
         }
 
         public List<WebApiMotionOutStatusModelAllStepDateCreated> GetListMotionsOutStatusAllStepDateCreated(List<int> systemIDs, string licId)
