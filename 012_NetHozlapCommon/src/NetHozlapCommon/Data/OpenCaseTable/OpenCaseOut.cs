@@ -64,11 +64,11 @@ namespace NetHozlapCommon.Data.OpenCaseTable
                 doc.LoadXml(xml);
                 if (caseTypeId == "13")
                 {
-                    if (string.IsNullOrEmpty(doc.DocumentElement.SelectSingleNode("//Message/LimitedAmountCaseDetail/WarningDeliveryDate").FirstChild.Value))
+                    if (string.IsNullOrEmpty(doc.DocumentElement.SelectSingleNode("//Message/LimitedAmountCaseDetail/WarningDeliveryDate").InnerText))
                     {
                         var fileAppliedDate = doc.DocumentElement.SelectSingleNode("//Message/LimitedAmountCaseDetail/WarningTransmissionDate").FirstChild.Value;
                         var nodeDateWarningDelivery = doc.DocumentElement.SelectSingleNode("//Message/LimitedAmountCaseDetail/WarningDeliveryDate");
-                        nodeDateWarningDelivery.FirstChild.Value = fileAppliedDate;
+                        nodeDateWarningDelivery.InnerText = fileAppliedDate;
                     }
                 }
 
