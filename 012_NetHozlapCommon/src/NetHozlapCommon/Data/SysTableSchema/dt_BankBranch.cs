@@ -35,7 +35,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
 
                     strInsert.Items.Add(new InsertItem { Field = "BankBranchId", Value = row.BankBranchId.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "BankId", Value = row.BankId.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "BranchName", Value = row.BranchName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "BranchName", Value = row.BranchName ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText });
                     strInsert.Items.Add(new InsertItem { Field = "ActivityStatusID", Value = row.ActivityStatusID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
 
                     Console.Write("\r{0}/{1}\t{2}", intCount.ToString(), Rows.Count.ToString(), tableName.ToString());

@@ -38,7 +38,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items =
                         {
                             new InsertItem() { Field = "CaseCloseReasonID", Value = row.CaseCloseReasonID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
-                            new InsertItem() { Field = "CaseCloseReasonDesc", Value = row.CaseCloseReasonDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText },
+                            new InsertItem() { Field = "CaseCloseReasonDesc", Value = row.CaseCloseReasonDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText },
                             new InsertItem() { Field = "IsActive", Value = row.IsActive ? "1" : "0", DataType = BaseCommandItem.enmDataTypes.dtNumeric },
                         },
                     }.ToString();

@@ -34,7 +34,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     var strInsert = new InsertCommand(tableName.ToString());
 
                     strInsert.Items.Add(new InsertItem { Field = "CasePathTypeID", Value = row.CasePathTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "CasePathTypeName", Value = row.CasePathTypeName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "CasePathTypeName", Value = row.CasePathTypeName ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText });
                     strInsert.Items.Add(new InsertItem { Field = "CasePathFeeTypeID", Value = row.CasePathFeeTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "PaymentRequestTypeID", Value = row.PaymentRequestTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "IsFeeRequiredForExistingCase", Value = row.IsFeeRequiredForExistingCase.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });

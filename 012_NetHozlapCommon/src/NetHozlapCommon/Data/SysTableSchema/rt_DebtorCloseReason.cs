@@ -38,7 +38,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items =
                         {
                             new InsertItem() { Field = "DebtorCloseReasonID", Value = row.DebtorCloseReasonID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
-                            new InsertItem() { Field = "DebtorCloseReasonDesc", Value = row.DebtorCloseReasonDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText },
+                            new InsertItem() { Field = "DebtorCloseReasonDesc", Value = row.DebtorCloseReasonDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText },
                             new InsertItem() { Field = "IsActive", Value = row.IsActive ? "1" : "0", DataType = BaseCommandItem.enmDataTypes.dtNumeric },
                         },
                     }.ToString();

@@ -34,7 +34,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     var strInsert = new InsertCommand(tableName.ToString());
 
                     strInsert.Items.Add(new InsertItem { Field = "DistributionTypeId", Value = row.DistributionTypeId.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "DistributionTypeDesc", Value = row.DistributionTypeDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "DistributionTypeDesc", Value = row.DistributionTypeDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText });
                     strInsert.Items.Add(new InsertItem { Field = "IsRelevantForSite", Value = row.IsRelevantForSite.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
 
                     Console.Write("\r{0}/{1}\t{2}", intCount.ToString(), Rows.Count.ToString(), tableName.ToString());

@@ -35,7 +35,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     var strInsert = new InsertCommand(tableName.ToString());
 
                     strInsert.Items.Add(new InsertItem { Field = "DocumentTypeID", Value = row.DocumentTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "DocumentTypeName", Value = row.DocumentTypeName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "DocumentTypeName", Value = row.DocumentTypeName ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText });
                     strInsert.Items.Add(new InsertItem { Field = "IsSubmittedByAllWaiters", Value = Helper.nzInt(row.IsSubmittedByAllWaiters).ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
 
                     Console.Write("\r{0}/{1}\t{2}", intCount.ToString(), Rows.Count.ToString(), tableName.ToString());

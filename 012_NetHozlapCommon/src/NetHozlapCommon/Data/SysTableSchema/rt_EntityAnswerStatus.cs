@@ -38,7 +38,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items =
                         {
                             new InsertItem() { Field = "EntityAnswerStatusID", Value = row.EntityAnswerStatusID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
-                            new InsertItem() { Field = "EntityAnswerStatusDesc", Value = row.EntityAnswerStatusDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText },
+                            new InsertItem() { Field = "EntityAnswerStatusDesc", Value = row.EntityAnswerStatusDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText },
                         },
                     }.ToString();
 

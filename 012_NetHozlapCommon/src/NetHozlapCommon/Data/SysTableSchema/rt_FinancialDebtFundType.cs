@@ -34,7 +34,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     var strInsert = new InsertCommand(tableName.ToString());
 
                     strInsert.Items.Add(new InsertItem { Field = "DebtFundTypeID", Value = row.DebtFundTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "DebtFundTypeDesc", Value = row.DebtFundTypeDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "DebtFundTypeDesc", Value = row.DebtFundTypeDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText });
                     strInsert.Items.Add(new InsertItem { Field = "DebtFundCaseFromID", Value = row.DebtFundCaseFromID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "DebtFundCaseToID", Value = row.DebtFundCaseToID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
 

@@ -38,7 +38,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items =
                         {
                             new InsertItem() { Field = "InterestTypeID", Value = row.InterestTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
-                            new InsertItem() { Field = "InterestTypeDesc", Value = row.InterestTypeDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText },
+                            new InsertItem() { Field = "InterestTypeDesc", Value = row.InterestTypeDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText },
                             new InsertItem() { Field = "IsNotActive", Value = row.IsNotActive.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
                         },
                     }.ToString();
