@@ -40,7 +40,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     strInsert.Items.Add(new InsertItem { Field = "PoliceStationID", Value = row.PoliceStationID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "UnitID", Value = row.UnitID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "TariffOne", Value = Helper.nzInt(row.TariffOne).ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "TariffTwo", Value = Helper.nzInt(row.TariffTwo).ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
+                    strInsert.Items.Add(new InsertItem { Field = "TariffTwo", Value = row.TariffTwo.ToString("R", System.Globalization.CultureInfo.InvariantCulture), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "ActivityStatusID", Value = Helper.nzInt(row.ActivityStatusID).ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
 
                     Console.Write("\r{0}/{1}\t{2}", intCount.ToString(), Rows.Count.ToString(), tableName.ToString());
