@@ -38,7 +38,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items =
                         {
                             new InsertItem() { Field = "InformationSourceID", Value = row.InformationSourceID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric }, 
-                            new InsertItem() { Field = "InformationSourceName", Value = row.InformationSourceName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText }, 
+                            new InsertItem() { Field = "InformationSourceName", Value = row.InformationSourceName ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText }, 
                             new InsertItem() { Field = "IsActive", Value = row.IsActive.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric } 
                         },
                     }.ToString();
