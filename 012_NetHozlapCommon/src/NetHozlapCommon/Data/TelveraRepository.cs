@@ -693,8 +693,8 @@ namespace NetHozlapCommon.Data
             TelveraCaseHozlapDetails result = null;
 
             String table = oj.bHozlapKL.GetCaseHozlapDetails(telveraCaseID);
-            // No null check comes before the split here. A null table from the component throws
-            // instead of returning null.
+            // A null table from the component returns null before the split.
+            if (table == null) return result;
             String[] rows = ConvertTelveraTableToList(table);
             // Only the first row is used. Any further rows are ignored.
             if(rows == null || rows.Length == 0) return result;
@@ -759,14 +759,15 @@ namespace NetHozlapCommon.Data
         {
 
             List<TelveraAttorneyPower> result = new List<TelveraAttorneyPower>();
-            // No null check here, and the result is indexed at 0. An empty or null table throws
-            // instead of returning a default.
-            foreach (String row in ConvertTelveraTableToList(oj.bHozlapKL.GetAttorenyPowerEntryByCaseId(telveraCaseId)))
+            // Only the first entry is returned. An empty or null table returns an empty entry.
+            String table = oj.bHozlapKL.GetAttorenyPowerEntryByCaseId(telveraCaseId);
+            if (table == null) return new TelveraAttorneyPower();
+            foreach (String row in ConvertTelveraTableToList(table))
             {
                 TelveraAttorneyPower ret = new TelveraAttorneyPower(ConvertTelveraTableColumnToList(row));
                 result.Add(ret);
             }
-            return result[0];
+            return result.FirstOrDefault() ?? new TelveraAttorneyPower();
         }
 
         public bool IsCaseTypeDebtor(String telveraCaseID)
