@@ -36,7 +36,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items = {
                             new InsertItem{ Field = "SeizureHolderID", Value = line.SeizureHolderID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
                             new InsertItem{ Field = "HolderID", Value = line.HolderID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
-                            new InsertItem{ Field = "HolderDesc", Value = line.HolderDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText},
+                            new InsertItem{ Field = "HolderDesc", Value = Helper.nzStr(line.HolderDesc), DataType = BaseCommandItem.enmDataTypes.dtText},
                             new InsertItem{ Field = "LayAwayCode", Value = line.LayAwayCode.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
                             new InsertItem{ Field = "IsActive", Value = line.IsActive.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
                             new InsertItem{ Field = "IsRelevantInThirdPartySeizure", Value = line.IsRelevantInThirdPartySeizure.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
