@@ -31,8 +31,8 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     string DynamicCommand = new InsertCommand(tableName.ToString())
                     {
                         Items = {
-                            new InsertItem{ Field = "RowKey", Value = line.RowKey.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText}, 
-                            new InsertItem{ Field = "Value", Value = (line.Value == null ? "" : line.Value.ToString()), DataType = BaseCommandItem.enmDataTypes.dtText}
+                            new InsertItem{ Field = "RowKey", Value = line.RowKey ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText}, 
+                            new InsertItem{ Field = "Value", Value = (line.Value == null ? "" : line.Value ?? string.Empty), DataType = BaseCommandItem.enmDataTypes.dtText}
                           }
                     }.ToString();
                     Console.Write("\r{0}/{1}\t{2}", i.ToString(), Rows.Count.ToString(), tableName.ToString());

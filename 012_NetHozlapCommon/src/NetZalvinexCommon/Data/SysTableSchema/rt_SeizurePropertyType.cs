@@ -33,7 +33,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     {
                         Items = {
                             new InsertItem{ Field = "PropertyTypeID", Value = line.PropertyTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric}, 
-                            new InsertItem{ Field = "PropertyTypeDesc", Value = line.PropertyTypeDesc.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText},
+                            new InsertItem{ Field = "PropertyTypeDesc", Value = line.PropertyTypeDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText},
                             new InsertItem{ Field = "IsByNetwork", Value = line.IsByNetwork.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric}
                           }
                     }.ToString();
