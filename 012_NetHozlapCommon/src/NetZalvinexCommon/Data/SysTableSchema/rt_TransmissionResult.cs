@@ -34,7 +34,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     {
                         Items = {
                             new InsertItem{ Field = "TransmissionResultID", Value = line.TransmissionResultID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric}, 
-                            new InsertItem{ Field = "TransmissionResultName", Value = line.TransmissionResultName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText}, 
+                            new InsertItem{ Field = "TransmissionResultName", Value = line.TransmissionResultName ?? String.Empty, DataType = BaseCommandItem.enmDataTypes.dtText}, 
                             new InsertItem{ Field = "TransmissionStatusID", Value = line.TransmissionStatusID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric}
                           }
                     }.ToString();
