@@ -94,7 +94,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         Items = 
                         {                            
                             new InsertItem { Field = "CaseTypeID", Value = item.CaseTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
-                            new InsertItem { Field = "CaseTypeName", Value = item.CaseTypeName.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText},
+                            new InsertItem { Field = "CaseTypeName", Value = item.CaseTypeName ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText},
                             new InsertItem { Field = "IsLoanPermitted", Value = item.IsLoanPermitted.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric},
                         }
                     }.ToString();

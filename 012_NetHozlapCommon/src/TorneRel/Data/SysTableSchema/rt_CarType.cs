@@ -46,7 +46,7 @@ using NetHozlapCommon.Data;
 					{
 						Items = {
 						new InsertItem(){Field="CarTypeID",Value=row.CarTypeID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-						new InsertItem(){Field="CarTypeName",Value=row.CarTypeName.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
+						new InsertItem(){Field="CarTypeName",Value=row.CarTypeName ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
 						new InsertItem(){Field="IsForCarSeizure",Value=row.IsForCarSeizure.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
 						}
 					}.ToString();

@@ -54,9 +54,9 @@ using NetHozlapCommon.Data;
 						Items = {
 						new InsertItem(){Field="CheckReturnReasonID",Value=row.CheckReturnReasonID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
 						new InsertItem(){Field="CheckReturnReasonCode",Value=row.CheckReturnReasonCode.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-						new InsertItem(){Field="CheckReturnReasonDesc",Value=row.CheckReturnReasonDesc.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
+						new InsertItem(){Field="CheckReturnReasonDesc",Value=row.CheckReturnReasonDesc ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
 						new InsertItem(){Field="CheckReturnReasonCategoryID",Value=row.CheckReturnReasonCategoryID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-						new InsertItem(){Field="CheckReturnReasonCategoryDesc",Value=row.CheckReturnReasonCategoryDesc.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText}
+						new InsertItem(){Field="CheckReturnReasonCategoryDesc",Value=row.CheckReturnReasonCategoryDesc ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText}
 						}
 					}.ToString();
 

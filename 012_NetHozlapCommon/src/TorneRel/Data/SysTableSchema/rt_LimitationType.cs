@@ -48,7 +48,7 @@ using NetHozlapCommon.Data;
 					{
 						Items = {
 						new InsertItem(){Field="LimitationTypeId",Value=row.LimitationTypeId.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-						new InsertItem(){Field="LimitationTypeDesc",Value=row.LimitationTypeDesc.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
+						new InsertItem(){Field="LimitationTypeDesc",Value=row.LimitationTypeDesc ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
 						new InsertItem(){Field="IsLimitedDebtorLimitation",Value=row.IsLimitedDebtorLimitation.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
 						new InsertItem(){Field="IsCaseDebetorLimitation",Value=row.IsCaseDebetorLimitation.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
 						}

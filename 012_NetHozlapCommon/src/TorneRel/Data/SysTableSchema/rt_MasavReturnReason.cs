@@ -49,8 +49,8 @@ using System.Xml.Serialization;
 				        Items =
 				        {
 				            new InsertItem() {Field = "SAPPaymentReceiptStatusID", Value = row.SAPPaymentReceiptStatusID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-				            new InsertItem() {Field = "MasavReturnReasonID", Value = row.MasavReturnReasonID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
-				            new InsertItem() {Field = "MasavReturnReasonDesc", Value = row.MasavReturnReasonDesc.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
+				            new InsertItem() {Field = "MasavReturnReasonID", Value = row.MasavReturnReasonID ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
+				            new InsertItem() {Field = "MasavReturnReasonDesc", Value = row.MasavReturnReasonDesc ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
 				        }
 				    }.ToString();
 

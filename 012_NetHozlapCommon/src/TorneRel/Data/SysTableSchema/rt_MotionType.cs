@@ -70,7 +70,7 @@ using NetHozlapCommon.Data;
 					{
 						Items = {
 						new InsertItem(){Field="MotionTypeID",Value=row.MotionTypeID.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-						new InsertItem(){Field="MotionTypeName",Value=row.MotionTypeName.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
+						new InsertItem(){Field="MotionTypeName",Value=row.MotionTypeName ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
 						new InsertItem(){Field="IsDescMust",Value=row.IsDescMust.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
 						,new InsertItem(){Field="IsMotionInProcces",Value=row.IsMotionInProcces.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
 						,new InsertItem(){Field="IsSoftWareHouceRemoteMotionProcess",Value=row.IsSoftWareHouceRemoteMotionProcess.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
@@ -82,7 +82,7 @@ using NetHozlapCommon.Data;
 						,new InsertItem(){Field="IsCanBeSubmitBeforeWarning",Value=row.IsCanBeSubmitBeforeWarning.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
 						,new InsertItem(){Field="IsExecutionProceedingMotion",Value=row.IsExecutionProceedingMotion.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
 						,new InsertItem(){Field="IsInformationOrder",Value=row.IsInformationOrder.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric}
-						,new InsertItem(){Field="Column1",Value=row.Column1.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText}
+						,new InsertItem(){Field="Column1",Value=row.Column1 ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText}
 						}
 					}.ToString();
 

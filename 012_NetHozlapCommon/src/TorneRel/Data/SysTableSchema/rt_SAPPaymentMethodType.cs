@@ -43,8 +43,8 @@ using NetHozlapCommon.Data;
 					var lcs = new InsertCommand(tableName.ToString())
 					{
 						Items = {
-						new InsertItem(){Field="RowKey",Value=row.RowKey.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
-						new InsertItem(){Field="Value",Value=row.Value==null?"":row.Value.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText}										
+						new InsertItem(){Field="RowKey",Value=row.RowKey ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
+						new InsertItem(){Field="Value",Value=row.Value==null?"":row.Value ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText}										
 						}
 					}.ToString();
 
