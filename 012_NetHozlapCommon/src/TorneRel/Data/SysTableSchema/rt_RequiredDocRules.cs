@@ -46,8 +46,8 @@ using NetHozlapCommon.Data;
 					{
 						Items = {
 						new InsertItem(){Field="RulesId",Value=row.RulesId.ToString(), DataType= BaseCommandItem.enmDataTypes.dtNumeric},
-						new InsertItem(){Field="RulesDesc",Value=row.RulesDesc.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText},
-						new InsertItem(){Field="RuleCheckProgram",Value=row.RuleCheckProgram.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText}
+						new InsertItem(){Field="RulesDesc",Value=row.RulesDesc ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
+						new InsertItem(){Field="RuleCheckProgram",Value=row.RuleCheckProgram ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText}
 						}
 					}.ToString();
 
