@@ -169,8 +169,8 @@ namespace ObroRix
 
                 if (ForceMoveByRename && !isTargetFileDeleted)
                 {
-                    // Tries 0_name, 1_name, 2_name and so on. The loop ends only when a MoveTo
-                    // succeeds.
+                    // Tries 0_name, 1_name, 2_name and so on. The loop ends when a MoveTo
+                    // succeeds or fails while no file of that name exists.
                     int i = 0;
                     do
                     {
@@ -182,6 +182,8 @@ namespace ObroRix
                         }
                         catch
                         {
+                            if (!File.Exists(toFile))
+                                throw;
                             isTargetFileDeleted = false;
                         }
 

@@ -158,13 +158,16 @@ namespace NetHozlapCommon.Shared
                 }
                 for (int i = 0; ; i++)
                 {
+                    toFile = Path.Combine(TargetDir.FullName, string.Format("{0}_{1}", i, fi.Name));
                     try
                     {
-                        fi.MoveTo(Path.Combine(TargetDir.FullName, string.Format("{0}_{1}", i, fi.Name)));
+                        fi.MoveTo(toFile);
                         return true;
                     }
                     catch
                     {
+                        if (!File.Exists(toFile))
+                            throw;
                     }
                 }
             }
