@@ -72,7 +72,7 @@ namespace ObroRix
 
         public static string ToSqliteDateTime(DateTime value)
         {
-            return value.ToString("yyyy-MM-dd HH:mm:ss.sss");
+            return value.ToString("yyyy-MM-dd HH:mm:ss.fff");
         }
         public static DateTime FromSqliteDateTime(string value)
         {
@@ -87,7 +87,7 @@ namespace ObroRix
         }
         public static string ToMsSqlDateTime(DateTime value)
         {
-            return value.ToString("yyyyMMdd HH:mm:ss.sss");
+            return value.ToString("yyyyMMdd HH:mm:ss.fff");
         }
         public static DateTime FromMsSqlDateTime(string value)
         {
