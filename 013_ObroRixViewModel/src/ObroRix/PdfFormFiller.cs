@@ -23,7 +23,7 @@ namespace ObroRix
         {
             byte[] bts = PdfController.GeneratePDF(srcFile, fields, allowEdit);
             String directoryName = System.IO.Path.GetDirectoryName(trgFile);
-            if (!System.IO.Directory.Exists(directoryName))
+            if (!String.IsNullOrEmpty(directoryName) && !System.IO.Directory.Exists(directoryName))
             {
                 System.IO.Directory.CreateDirectory(directoryName);
             }
