@@ -222,7 +222,7 @@ namespace ObroRix.ViewModel
         /// <summary>
         /// צו עשה - פינוי
         /// </summary>
-        [Display(Name = "C86", ShortName = "צו עשה - פינוי")]
+        [Display(Name = "C18", ShortName = "צו עשה - פינוי")]
         public bool IsAMandatoryOrderEvacuation { get; set; }
         /// <summary>
         /// צו עשה - אחר
