@@ -112,6 +112,10 @@ namespace NetHozlapCommon.DocSign
             {
 
                 doc.TempPdfFile = ConvertNispahToPdf( doc.FullName );
+                if ( doc.TempPdfFile == null )
+                {
+                    return false;
+                }
 
                 // The cover page takes one number, and the annex pages follow it. With a cover
                 // page on page 5 and 2 annex pages, the cover text reads "pages 5 to 7", and the
@@ -143,12 +147,19 @@ namespace NetHozlapCommon.DocSign
                 if ( doc.AllPages )
                 {
                     // When all pages are selected, the temporary PDF is copied; otherwise only the
-                    // listed pages are taken. Failures in either branch are not checked.
-                    ConvertDoc2PdfWrapper( doc.TempPdfFile, workingPdf );
+                    // listed pages are taken. The build stops if no page file was written.
+                    if ( !ConvertDoc2PdfWrapper( doc.TempPdfFile, workingPdf ) )
+                    {
+                        return false;
+                    }
                 }
                 else
                 {
                     pdfWrapper.ExtractPages( doc.TempPdfFile, workingPdf, doc.PageSpanToIntArray() );
+                }
+                if ( !File.Exists( workingPdf ) )
+                {
+                    return false;
                 }
                 pdfFilesToMerge.Add( workingPdf );
 
@@ -221,8 +232,8 @@ namespace NetHozlapCommon.DocSign
         }
 
         /// <summary>
-        /// Returns a PDF path for an annex. PDFs, unconverted types and files whose conversion
-        /// throws come back under their original path, and an error is only logged.
+        /// Returns a PDF path for an annex. PDFs and unconverted types come back under their
+        /// original path; if conversion throws, an error is logged and null is returned.
         /// </summary>
         private string ConvertNispahToPdf( string docFullName )
         {
@@ -244,7 +255,7 @@ namespace NetHozlapCommon.DocSign
                 }
 
                 // ConvertDocToPdf is called here without a null check, so a Word file with no
-                // converter set throws and falls back to the original path.
+                // converter set throws and null is returned.
                 if ( FileIO.IsFileTypeWordDocument( docFullName ) && ConvertDocToPdf( docFullName, pdfFullName ) )
                 {
                     return pdfFullName;
@@ -255,7 +266,7 @@ namespace NetHozlapCommon.DocSign
             catch ( Exception ex )
             {
                 Helper.ErrLog( ex );
-                return docFullName;
+                return null;
             }
 
             return docFullName;
