@@ -41,7 +41,7 @@ namespace NetHozlapCommon.DocSign
 
         public static FileInfo SaveAsDocX(string targetFileName, string targetDirectory)
         {
-            FileInfo docxFile = new FileInfo(targetFileName);
+            FileInfo docxFile = new FileInfo(Path.Combine(targetDirectory, targetFileName));
             int idx = 1;
             // Counter suffix until the name is free, e.g. "report_1.docx", then "report_2.docx",
             // inside targetDirectory.
@@ -51,17 +51,18 @@ namespace NetHozlapCommon.DocSign
             }
 
             WordApp.ActiveDocument.SaveAs(FileName: docxFile.FullName,
-                                        FileFormat: Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument);
+                                        FileFormat: Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatXMLDocument);
 
             return docxFile;
         }
 
         public static bool SaveDocAsPdf(string docFullName, string pdfFullName)
         {
+            Microsoft.Office.Interop.Word.Application previousApp = WordApp;
             try
             {
                 // Opens a fresh Word instance and replaces the shared WordApp, which the finally
-                // block later quits.
+                // block later quits before giving the shared WordApp back its earlier value.
                 WordApp = new Microsoft.Office.Interop.Word.Application();
                 WordApp.Documents.Open(FileName: docFullName);
 
@@ -89,11 +90,12 @@ namespace NetHozlapCommon.DocSign
             {
                 // Quits this instance without saving, so no open document or dialog keeps it
                 // alive.
-                if (WordApp.ActiveDocument != null)
+                if (WordApp != null && !ReferenceEquals(WordApp, previousApp))
                 {
 
                     WordApp.Quit(Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges);
                 }
+                WordApp = previousApp;
 
                
             }
