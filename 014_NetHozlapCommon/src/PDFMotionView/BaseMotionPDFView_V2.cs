@@ -201,7 +201,6 @@ namespace NetHozlapCommon.PDFMotionView
             TofesIsNotExist CD = new TofesIsNotExist(CaseHozNum, this.MotionType, errorMessage);
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.Run(CD);            
-            WaitScreenMaker.Show("");
         }
 
 
