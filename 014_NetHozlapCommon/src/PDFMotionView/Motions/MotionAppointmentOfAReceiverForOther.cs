@@ -25,12 +25,12 @@ namespace NetHozlapCommon.PDFMotionView.Motions
             if (debtors.Count() == 1)
             {
                 Motion.DebtorFullName1 = debtors[0].FirstName + " " + debtors[0].LastName;
-                Motion.DebtorIDNum1 = debtors[0].FirstName + " " + debtors[0].LastName;
+                Motion.DebtorIDNum1 = debtors[0].AuthenticationId;
             }
             if (debtors.Count() > 1)
             {
                 Motion.DebtorFullName1 = debtors[1].FirstName + " " + debtors[1].LastName;
-                Motion.DebtorIDNum1 = debtors[1].FirstName + " " + debtors[1].LastName;
+                Motion.DebtorIDNum1 = debtors[1].AuthenticationId;
             }
             // The date and the attorney's name and identity number come from
             // caseModel.AttorneyPower.
