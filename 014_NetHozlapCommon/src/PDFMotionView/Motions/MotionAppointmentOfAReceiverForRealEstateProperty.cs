@@ -33,7 +33,7 @@ namespace NetHozlapCommon.PDFMotionView.Motions
             {
 
                 model.DebtorFullName1 = debtors[0].FirstName + " " + debtors[0].LastName;
-                model.DebtorIDNum1 = debtors[0].FirstName + " " + debtors[0].LastName;
+                model.DebtorIDNum1 = debtors[0].AuthenticationId;
 
             }
 
@@ -43,7 +43,7 @@ namespace NetHozlapCommon.PDFMotionView.Motions
             {
 
                 model.DebtorFullName1 = debtors[1].FirstName + " " + debtors[1].LastName;
-                model.DebtorIDNum1 = debtors[1].FirstName + " " + debtors[1].LastName;
+                model.DebtorIDNum1 = debtors[1].AuthenticationId;
 
             }
 
