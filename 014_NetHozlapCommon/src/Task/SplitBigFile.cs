@@ -40,11 +40,11 @@ namespace NetHozlapCommon.Task
                     if (!splitter.IsBIGFileToSpliteByRules(sr, fileLength))
                         return false;
                 }
-                // content starts empty and nothing in this block reads from sr into it, so the
-                // header search finds no match, indexStart becomes -1 and the loop never runs.
+                // content is filled from sr below before the header search runs.
                 string content = string.Empty;
                 using (StreamReader sr = new StreamReader(fileName))
                 {
+                    content = sr.ReadToEnd();
                     int indexStart = 0;
 
                     // Everything before the first EventData element becomes the shared header that
@@ -155,9 +155,10 @@ namespace NetHozlapCommon.Task
                     // Takes the four characters right after the tag as the event type code; this
                     // assumes a tag match leaves at least four characters after it in txt.
                     eventsTypes.Add(txt.Substring(txt.IndexOf("<EventType>") + ("<EventType>".Length), 4));
-                    // Drops the previous chunk so the tag just counted is not matched a second
+                    // Keeps only the text after the tag just counted so it is not matched a second
                     // time when the next chunk is joined to it.
-                    q.Dequeue();
+                    q.Clear();
+                    q.Enqueue(txt.Substring(txt.IndexOf("<EventType>") + ("<EventType>".Length)));
                 }
 
             }
