@@ -58,6 +58,7 @@ namespace NetHozlapCommon.TaskHelper
 
             for (int i = 0; i < cntEntities; i++)
             {
+                xr.MoveToContent();
                 string xx = xr.ReadOuterXml();
 
                 XmlDocument _xdoc = new XmlDocument();
