@@ -43,9 +43,9 @@ namespace NetHozlapCommon.TaskHelper
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(fileName);
-            // The root must be the first node, so a file starting with an XML declaration or
-            // comment would yield the wrong node here.
-            XmlNode xmlRoot = doc.FirstChild;
+            // The root element is taken directly, so a leading XML declaration or comment is
+            // skipped here.
+            XmlNode xmlRoot = doc.DocumentElement;
 
             Events = new FileEvents
             {
