@@ -90,7 +90,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                     {
                         CaseDebtorRunningNumber = runningNumber++,
                         AuthenticationTypeID = p.Value.AuthenticationTypeID,
-                        LegalEntityNumber = FormatHelper.FormatAuthenticationTypeIDPad9(p.Value.LegalEntityNumber),
+                        LegalEntityNumber = string.IsNullOrEmpty(p.Value.LegalEntityNumber) || p.Value.LegalEntityNumber == "0" ? "" : FormatHelper.FormatAuthenticationTypeIDPad9(p.Value.LegalEntityNumber),
                         FirstName = (p.Value.LastName == "_" || string.IsNullOrEmpty(p.Value.FirstName) || p.Value.FirstName == "_") ? "" : p.Value.FirstName,
                         LastName = (p.Value.LastName == "_" && !string.IsNullOrEmpty(p.Value.FirstName)) ? p.Value.FirstName : (p.Value.LastName == "_") ? "" : p.Value.LastName,
                         StreetName = p.Value.StreetName,
