@@ -196,11 +196,11 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                             {
                                 if (input30.SelectedKeyValueItem.Key != 12)
                                 {
-                                    // && binds tighter than ||. Input31 is tested only for key 8,
-                                    // while keys 9 and 10 add this error whatever input31 holds.
-                                    if ((input31.SelectedKeyValueItem.Key == 0 && input30.SelectedKeyValueItem.Key == 8) ||
+                                    // For keys 8, 9 and 10 this error is added when input31 has no
+                                    // selection.
+                                    if (input31.SelectedKeyValueItem.Key == 0 && (input30.SelectedKeyValueItem.Key == 8 ||
                                         input30.SelectedKeyValueItem.Key == 9 ||
-                                        input30.SelectedKeyValueItem.Key == 10)
+                                        input30.SelectedKeyValueItem.Key == 10))
                                     {
                                         if (fildsToValidate != 6)
                                         {
@@ -217,14 +217,13 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                                         }
                                     }
 
-                                    // The same precedence applies here. The input35/input34 test
-                                    // counts only for key 6, while keys 8, 9 and 10 add this
-                                    // message whatever those fields contain.
-                                    if ((input35.SelectedKeyValueItem.Key == 0 && !Helper.validInt(input34.Text) &&
-                                        input30.SelectedKeyValueItem.Key == 6) ||
+                                    // For keys 6, 8, 9 and 10 this message is added when input35
+                                    // has no selection and input34 is not a valid integer.
+                                    if (input35.SelectedKeyValueItem.Key == 0 && !Helper.validInt(input34.Text) &&
+                                        (input30.SelectedKeyValueItem.Key == 6 ||
                                         input30.SelectedKeyValueItem.Key == 8 ||
                                         input30.SelectedKeyValueItem.Key == 9 ||
-                                        input30.SelectedKeyValueItem.Key == 10)
+                                        input30.SelectedKeyValueItem.Key == 10))
                                     {
                                         if (fildsToValidate != 6)
                                         {
@@ -250,11 +249,11 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                                         }
                                     }
 
-                                    // Keys 7 and 8 always add this message. Key 10 adds it only
-                                    // when input36 fails the two-digit check.
-                                    if (input30.SelectedKeyValueItem.Key == 7 ||
+                                    // Keys 7, 8 and 10 add this message only when input36 fails
+                                    // the two-digit check.
+                                    if ((input30.SelectedKeyValueItem.Key == 7 ||
                                         input30.SelectedKeyValueItem.Key == 8 ||
-                                        (input30.SelectedKeyValueItem.Key == 10 && !Helper.validIntTwoDigits(input36.Text)))
+                                        input30.SelectedKeyValueItem.Key == 10) && !Helper.validIntTwoDigits(input36.Text))
                                     {
                                         if (fildsToValidate != 6)
                                         {
@@ -275,9 +274,9 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                                         }
                                     }
 
-                                    if ((Helper.validInt(input32.Text) && input30.SelectedKeyValueItem.Key == 8) ||
+                                    if (!Helper.validInt(input32.Text) && (input30.SelectedKeyValueItem.Key == 8 ||
                                         input30.SelectedKeyValueItem.Key == 9 ||
-                                        input30.SelectedKeyValueItem.Key == 10)
+                                        input30.SelectedKeyValueItem.Key == 10))
                                     {
                                         if (fildsToValidate != 6)
                                         {
