@@ -83,12 +83,12 @@
                             Enumerable.FirstOrDefault(Enumerable.Where(ErrorMessage.Message, m => m.Key == 4)).Value +
                             "\n";
 
-                    // For keys 7 and 8 the message is added whatever input36 holds. For key 10 it
-                    // is added only when input36 fails validIntTwoDigits.
+                    // For keys 7, 8 and 10 the message is added only when input36 fails
+                    // validIntTwoDigits.
                     if (
-                        input30.SelectedKeyValueItem.Key == 7
+                        (input30.SelectedKeyValueItem.Key == 7
                         || input30.SelectedKeyValueItem.Key == 8
-                        || (input30.SelectedKeyValueItem.Key == 10 && !Helper.validIntTwoDigits(input36.Text))
+                        || input30.SelectedKeyValueItem.Key == 10) && !Helper.validIntTwoDigits(input36.Text)
                     )
                         label8.Text +=
                             Enumerable.FirstOrDefault(Enumerable.Where(ErrorMessage.FieldName, m => m.Key == 19)).Value +
@@ -194,9 +194,9 @@
                         ).FirstOrDefault().Value;
 
                 // True only when all three input sections are back to their blank state and each
-                // list holds at least one entry. A section that failed validation keeps its
-                // inputs, so it also fails its empty check. The verdict check only adds text to
-                // label7 and does not enter this result.
+                // list holds at least one entry, and the verdict details are valid (label2 empty).
+                // A section that failed validation keeps its inputs, so it also fails its empty
+                // check.
                 if (ValidatePageCreditorEmpty()
                     &&
                     ValidatePageDebtorEmpty()
@@ -208,6 +208,8 @@
                     ListBoxCreditors.Count != 0
                     &&
                     ListBoxDebtors.Count != 0
+                    &&
+                    label2.Text == string.Empty
                 )
                 {
                     return true;
