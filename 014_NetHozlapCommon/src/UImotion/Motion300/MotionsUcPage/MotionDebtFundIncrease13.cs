@@ -15,9 +15,12 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
 {
     public partial class MotionDebtFundIncrease13 : UserControl
     {
+        private string input31Caption;
+
         public MotionDebtFundIncrease13()
         {
             InitializeComponent();
+            input31Caption = input31.Caption;
         }
 
         /// <summary>
@@ -145,7 +148,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                                 if (input30.SelectedKeyValueItem.Key != 12)
                                 {
 
-                                    if (input31.SelectedKeyValueItem.Key == 0 && input30.SelectedKeyValueItem.Key == 8 || (input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
+                                    if (input31.SelectedKeyValueItem.Key == 0 && (input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
                                     {
                                         error = error + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 20).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n";
                                         input31.ForeColor = Color.Red;
@@ -155,7 +158,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                                         input31.ForeColor = SystemColors.ControlText;
                                     }
 
-                                    if (input35.SelectedKeyValueItem.Key == 0 && !Helper.validInt(input34.Text) && input30.SelectedKeyValueItem.Key == 6 || (input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
+                                    if (input35.SelectedKeyValueItem.Key == 0 && !Helper.validInt(input34.Text) && (input30.SelectedKeyValueItem.Key == 6 || input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
                                     {
                                         error = error + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 17).Value + " או " + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 18).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
                                         input35.ForeColor = Color.Red;
@@ -165,7 +168,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                                         input35.ForeColor = SystemColors.ControlText;
                                     }
 
-                                    if (input30.SelectedKeyValueItem.Key == 7 || (input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 10 && !Helper.validIntTwoDigits(input36.Text)))
+                                    if ((input30.SelectedKeyValueItem.Key == 7 || input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 10) && !Helper.validIntTwoDigits(input36.Text))
                                     {
                                         error = error + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 19).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
                                         input36.ForeColor = Color.Red;
@@ -175,7 +178,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                                         input36.ForeColor = SystemColors.ControlText;
                                     }
 
-                                    if (Helper.validInt(input32.Text) && input30.SelectedKeyValueItem.Key == 8 || (input30.SelectedKeyValueItem.Key == 9) || (input30.SelectedKeyValueItem.Key == 10))
+                                    if (!Helper.validInt(input32.Text) && (input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
                                     {
                                         error = error + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 30).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
                                         input32.ForeColor = Color.Red;
@@ -304,6 +307,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                                 input35.FillKeyValueItems(new HelperUIMotion().GetDictionaryFinancialInterestType());
                                 input35.Caption = "או טבלה";
                                 input43.Caption = "אחוז משמנה";
+                                input31.Caption = input31Caption;
                                 // input36 is cleared first so that rules 7, 8 and 10 always start
                                 // from "12" and other rules send an empty
                                 // MonthNumberJoinableInterest.
@@ -325,6 +329,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                                     case 9: input34.Visible = true;
                                         input31.Visible = true;
                                         input32.Visible = true;
+                                        input31.FillKeyValueItems(SysTable.FinancialIndexType.financialIndexType);
                                         break;
                                     case 10: input34.Visible = true;
                                         input36.Visible = true;
