@@ -15,9 +15,11 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
 {
     public partial class MotionDebtFundIncrease7 : UserControl
     {
+        private readonly string input31DefaultCaption;
         public MotionDebtFundIncrease7()
         {
             InitializeComponent();
+            input31DefaultCaption = input31.Caption;
         }
         /// <summary>
         /// The constructor does not call this method, so the owner must call it once before the
@@ -200,7 +202,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                 // 5 and 12, so the two lists have to change together.
                 if (input30.SelectedKeyValueItem.Key != 0 && input30.SelectedKeyValueItem.Key != 3 && input30.SelectedKeyValueItem.Key != 4 && input30.SelectedKeyValueItem.Key != 5 && input30.SelectedKeyValueItem.Key != 2 && input30.SelectedKeyValueItem.Key != 12)
                 {
-                    if (input31.SelectedKeyValueItem.Key == 0 && (input30.SelectedKeyValueItem.Key == 8) || (input30.SelectedKeyValueItem.Key == 9) || (input30.SelectedKeyValueItem.Key == 10))
+                    if (input31.SelectedKeyValueItem.Key == 0 && (input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
                     {
                         result += (ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 20).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 5).Value + "\n");
                         input31.ForeColor = System.Drawing.Color.Red;
@@ -227,7 +229,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                     else
                         input36.ForeColor = System.Drawing.SystemColors.ControlText;
 
-                    if ((Helper.validInt(input32.Text)) && (input30.SelectedKeyValueItem.Key == 8) || (input30.SelectedKeyValueItem.Key == 9) || (input30.SelectedKeyValueItem.Key == 10))
+                    if ((!Helper.validInt(input32.Text)) && (input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 9 || input30.SelectedKeyValueItem.Key == 10))
                     {
                         result += (ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 30).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " +
                                     ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n");
@@ -366,6 +368,7 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                 input35.FillKeyValueItems(new HelperUIMotion().GetDictionaryFinancialInterestType());
                 input35.Caption = "או טבלה";
                 input43.Caption = "אחוז משמנה";
+                input31.Caption = input31DefaultCaption;
                 input36.Text = string.Empty;
                 switch (input30.SelectedKeyValueItem.Key)
                 {
@@ -375,12 +378,12 @@ namespace NetHozlapCommon.UImotion.Motion300.MotionsUcPage
                         input36.Visible = true; input36.Text = "12"; break;
                     case 8:
                         input34.Visible = true; input36.Visible = true; input36.Text = "12"; input31.Visible = true; input32.Visible = true;
-                        // input31 is filled with the index list for rule 8 and the currency list
-                        // for rule 10. Rule 9 shows it without refilling, so it keeps whichever
-                        // list was loaded last.
+                        // input31 is filled with the index list for rules 8 and 9 and the currency
+                        // list for rule 10.
                         input31.FillKeyValueItems(SysTable.FinancialIndexType.financialIndexType); break;
                     case 9:
-                        input34.Visible = true; input31.Visible = true; input32.Visible = true; break;
+                        input34.Visible = true; input31.Visible = true; input32.Visible = true;
+                        input31.FillKeyValueItems(SysTable.FinancialIndexType.financialIndexType); break;
                     case 10:
                         input34.Visible = true; input36.Visible = true; input36.Text = "12"; input31.Visible = true;
                         input31.FillKeyValueItems(SysTable.FinancialAssetCurrencyType.financialAssetCurrencyType);
