@@ -327,7 +327,12 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                     if (System.IO.File.Exists(pdfTemplateFileName))
                         pdfTask.CreateAndFillPdfFromObject(pdf203, pdfTemplateFileName, tempFileName, false);
                     else
+                    {
                         label7.Text = "הטופס המתאים לבקשה \"" + SysTable.CaseType.caseType.FirstOrDefault(m => m.Key == 13).Value + " \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל.";
+                        new HelperUIMotion().DeleteListTempFile(listTempPdf);
+                        rep.Dispose();
+                        return;
+                    }
                     // Temp files are added in page order, and that order becomes the page order of
                     // the merged PDF.
                     listTempPdf.Add(tempFileName);

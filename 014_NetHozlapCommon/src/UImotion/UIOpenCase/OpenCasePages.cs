@@ -145,7 +145,8 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         /// <summary>
         /// Finishing a form: the case's details and attorney from the host, the court PDF filed as an open-case act of the case
         /// (the form's InsertPdf, signed when sent), then for a send the open-case XML written beside the PDF and put in the
-        /// outgoing open-case queue (wsRepositoryOpenCase), and the case marked as sent. Returns the XML file ("" if not sent).
+        /// outgoing open-case queue (wsRepositoryOpenCase), and the case marked as sent; no court PDF made (its template missing),
+        /// nothing is sent. Returns the XML file ("" if not sent).
         /// </summary>
         public static string Finish(int telveraCaseID, int pdfTofesID, string type, string caseTypeID, string unitID, Dictionary<int, WinCasesNode> creditors, Dictionary<int, CaseDebtor> debtors,
             List<TelveraCaseAssistant> assistants, ref string pdfFileName, InsertPdfHandler insertPdf, Action<Model.OpenCase.BaseOpenCase, TelveraCaseHozlapDetails> addCaseDetail, bool send)
@@ -158,7 +159,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             pdfFileName = rep.InsertLegalOpenCasePdfFileName(telveraCaseID.ToString(), pdfTofesID.ToString(), pdfTofesID);
             insertPdf(details, ref documents, lawyer, send);
             string xmlFile = string.Empty;
-            if (send)
+            if (send && File.Exists(pdfFileName))
             {
                 Model.OpenCase.BaseOpenCase openCase = new BaseInsertXmlFile().InsertXmlBaseOpenCase(details, documents, lawyer, type, caseTypeID, telveraCaseID.ToString(), unitID, creditors, debtors, assistants, power);
                 addCaseDetail(openCase, details);
@@ -176,11 +177,11 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         }
 
         /// <summary>A send button: finishing with a send; the copy of the court PDF is opened for printing when asked; the form
-        /// closes once the request is in the queue, else label says so.</summary>
+        /// closes once the request is in the queue, else label says so (a message the form already wrote there stays).</summary>
         public static void Send(Form form, Func<bool, string> finish, bool print, Label label)
         {
             string xmlFile = finish(true);
-            if (xmlFile == string.Empty) { label.Text = "שליחת הבקשה נכשלה"; return; }
+            if (xmlFile == string.Empty) { label.Text = string.IsNullOrEmpty(label.Text) ? "שליחת הבקשה נכשלה" : label.Text; return; }
             if (print) FileIO.OpenFile(Path.ChangeExtension(xmlFile, ".pdf"));
             form.Close();
         }
@@ -281,7 +282,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
         {
             var pages = new List<string> { Path.GetTempFileName().Replace(".tmp", ".pdf") };
             if (File.Exists(template)) new ObroRix.PdfTasks().CreateAndFillPdfFromObject(vm, template, pages[0], false);
-            else label.Text = "הטופס המתאים לבקשה \"" + caseTypeName + " \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל.";
+            else { label.Text = "הטופס המתאים לבקשה \"" + caseTypeName + " \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל."; return; }
             new HelperUIMotion().MergedPDF(pages, ref pdfFileName);
             new HelperUIMotion().DeleteListTempFile(pages);
             if (isSingDoc)
