@@ -325,6 +325,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                     input35.FillKeyValueItems(new HelperUIMotion().GetDictionaryFinancialInterestType());
                     input35.Caption = "או טבלה";
                     input43.Caption = "אחוז משמנה";
+                    input31.Caption = "צמוד למדד ";
 
                     // Cleared before the inner switch so only rules 7, 8 and 10 show a month
                     // count, defaulting to 12.
@@ -347,13 +348,14 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                             input31.Visible = true;
                             input32.Visible = true;
                             // Rule 8 fills input31 with index types while rule 10 fills it with
-                            // currencies and changes its caption; rule 9 shows input31 without
-                            // refilling it, so it keeps whatever list was loaded last.
+                            // currencies and changes its caption; rule 9 also fills input31 with
+                            // index types.
                             input31.FillKeyValueItems(NetHozlapCommon.Data.SysTable.FinancialIndexType.financialIndexType);
                             break;
                         case 9: 
                             input34.Visible = true; //מוסיפים אחוז לשנה לאינדקס
                             input31.Visible = true; //בוחרים אינדקס שמוסיפים עליו
+                            input31.FillKeyValueItems(NetHozlapCommon.Data.SysTable.FinancialIndexType.financialIndexType);
                             input32.Visible = true; //מכניסים סדר הצמדות
                             break;
                         case 10:
