@@ -63,10 +63,10 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                             ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value, " או ",
                             ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value, "\n");
 
-                if (input30.SelectedKeyValueItem.Key == 7
+                if ((input30.SelectedKeyValueItem.Key == 7
                     || input30.SelectedKeyValueItem.Key == 8
-                    || (input30.SelectedKeyValueItem.Key == 10
-                    && !input36.Text.validIntTwoDigits()))
+                    || input30.SelectedKeyValueItem.Key == 10)
+                    && !input36.Text.validIntTwoDigits())
                     label8.Text = string.Concat(label8.Text, ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 19).Value, " ", ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value, " או ", ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value, "\n");
             }
 
@@ -155,22 +155,23 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 label7.Text +=
                     ErrorMessage.ErorrPageName.FirstOrDefault(m => m.Key == 4).Value;
 
-            // This page's result only adds its name to the message. Nothing is added to a list and
-            // nothing is cleared.
+            // Here this page's result adds its name to the message and the final check below also
+            // requires it. Nothing is added to a list and nothing is cleared.
             if (!ValidateVerdictCaseDetail())
                 label7.Text +=
                     ErrorMessage.ErorrPageName.FirstOrDefault(m => m.Key == 5).Value;
            
 
-            // Returns true only when all three entry pages read as empty and each list holds at
-            // least one entry. A page with valid input was already moved into its list and cleared
+            // Returns true only when all three entry pages read as empty, each list holds at
+            // least one entry and the verdict details are valid. A page with valid input was already moved into its list and cleared
             // above, so this passes once everything entered has been collected.
             if( ValidatePageCreditorEmpty()
                 && ValidatePageDebtorEmpty()
                 && ValidatePageDebtFundEmpty()
                 && ListBoxDebtFund.Count != 0
                 && ListBoxCreditors.Count!=0
-                && ListBoxDebtors.Count != 0)
+                && ListBoxDebtors.Count != 0
+                && label2.Text == string.Empty)
             {
                 return true;
             }

@@ -122,10 +122,11 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             if (!ValidateVerdictCaseDetail())
                 label7.Text += ErrorMessage.ErorrPageName.FirstOrDefault(m => m.Key == 5).Value;
 
-            // Passes only when all three entry pages are back at their initial state and each list
-            // holds at least one entry.
+            // Passes only when all three entry pages are back at their initial state, each list
+            // holds at least one entry and the claim details are valid.
             if (ValidatePageCreditorEmpty() && ValidatePageDebtorEmpty() && ValidatePageDebtFundEmpty()
-                && ListBoxDebtFund.Count != 0 && ListBoxCreditors.Count != 0 && ListBoxDebtors.Count != 0)
+                && ListBoxDebtFund.Count != 0 && ListBoxCreditors.Count != 0 && ListBoxDebtors.Count != 0
+                && label2.Text == string.Empty)
                 return true;
             else
                 return false;
