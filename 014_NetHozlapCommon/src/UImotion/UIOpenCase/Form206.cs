@@ -463,9 +463,12 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 }
                 else
                 {
-                    // When the 206 template is missing, the message is written to label7 and no
-                    // fill is done for this page.
+                    // When the 206 template is missing, the message is written to label7 and the
+                    // document is neither merged nor signed.
                     this.label7.Text = string.Format("הטופס המתאים לבקשה \"{0} \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל.", NetHozlapCommon.Data.SysTable.CaseType.caseType.FirstOrDefault(m => m.Key == 1).Value);
+                    new HelperUIMotion().DeleteListTempFile(listPDF);
+                    tapi.Dispose();
+                    return;
                 }
 
                 listPDF.Add(dest);
