@@ -45,7 +45,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 if (input35.SelectedKeyValueItem.Key == 0 && !Helper.validInt(input34.Text))
                     label8.Text = label8.Text + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 17).Value + " או " + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 18).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
 
-                if (input30.SelectedKeyValueItem.Key == 7 || input30.SelectedKeyValueItem.Key == 8 || (input30.SelectedKeyValueItem.Key == 10 && !Helper.validIntTwoDigits(input36.Text)))
+                if ((input30.SelectedKeyValueItem.Key == 7 || input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 10) && !Helper.validIntTwoDigits(input36.Text))
                     label8.Text = label8.Text + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 19).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
             }
 
