@@ -222,10 +222,9 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
 
                 foreach (KeyValuePair<int, NetHozlapCommon.Model.OpenCase.BaseCaseDetail.WinCasesNode> item in ListBoxCreditors)
                 {
-                    // When CityID is non-empty and ListCity has entries, CityID must match a city
-                    // Id. FirstOrDefault returns null otherwise, and .Name throws.
+                    // A CityID that matches no city Id in ListCity prints an empty city.
                     ObroRix.ViewModel.BaseOpenCaseCreditor creditor = new ObroRix.ViewModel.BaseOpenCaseCreditor()  {
-                        City = string.IsNullOrEmpty(item.Value.CityID) || ListCity.Count() == 0 ? "" : ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name,
+                        City = string.IsNullOrEmpty(item.Value.CityID) || ListCity.Count() == 0 ? "" : ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "",
                         Email = item.Value.MailBox,
                         NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                         NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,
@@ -246,7 +245,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 {
                     ObroRix.ViewModel.BaseOpenCaseDebtor debtor = new ObroRix.ViewModel.BaseOpenCaseDebtor()
                     {
-                        City = string.IsNullOrEmpty(item.Value.CityID) || ListCity.Count() == 0 ? "" : ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name,
+                        City = string.IsNullOrEmpty(item.Value.CityID) || ListCity.Count() == 0 ? "" : ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "",
                         Email = item.Value.MailBox,
                         NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                         NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,

@@ -360,7 +360,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 // "03-1234567".
                 vmForm206.Creditor.Add(new BaseOpenCaseCreditor
                 {
-                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name : "",
+                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "" : "",
                     Email = item.Value.MailBox,
                     NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                     NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,
@@ -378,7 +378,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             {
                 vmForm206.Debtors.Add(new BaseOpenCaseDebtor
                 {
-                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name : "",
+                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "" : "",
                     Email = item.Value.MailBox,
                     NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                     NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,

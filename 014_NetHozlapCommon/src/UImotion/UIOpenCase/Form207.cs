@@ -316,7 +316,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
 
                     new ObroRix.ViewModel.BaseOpenCaseCreditor
                     {
-                        City = !string.IsNullOrEmpty(item.Value.CityID) && ListCity.Count() != 0 ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name : "",
+                        City = !string.IsNullOrEmpty(item.Value.CityID) && ListCity.Count() != 0 ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "" : "",
                         Email = item.Value.MailBox,
                         NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                         NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,
@@ -339,7 +339,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 p.Debtors.Add(
                     new ObroRix.ViewModel.BaseOpenCaseDebtor
                     {
-                        City = !string.IsNullOrEmpty(item.Value.CityID) && ListCity.Count() != 0 ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name : "",
+                        City = !string.IsNullOrEmpty(item.Value.CityID) && ListCity.Count() != 0 ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "" : "",
                         Email = item.Value.MailBox,
                         NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                         NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,
@@ -393,6 +393,8 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             {
 
                 label7.Text = "הטופס המתאים לבקשה \"" + SysTable.CaseType.caseType.FirstOrDefault(m => m.Key == 1).Value + " \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל.";
+                repository.Dispose();
+                return;
             }
             pdfToMergeList.Add(PdfResultFileName);
 

@@ -322,7 +322,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 form209.Creditor.Add(new BaseOpenCaseCreditor()
                 {
                     City = !string.IsNullOrEmpty(item.Value.CityID) && ListCity.Count() != 0
-                                   ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name
+                                   ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? ""
                                    : ""
                     ,
                     Email = item.Value.MailBox,
@@ -342,7 +342,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 form209.Debtors.Add(new BaseOpenCaseDebtor()
                 {
                     City = !string.IsNullOrEmpty(item.Value.CityID) && ListCity.Count() != 0
-                                   ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name
+                                   ? ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? ""
                                    : ""
                     ,
                     Email = item.Value.MailBox,
