@@ -414,6 +414,8 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             else
             {
                 label7.Text = "הטופס המתאים לבקשה \"" + SysTable.CaseType.caseType.FirstOrDefault(m => m.Key == 1).Value + " \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל.";
+                tsk.Dispose();
+                return;
             }
             pdfFileNames.Add(destFile);
             // Extra party pages are appended only when either list has more than two entries.
