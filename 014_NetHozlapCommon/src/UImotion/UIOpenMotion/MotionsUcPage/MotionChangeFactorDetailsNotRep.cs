@@ -328,9 +328,11 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // an exact name match.
             if (party.CityID != 0)
             {
-                this.input4.SelectedKeyValueItem = new KeyValuePair<int, string>(
-                    this.ListCity.FirstOrDefault(m => m.Id == party.CityID).Id,
-                    this.ListCity.FirstOrDefault(m => m.Id == party.CityID).Name);
+                var cityById = this.ListCity.FirstOrDefault(m => m.Id == party.CityID);
+                if (cityById != null)
+                    this.input4.SelectedKeyValueItem = new KeyValuePair<int, string>(
+                        cityById.Id,
+                        cityById.Name);
             }
             else if (party.City == "ראשון לציו")
             {

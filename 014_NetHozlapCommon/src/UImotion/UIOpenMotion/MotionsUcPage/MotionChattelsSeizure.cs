@@ -212,10 +212,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             {
                 // The debtor's CityID takes precedence. Only when it is 0 is the city matched by
                 // name, against the ListCity that was reloaded just above.
-                this.input6.SelectedKeyValueItem =
-                    new KeyValuePair<int, string>(
-                        ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id,
-                        ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Name);
+                var cityById = ListCity.FirstOrDefault(m => m.Id == debtor.CityID);
+                if (cityById != null)
+                    this.input6.SelectedKeyValueItem = new KeyValuePair<int, string>(cityById.Id, cityById.Name);
             }
             else { 
 
@@ -227,9 +226,10 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 }
                 else
                 {
-                    this.input6.SelectedKeyValueItem = new KeyValuePair<int, string>(
-                       ListCity.FirstOrDefault(m => m.Name == debtor.City).Id,
-                       ListCity.FirstOrDefault(m => m.Name == debtor.City).Name);
+                    var cityByName = ListCity.FirstOrDefault(m => m.Name == debtor.City);
+                    this.input6.SelectedKeyValueItem = cityByName == null
+                       ? new KeyValuePair<int, string>(0, debtor.City)
+                       : new KeyValuePair<int, string>(cityByName.Id, cityByName.Name);
                 }
             }
 
