@@ -373,8 +373,6 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                     msg.Append(string.Format("חלק בנכס מכנה חייב להיות גדול או שווה מחלק בנכס מונה.\n"));
                     input6.ForeColor = System.Drawing.Color.Red;
                 }
-                else
-                    input6.ForeColor = System.Drawing.SystemColors.ControlText;
 
                 // The typed parcel is added only when no field was marked red. This call therefore
                 // also mutates AssetsDetails, and a second call will not add it again because the
