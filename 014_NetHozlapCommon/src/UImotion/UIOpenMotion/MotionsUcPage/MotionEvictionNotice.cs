@@ -212,17 +212,19 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             input6.Text = debtor.City;
             input7.Text = debtor.ZipCode;
 
-            // A non-zero CityID must exist in ListCity, or FirstOrDefault returns null and reading
-            // Id throws.
+            // A non-zero CityID missing from ListCity leaves input6 as its text set it above.
             if (debtor.CityID != 0)
-                input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id, ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Name);
+            {
+                if (ListCity.FirstOrDefault(m => m.Id == debtor.CityID) != null)
+                    input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id, ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Name);
+            }
             else
                 if (debtor.City == "ראשון לציו")
             {
                 input6.SelectedKeyValueItem = new KeyValuePair<int, string>(8300, ListCity.FirstOrDefault(m => m.Id == 8300).Name);
                 input6.Text = "ראשון לציון";
             }
-            else
+            else if (ListCity.FirstOrDefault(m => m.Name == debtor.City) != null)
                 input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Name == debtor.City).Id, ListCity.FirstOrDefault(m => m.Name == debtor.City).Name);
         }
 
