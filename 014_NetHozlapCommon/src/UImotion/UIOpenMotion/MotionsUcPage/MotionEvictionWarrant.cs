@@ -98,7 +98,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             model.Motion24.StreetAndBuilding = input5.Text;
             model.Motion24.City = input6.SelectedKeyValueItem.Value;
             model.Motion24.ZipCode = input7.Text;
-            model.Motion24.AddressDesc = input2.Text;
+            model.Motion24.AddressDesc = input8.Text;
             ///CODE 24
             if (NetHozlapCommon.Shared.Helper.nzInt(AttorneyPower.AttorneyPower.BankId) > 0 && Helper.nzInt(AttorneyPower.AttorneyPower.BankBranchId) > 0 && AttorneyPower.AttorneyPower.BankAccountNum.Length > 1)//Direct debit authorization
             {
@@ -204,14 +204,21 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             input6.Text = debtor.City;
             input7.Text = debtor.ZipCode;
             if (debtor.CityID != 0)
-                input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id, ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Name);
+            {
+                var cityById = ListCity.FirstOrDefault(m => m.Id == debtor.CityID);
+                if (cityById != null)
+                    input6.SelectedKeyValueItem = new KeyValuePair<int, string>(cityById.Id, cityById.Name);
+            }
             else if (debtor.City == "ראשון לציו")
             {
                 input6.SelectedKeyValueItem = new KeyValuePair<int, string>(8300, ListCity.FirstOrDefault(m => m.Id == 8300).Name);
                 input6.Text = "ראשון לציון";
             }
             else
-                input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Name == debtor.City).Id, ListCity.FirstOrDefault(m => m.Name == debtor.City).Name);
+            {
+                var city = ListCity.FirstOrDefault(m => m.Name == debtor.City);
+                input6.SelectedKeyValueItem = city != null ? new KeyValuePair<int, string>(city.Id, city.Name) : new KeyValuePair<int, string>();
+            }
         }
 
         #endregion
