@@ -173,7 +173,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage {
       // For a single proceeding, a picked combo item (key other than 0) is resolved through List
       // by ID to its SourceCaseSequenceNum. With no item picked, whatever number the user typed in
       // input5 is sent as is.
-      obj.Message.MotionExecutionProceedingCancel.SourceCaseSequenceNum = input3.SelectedKeyValueItem.Key == 4 ? input5.SelectedKeyValueItem.Key != 0 ? List.FirstOrDefault(m => m.ID == input5.SelectedKeyValueItem.Key).SourceCaseSequenceNum : input5.Text : string.Empty;
+      obj.Message.MotionExecutionProceedingCancel.SourceCaseSequenceNum = input3.SelectedKeyValueItem.Key == 4 ? input5.SelectedKeyValueItem.Key != 0 ? List?.FirstOrDefault(m => m.ID == input5.SelectedKeyValueItem.Key)?.SourceCaseSequenceNum ?? input5.Text : input5.Text : string.Empty;
       obj.Message.MotionExecutionProceedingCancel.IsOneCaseFromUnification = 0;
       obj.Message.MotionExecutionProceedingCancel.IsUnification = 0;
       obj.Message.MotionExecutionProceedingCancel.CaseID = string.Empty;
