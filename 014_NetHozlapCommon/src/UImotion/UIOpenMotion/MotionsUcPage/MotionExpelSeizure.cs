@@ -236,11 +236,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // instead.
             if (debtor.CityID != 0)
             {
-                input6.SelectedKeyValueItem =
-                    new KeyValuePair<int, string>(
-                        ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id,
-                        ListCity.FirstOrDefault(m => m.Id == debtor.CityID)
-                            .Name);
+                var cityById = ListCity.FirstOrDefault(m => m.Id == debtor.CityID);
+                if (cityById != null)
+                    input6.SelectedKeyValueItem =
+                        new KeyValuePair<int, string>(
+                            cityById.Id,
+                            cityById.Name);
             }
             else if (debtor.City == "ראשון לציו")
             {
