@@ -77,10 +77,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 // input passes.
                 inputSunCase.ForeColor = System.Drawing.Color.Red;
             }
-            else if (Helper.CleanCaseHozlapNumberOld(inputSunCase.Text).Length != 10 && Helper.nzInt(Helper.CleanCaseHozlapNumberOld(inputSunCase.Text)) == 0)
+            else if ((Helper.CleanCaseHozlapNumberOld(inputSunCase.Text).Length != 10 && Helper.nzInt(Helper.CleanCaseHozlapNumberOld(inputSunCase.Text)) == 0)
+                || (ConvertCaseNumberWithOutSpace(inputSunCase.Text).Length > 0 && ConvertCaseNumberWithOutSpace(inputSunCase.Text).Length < 8 && !IsOldCaseIdentification(ConvertCaseNumberWithOutSpace(inputSunCase.Text))))
             {
-                // This error is reported only when the cleaned number is not 10 characters long
-                // and also does not parse to a non-zero integer.
+                // This error is reported when the cleaned number is not 10 characters long
+                // and also does not parse to a non-zero integer, or when a new-format number
+                // is too short to split into number, month and year.
                 errors += "מספר תיק פרטני לא חוקי\n";
                 inputSunCase.ForeColor = System.Drawing.Color.Red;
             }
