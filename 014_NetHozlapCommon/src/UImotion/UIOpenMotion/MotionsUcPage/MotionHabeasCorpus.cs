@@ -164,8 +164,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             if (debtor.CityID != 0)
             {
                 // ListCity has to be loaded by the GetDictionaryCities call above before this
-                // lookup runs. The debtor's CityID is expected to exist in that list.
-                input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id, ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Name);
+                // lookup runs. With no match, input6 keeps what the debtor's city text set above.
+                TelveraCity listedCity = ListCity.FirstOrDefault(m => m.Id == debtor.CityID);
+                if (listedCity != null)
+                {
+                    input6.SelectedKeyValueItem = new KeyValuePair<int, string>(listedCity.Id, listedCity.Name);
+                }
             }
             else
             {
