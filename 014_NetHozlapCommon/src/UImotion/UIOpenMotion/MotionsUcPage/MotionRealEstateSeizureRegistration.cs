@@ -277,7 +277,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                     result.Append($"חלק בנכס מכנה חייב להיות גדול או שווה מחלק בנכס מונה.\n");
                     input6.ForeColor = System.Drawing.Color.Red;
                 }
-                else
+                else if (input6.ForeColor != System.Drawing.Color.Red)
                 {
                     input6.ForeColor = System.Drawing.SystemColors.ControlText;
                 }
