@@ -90,12 +90,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 P216.AccountNumber = AttorneyPower.AttorneyPower.BankAccountNum;
             }
 
-            P216.NameAgent = this.input2.Text;
+            P216.NameAgent = this.radioButton3.Checked ? P216.NameAgent : this.input2.Text;
             P216.Street = this.input3.Text;
             P216.NumberHome = this.input5.Text;
             P216.City = this.radioButton6.Checked ? this.input4.SelectedKeyValueItem.Value : "";
             P216.ZipCode = this.input6.Text;
-            P216.DescriptionProperty = this.input8.Text;
+            P216.DescriptionProperty = this.radioButton2.Checked ? P216.DescriptionProperty : this.input8.Text;
 
             P216.IsInterface = true;
             P216.Arguments.Arguments = this.input1.Text;
@@ -123,12 +123,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             if (this.radioButton1.Checked)
                 P508.Motion55.SumMounth = double.Parse(this.inputTotal.Text).ToString();
 
-            P508.NameAgent = this.input2.Text;
+            P508.NameAgent = this.radioButton3.Checked ? P508.NameAgent : this.input2.Text;
             P508.Street = this.input3.Text;
             P508.NumberHome = this.input5.Text;
             P508.City = this.radioButton6.Checked ? this.input4.SelectedKeyValueItem.Value : "";
             P508.ZipCode = this.input6.Text;
-            P508.DescriptionProperty = this.input8.Text;
+            P508.DescriptionProperty = this.radioButton2.Checked ? P508.DescriptionProperty : this.input8.Text;
 
             P508.Arguments.Arguments = this.input1.Text;
             P508.Arguments.FullName = AttorneyPower.AttorneyPower.Name;
