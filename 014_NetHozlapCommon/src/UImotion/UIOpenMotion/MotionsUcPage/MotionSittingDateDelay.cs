@@ -143,7 +143,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
         /// <summary>
         /// Replaces the sitting list for the case and preselects the earliest future sitting,
         /// copying its date and time into input3 and input2. With no future sittings the list is
-        /// left unfilled and both fields keep their text. Always returns true.
+        /// emptied, nothing is selected and both fields are cleared. Always returns true.
         /// </summary>
         public bool AddCaseNumber(string caseNumber)
         {
@@ -151,13 +151,20 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             Sittings = wsRepositoryOpenMotion.GetSittingModel(CaseNumber).ToList();
             input5.InputType = Input.InputTypes.KeyValueForList;
             var dict = CreateDictionary();
+            input5.FillKeyValueItems(dict);
             if (dict.Count > 0)
             {
-                input5.FillKeyValueItems(dict);
                 input5.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>(dict.First().Key, dict.First().Value);
                   input5.Text=dict.First().Value;
                 input3.Text = Sittings.FirstOrDefault(m => m.dbID == input5.SelectedKeyValueItem.Key).MeetingDate.ToString("dd/MM/yyyy");
                 input2.Text = Sittings.FirstOrDefault(m => m.dbID == input5.SelectedKeyValueItem.Key).StartTime;
+            }
+            else
+            {
+                input5.SelectedKeyValueItem = new System.Collections.Generic.KeyValuePair<int, string>(0, "");
+                input5.Text = "";
+                input3.Text = "";
+                input2.Text = "";
             }
             return true;
         }
