@@ -82,9 +82,10 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             int indexBeforeSelect = listBoxCodeAgent.SelectedIndex - 1;
             if (listBoxCodeAgent.SelectedIndex != -1)
             {
-                // Assumes the dictionary enumerates in the same order as the list box items, so
-                // index N in both refers to the same holder.
-                listBoxDictionaryGorem.Remove(listBoxDictionaryGorem.ElementAt(listBoxCodeAgent.SelectedIndex).Key);
+                // The holder code is read from the start of the selected list box text, which
+                // always begins with the code followed by spaces.
+                string selectedText = listBoxCodeAgent.SelectedItem.ToString();
+                listBoxDictionaryGorem.Remove(int.Parse(selectedText.Substring(0, selectedText.IndexOf(' '))));
                 listBoxCodeAgent.Items.RemoveAt(listBoxCodeAgent.SelectedIndex);
             }
             if (indexBeforeSelect > -1)
@@ -269,13 +270,13 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 
         public string GetNameGorem()
         {
-            // Only the first entry is read, and an empty list gives an empty string. The returned
-            // name keeps its leading space.
+            // Only the first entry is read, and an empty list gives an empty string. The name is
+            // returned as stored.
             foreach (KeyValuePair<int, string> item in listBoxDictionaryGorem)
             {
                 int indexOfWhiteSpaceCodeValue = item.Value.IndexOf(' ');
                 if (indexOfWhiteSpaceCodeValue != -1)
-                { return item.Value.Substring(indexOfWhiteSpaceCodeValue); }
+                { return item.Value; }
                 else
                 { return item.Value; }
             }
