@@ -87,8 +87,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             }
  
             p75.Description = input10.Text;
-            // Arguments receives the street text from input3, not the notes from input10.
-            p75.Arguments.Arguments = input3.Text;
+            // Arguments receives the notes from input10.
+            p75.Arguments.Arguments = input10.Text;
             p75.Arguments.FullName = AttorneyPowerName;
             // The "/" in the format takes the current culture's date separator. Day 5 of month 3
             // gives "05/03" followed by the four-digit year.
