@@ -49,6 +49,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 // row's index is also the position of its source in the dictionary's enumeration.
                 // Every add, delete and clear updates both together.
                 listBoxDictionaryGorem.Remove(listBoxDictionaryGorem.ElementAt(listBoxCodeAgent.SelectedIndex).Key);
+                listBoxDictionaryGorem = new Dictionary<int, string>(listBoxDictionaryGorem);
                 listBoxCodeAgent.Items.RemoveAt(listBoxCodeAgent.SelectedIndex);
                 
             }
@@ -275,8 +276,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             {
                 obj.Message.MotionWarrantConveyInformation.InformationSources.Add(new Model.OpenMotion.BaseMotionWarrantConveyInformation.InformationEntity()
                 {
-                    InfoSourceID = item.Key.ToString(),
-                    InfoEntityType = listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key).InfoEntityTypeID.ToString(),
+                    InfoSourceID = Math.Abs(item.Key).ToString(),
+                    InfoEntityType = (item.Key < 0 ? listInfoSource.LastOrDefault(m => m.InfoSourceID == -item.Key) : listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key)).InfoEntityTypeID.ToString(),
                     IsPermmitedToWinner = "1"
                 });
             }

@@ -287,8 +287,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 obj.Message.MotionWarrantConveyInformation.InformationSources.Add(
                     new BaseMotionWarrantConveyInformation.InformationEntity()
                     {
-                        InfoSourceID = item.Key.ToString(),
-                        InfoEntityType = listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key).InfoEntityTypeID.ToString(),
+                        InfoSourceID = Math.Abs(item.Key).ToString(),
+                        InfoEntityType = (item.Key < 0 ? listInfoSource.LastOrDefault(m => m.InfoSourceID == -item.Key) : listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key)).InfoEntityTypeID.ToString(),
                         IsPermmitedToWinner = "1"
                     }
                     );
