@@ -146,8 +146,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 catch (Exception)
                 {
                     // A source ID that appears a second time in the list gets a negated key, so
-                    // both rows can still be offered in the search input.
-                    listAccountAgentInformation.Add(-item.InfoSourceID, infovalue);
+                    // both rows can still be offered in the search input; a later occurrence of
+                    // the same ID replaces that entry.
+                    listAccountAgentInformation[-item.InfoSourceID] = infovalue;
                 }
             }
             return listAccountAgentInformation;

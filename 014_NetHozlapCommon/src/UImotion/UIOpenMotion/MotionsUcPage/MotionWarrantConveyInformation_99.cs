@@ -161,8 +161,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 catch (Exception)
                 {
                     // A repeated InfoSourceID is stored under its negated key so the combo box
-                    // still lists it; a third occurrence of the same ID throws from here.
-                    dic.Add(-item.InfoSourceID, item.InfoSourceID.ToString().PadLeft(3, '0') + new string(' ', 2) + item.InfoSourseDesc + new string(' ', 4) + item.EntityType);
+                    // still lists it; a later occurrence of the same ID replaces that entry.
+                    dic[-item.InfoSourceID] = item.InfoSourceID.ToString().PadLeft(3, '0') + new string(' ', 2) + item.InfoSourseDesc + new string(' ', 4) + item.EntityType;
                 }
 
             }
@@ -268,7 +268,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             {
                 node.Add(new P213.Motion99Node()
                 {
-                    NameAgents = listInfoSource.FirstOrDefault(m => m.InfoSourceID ==  item.Key).InfoSourseDesc.ToString(),
+                    NameAgents = listInfoSource.FirstOrDefault(m => m.InfoSourceID ==  Math.Abs(item.Key)).InfoSourseDesc.ToString(),
                     NumberInformation = "",
                 });
             }
