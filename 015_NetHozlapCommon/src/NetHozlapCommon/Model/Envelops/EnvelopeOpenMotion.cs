@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using NetHozlapCommon.Model.DbModel;
 
 namespace NetHozlapCommon.Model.Envelops
@@ -59,7 +60,7 @@ namespace NetHozlapCommon.Model.Envelops
                 writer.WriteLine("<Interface>{0}</Interface>", Header.Interface);
                 writer.WriteLine("<Year>{0}</Year>", Header.Year);
                 writer.WriteLine("<SerialNo>{0}</SerialNo>", serialNumber);
-                writer.WriteLine("<CreationTimeDate>{0}</CreationTimeDate>", Header.CreationTimeDate);
+                writer.WriteLine("<CreationTimeDate>{0}</CreationTimeDate>", Header.CreationTimeDate.ToString("s", CultureInfo.InvariantCulture));
                 // Count comes from the list, so it equals the number of Message elements written;
                 // an empty list writes 0 and an empty Body.
                 writer.WriteLine("<NoOfRecords>{0}</NoOfRecords>", list.Count);
@@ -91,9 +92,9 @@ namespace NetHozlapCommon.Model.Envelops
             FileContent.AppendFormat("<Interface>{0}</Interface>", Header.Interface);
             FileContent.AppendFormat("<Year>{0}</Year>", Header.Year);
             FileContent.AppendFormat("<SerialNo>{0}</SerialNo>", serialNumber);
-            // CreationTimeDate is a DateTime here and is formatted by the current culture, unlike
-            // the fixed pattern used for open cases.
-            FileContent.AppendFormat("<CreationTimeDate>{0}</CreationTimeDate>", Header.CreationTimeDate);
+            // CreationTimeDate is a DateTime here and is formatted with a fixed ISO 8601 pattern,
+            // independent of the current culture.
+            FileContent.AppendFormat("<CreationTimeDate>{0}</CreationTimeDate>", Header.CreationTimeDate.ToString("s", CultureInfo.InvariantCulture));
             // Record count always equals the number of messages appended below.
             FileContent.AppendFormat("<NoOfRecords>{0}</NoOfRecords>", list.Count);
             FileContent.AppendFormat("</Header>");
