@@ -43,7 +43,7 @@ namespace NetHozlapCommon.Model.Events.Entity
         /// <summary>
         /// A percentage held as an int, so fractional shares cannot be stored.
         /// </summary>
-        [Display(Name = "אחוז השתתפות ", GroupName = "rt_PartyAlias", Description = "Value")]
+        [Display(Name = "אחוז השתתפות ")]
         public int ParticipationPercent;
 
         [Display(Name = "מס' תיק איחוד, יופיע כאשר התיק הנוכחי הוא תיק ,בן")]
