@@ -156,6 +156,11 @@ namespace Legal.Launcher.Tests
 
             Call(app, "Tray_DoubleClick", null, EventArgs.Empty);
             Assert.True(Application.OpenForms.OfType<PopForm>().Single().Visible);
+
+            // closed by the user, the popup opens again
+            Application.OpenForms.OfType<PopForm>().Single().Close();
+            Call(app, "Tray_DoubleClick", null, EventArgs.Empty);
+            Assert.True(Application.OpenForms.OfType<PopForm>().Single().Visible);
         }
 
         [Fact]
