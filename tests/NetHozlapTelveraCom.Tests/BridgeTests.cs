@@ -137,6 +137,7 @@ namespace NetHozlapTelveraCom.Tests
             AddEvent(++next, lic, other, "אזהרה", arrived.AddDays(1));
             int raised = 0;
             bridge.AfterFillNews += () => raised++;
+            Assert.Equal("", bridge.GetEventItemsByCaseNumber(cas));
 
             bridge.FillNews(lic);
             Assert.Equal(1, raised);
@@ -338,13 +339,14 @@ namespace NetHozlapTelveraCom.Tests
             Assert.Equal("SRC-61", Rows(bridge.GetOpenCaseResponseItems(lic, "SRC-61")).Single()[3]);
         }
 
-        /// Job 11: a zip in the city's range passes; one outside gets the message with the range; a city with no range takes any zip.
+        /// Job 11: a zip in the city's range passes; one outside, or none, gets the message with the range; a city with no range takes any zip.
         [Fact]
         public void ValidateZipcode()
         {
             new rt_CityZipCodeRange { Rows = { new rt_CityZipCodeRange.MessageTable { CityID = 4000, ZipCodeRangeMin = 3100000, ZipCodeRangeMax = 3199999 } } }.Persist(RdTables.rt_CityZipCodeRange);
             Assert.Equal("", bridge.ValidateZipcode("100071", "3100000", "חיפה", 4000));
             Assert.Equal("המיקוד 2400000 אינו תואם ליישוב חיפה. טווח המיקוד האפשרי ליישוב הוא: 3100000-3199999", bridge.ValidateZipcode("100071", "2400000", "חיפה", 4000));
+            Assert.StartsWith("המיקוד  אינו תואם", bridge.ValidateZipcode("100071", "", "חיפה", 4000));
             Assert.Equal("", bridge.ValidateZipcode("100071", "2400000", "עכו", 4001));
         }
 
