@@ -63,6 +63,7 @@ public class LegalOutlookTests : IClassFixture<LegalEnvCleanup>
     {
         int caseId = LegalEnv.AddCase("8003", "אלון");
         Host host = Load("מסמכים|" + TempFile("scan.pdf", "scan") + "|" + TempFile("other.docx", "other"));
+        host.App.Explorer.Selection.Add(new object()); // a selected item that is not a mail (a meeting request, a report)
         using (new UiDriver(UiDriver.PickCase("frmSaveDoc", "8003"), UiDriver.ClickOK("frmSaveDoc"),
             UiDriver.Do("frmSelAtt", f => { DataGridView g = UiDriver.All<DataGridView>(f).First(); g.Rows[0].Cells[1].Value = "תצהיר"; g.Rows[1].Cells[0].Value = false; }),
             UiDriver.ClickOK("frmSelAtt")))
