@@ -28,6 +28,7 @@ public class EnvelopeTests
         Assert.Equal("b_tucna1", doc.Root.Name.NamespaceName);
         Assert.Equal("OpenMotion", (string)header.Element("Interface"));
         Assert.Equal("17", (string)header.Element("SerialNo"));
+        Assert.Matches(@"^\d{4}-\d\d-\d\dT\d\d:\d\d:\d\d$", (string)header.Element("CreationTimeDate")); // as the open-case envelope writes it
         Assert.Equal("2", (string)header.Element("NoOfRecords"));
         Assert.Equal(new[] { "0_41", "0_42" }, doc.Root.Element("Body").Elements("Message")
             .Select(m => (string)m.Element("OpenMotion").Element("Message").Element("MotionData").Element("IdentificationFromSystem")));
