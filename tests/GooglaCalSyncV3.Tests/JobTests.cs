@@ -138,9 +138,12 @@ namespace GooglaCalSyncV3.Tests
         {
             using (var r = new SyncRun())
             {
+                r.Google = new JObject { ["Calendars"] = new JArray(Cal()) };
                 string o = r.Run("TEST");
                 Assert.Contains("TEST OK", o);
                 Assert.Contains("Press key to exit...", o);
+                // the sync calendar keeps its name
+                Assert.Equal("LEGAL-TEST", (string)r.Google["Calendars"][0]["Summary"]);
             }
         }
 
