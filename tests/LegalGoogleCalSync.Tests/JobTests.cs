@@ -153,6 +153,7 @@ namespace LegalGoogleCalSync.Tests
             var o = Fix("א 4611/2007");
             Assert.Equal("4611/07", o.CourtCaseNum);
             Assert.Equal("א", o.CourtProcName);
+            Assert.Equal("4611/07", Fix("א 4611\\2007").CourtCaseNum);
             var b = Fix("135208");
             Assert.Equal("135208", b.CourtCaseNum);
             Assert.Equal("BAD_NUM", b.CourtProcName);
