@@ -87,6 +87,15 @@ public class BraberioTests : IDisposable
         // the TOC bookmarks lead to the first page of each appendix after its divider (pages 5 and 7)
         var marks = SimpleBookmark.GetBookmark(new PdfReader(output));
         Assert.Equal(new[] { "5", "7" }, marks.Select(m => m["Page"].ToString().Split(' ')[0]));
+
+        // the plain TOC of 41 appendices takes two pages (20 entries, then 21), so the first appendix's page is 5
+        var docs = Enumerable.Range(0, 42).Select(i => f.Pdf($"d{i}.pdf", false, $"doc {i}")).ToArray();
+        var plain = b.ConvertFilesToSinglePdfWithOptions(string.Join(";", docs), f["toc41.pdf"], JsonConvert.SerializeObject(new BraberioMergeOptions
+        {
+            DocumentNames = docs.Select(Path.GetFileName).ToList(), DocumentEnumbers = docs.Select((d, i) => i.ToString()).ToList(), RenderTOC = true, RenderPageDivider = true,
+        }));
+        Assert.Equal(1 + 2 + 41 * 2, Files.Pages(plain));
+        Assert.Equal("5", SimpleBookmark.GetBookmark(new PdfReader(plain))[2]["Page"].ToString().Split(' ')[0]);
     }
 
     [Fact]
@@ -187,6 +196,8 @@ public class BraberioTests : IDisposable
         using (var i = Image.FromFile(png)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, i.RawFormat.Guid);
         var small = b.ImageResizeKeepAspect(png, f["small.png"], 100, 100);
         using (var i = Image.FromFile(small)) Assert.Equal(new Size(100, 50), i.Size);
+        // with no limit on either side the size is kept
+        using (var i = Image.FromFile(b.ImageResizeKeepAspect(png, f["same.png"], 0, 0))) Assert.Equal(new Size(400, 200), i.Size);
     }
 
     [Fact]
