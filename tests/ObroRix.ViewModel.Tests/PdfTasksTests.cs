@@ -86,5 +86,11 @@ public class PdfTasksTests : IDisposable
         var p212 = new P212();
         p212.Motion59.PhoneNumber = "050-1234567";
         Assert.Equal("050-1234567", Fields(new PdfTasks().CreateAndFillPdfFromObject(p212, src, Path.Combine(dir, "212.pdf"), true)).GetField("A31"));
+        // P209's evacuation order is its checkbox C18; a target named without a folder is written to the current folder.
+        var src209 = Template(Path.Combine(dir, "209.pdf"), new string[0], "C17", "C18", "C19");
+        var cwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = dir;
+        try { Assert.Equal("Yes", Fields(new PdfTasks().CreateAndFillPdfFromObject(new P209 { IsAMandatoryOrderEvacuation = true }, src209, "209out.pdf", true)).GetField("C18")); }
+        finally { Environment.CurrentDirectory = cwd; }
     }
 }
