@@ -70,6 +70,11 @@ public class CourtRequestsTests
 
         var law = new LawClause().GetLawClauseByID(1).Single();
         Assert.Equal("הגדרות", law.LawClauseDesc);
+
+        // An empty document id does not merge the decision with the next one.
+        var decisions = new GetDecisionRequest { CaseNum = "5-01-20", NumeratorID = "1" };
+        new NetMishpatDataAdaptor().Fill(decisions);
+        Assert.Equal(new[] { 7002, 7003 }, decisions.Res.DecisionList.Select(d => d.DecisionId));
     }
 
     [Fact]

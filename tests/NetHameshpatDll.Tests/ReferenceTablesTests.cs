@@ -37,6 +37,17 @@ public class ReferenceTablesTests
         Assert.Equal("החלטה", new GetDecisionResponse().GetDecisionTypeByDecisionTypeID(3));
         Assert.Equal("חסוי", new GetDecisionResponse().GetPrivillageByPrivillageID(2));
         Assert.StartsWith("[99] ", new NetMishpatDataAdaptor().GetErrorDescByErrorID("99"));
+        // Law clauses with no expiry (an empty element, or none) are stored without an expiry date.
+        using (var con = new OleDbConnection(StaticVariables.conStr))
+        {
+            con.Open();
+            Assert.Equal(new[] { 3, 2 }, new[] { "", " WHERE LawClauseExpireDate IS NULL" }.Select(w => System.Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM rt_LawClause" + w, con).ExecuteScalar())));
+        }
+        // Read directly, a field missing or empty in one row does not take the row before's value or lose the next field.
+        var clauses = new NetHameshpatDll.Requests.LawClause().GetLawClauseByID(2);
+        Assert.Equal(new[] { "", "א", "" }, clauses.Select(c => c.LawSubClause));
+        Assert.Equal(new[] { "", "2099-12-31T00:00:00", "" }, clauses.Select(c => c.LawClauseExpireDate));
+        Assert.Equal("2000-01-01T00:00:00", clauses[0].LawClauseStartDate);
 
         // A second update replaces the rows instead of adding to them.
         var form = new ProgressBarForm();
