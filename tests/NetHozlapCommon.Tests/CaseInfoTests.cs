@@ -52,8 +52,8 @@ namespace NetHozlapCommon.Tests
             var index = new CaseInfoIndex();
             Assert.Contains(System.Net.WebUtility.HtmlEncode("בקשה לעיון"), index.GetCaseDetails(8, "", cas, lic));
             string home = index.GetCaseDetails(6, "", cas, lic);
-            Assert.Contains("משה", home);
-            Assert.Contains("הפועלים", home);
+            Assert.Contains(enc("משה"), home);
+            Assert.Contains(enc("הפועלים"), home);
 
             var account = new AccountPage().GetAccounts(cas, lic);
             Assert.Equal(new[] { 1000f, 750f }, account.Select(m => m.CalculationBalance));
@@ -68,7 +68,7 @@ namespace NetHozlapCommon.Tests
             Assert.InRange(beeri.IndexOf(enc("הודעת לשכה")), 0, beeri.IndexOf("אירועים"));
             Assert.True(beeri.IndexOf(enc("פתיחת תיק")) > beeri.IndexOf("אירועים"));
             string fund = index.GetCaseDetails(5, "", cas, lic);
-            Assert.Contains("קרן שכר טרחה", fund);
+            Assert.Contains(enc("קרן שכר טרחה"), fund);
             Assert.Contains("5,000.00", fund);
             string proceedings = index.GetCaseDetails(7, "", cas, lic);
             Assert.Contains(">7001</a>", proceedings);
@@ -90,7 +90,7 @@ namespace NetHozlapCommon.Tests
             using (var preview = new PreviewGetDictionary())
             {
                 string html = preview.GetHtmlStringByEventID(ev).Html;
-                Assert.Contains("כהן", html);
+                Assert.Contains(enc("כהן"), html);
                 Assert.Contains("012345678", html);
             }
 

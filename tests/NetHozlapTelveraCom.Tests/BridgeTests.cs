@@ -175,7 +175,7 @@ namespace NetHozlapTelveraCom.Tests
             AddEvent(ev, lic, cas, "פתיחת תיק", DateTime.Now);
             var row = Rows(bridge.GetEventPreview(lic, new[] { ev })).Single();
             Assert.Equal(ev.ToString(), row[0]);
-            Assert.Contains("כהן", row[1]);
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("כהן"), row[1]);
             Assert.Equal("OK", bridge.GetEntitiesByEventID(ev));
         }
 
@@ -201,10 +201,10 @@ namespace NetHozlapTelveraCom.Tests
             int ev = ++next, caseDbId = AddCase(lic, cas, ev);
             AddEvent(ev, lic, cas, "פתיחת תיק", DateTime.Now);
             LocalRepository.SaveEntity(typeof(ExecutionProceeding), new ExecutionProceeding { SourceCaseSequenceNum = "4242" }, ++next, 0, lic, ev, cas, "41", "4242");
-            Assert.Contains("הפועלים", bridge.GetCaseDetailPreview(lic, cas, 6));
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("הפועלים"), bridge.GetCaseDetailPreview(lic, cas, 6));
             Assert.Contains(">4242<", bridge.GetCaseDetailPreviewExecProc(lic, cas, "41", "4242"));
             Assert.Contains("123", bridge.GetCaseDetailPreviewAccountRow(lic, cas, caseDbId));
-            Assert.Contains("כהן", bridge.GetCaseDetailPreviewInformationRow(lic, cas, ev));
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("כהן"), bridge.GetCaseDetailPreviewInformationRow(lic, cas, ev));
         }
 
         /// Job 6: the licence server refuses the pairing of a station.
