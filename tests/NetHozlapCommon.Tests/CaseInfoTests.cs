@@ -41,7 +41,9 @@ namespace NetHozlapCommon.Tests
             Save(new Decision { DecisionName = "החלטה בעיון", DecisionStatusChangeDate = new DateTime(2024, 4, 2) }, ev, "55");
             Save(new SittingProtocol { MeetingRegistrar = "רשם בדיקה", MeetingDate = new DateTime(2024, 7, 1) }, ev);
             Save(new PaymentsToMasav { PaymentIdentifier = "P-1", PaymentDate = new DateTime(2024, 5, 10), ReceiptsList = { new PaymentsToMasav.MasavReceiptInfo {
-                PaymentRequestInfoList = { new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo { CaseDisplayIdentifier = cas, PaymentDocumentNumber = "SH-4711", RequestSum = 321.5f },
+                PaymentRequestInfoList = { new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo { CaseDisplayIdentifier = cas, PaymentDocumentNumber = "SH-4711", RequestSum = 321.5f,
+                    InfoOrderOrExeProList = { new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo.InfoOrderOrExePro { SourceCaseSequenceNum = "5" },
+                        new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo.InfoOrderOrExePro { SourceCaseSequenceNum = "7" } } },
                     new PaymentsToMasav.MasavReceiptInfo.PaymentRequestInfo { CaseDisplayIdentifier = "599999-01-24", PaymentDocumentNumber = "SH-9999", RequestSum = 1 } } } } }, ev);
             Save(new SubmissionTaskData { SubmissionTaskDesc = "הגשת תצהיר", SubmissionTaskCreateDate = new DateTime(2024, 8, 1) }, ev);
             // The document uploader (outside this code) marks a stored document on its entity row.
@@ -83,6 +85,8 @@ namespace NetHozlapCommon.Tests
             Assert.Contains(">SH-4711<", masav);
             Assert.DoesNotContain("SH-9999", masav);
             Assert.Contains(">05/2024</td><td style=\"border: 1px solid gray; \">321.50<", masav);
+            // Each proceeding links to its own sequence number.
+            Assert.Contains($"href=\"{enc("kl:" + cas + "&&7")}\">7</a>", masav);
             Assert.Contains($"href=\"https://docs.test/m55.pdf\">{enc("בקשה")}</a>", index.GetCaseDetails(12, "", cas, lic));
             Assert.Contains(enc("הגשת תצהיר"), index.GetCaseDetails(13, "", cas, lic));
             Assert.Equal("", index.GetCaseDetails(14, "", cas, lic));

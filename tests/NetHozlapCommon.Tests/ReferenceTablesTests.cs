@@ -33,6 +33,8 @@ namespace NetHozlapCommon.Tests
                 Generic(t, "ערך " + t);
             Generic(RdTables.rt_City, "חיפה", "תל אביב");
             new rt_InformationSource().Persist(RdTables.rt_InformationSource);
+            // A row that arrives without its description is still stored.
+            new rt_CaseCloseReason { Rows = { new rt_CaseCloseReason.MessageTable { CaseCloseReasonID = 4, IsActive = true } } }.Persist(RdTables.rt_CaseCloseReason);
             Holders();
             new dt_BankBranch { Rows = { new dt_BankBranch.MessageTable { BankId = 12, BankBranchId = 345, BranchName = "סניף מרכזי", ActivityStatusID = 1 } } }
                 .Persist(RdTables.dt_BankBranch);
@@ -41,6 +43,8 @@ namespace NetHozlapCommon.Tests
             Assert.Equal("ערך rt_FinancialReceiptType", FinancialReceiptType.financialReceiptType[1]);
             Assert.Equal("בנק לאומי", SeizureHolders.seizureHolders[192]);
             Assert.Equal(new[] { 0 }, InformationSource.informationSource.Keys);
+            using (var db = new DataAccess())
+                Assert.Equal("4", db.ExecuteScalar("SELECT CaseCloseReasonID FROM rt_CaseCloseReason"));
 
             using (var city = new City(true))
             {
