@@ -93,11 +93,24 @@ namespace NetHozlapCommon.Tests
             dialogs.Clear();
             new BaseMotionPDFView_V2().CreateMotionPdfForEdit(73, 7);
             new BaseMotionPDFView_V2().CreateMotionPdfForEdit(46, 7);
-            timer.Dispose();
             Assert.Equal(2, dialogs.Count);
             Assert.Contains("כלים שלובים", dialogs[0]);
             Assert.Contains("רק חייב יכול להגיש בקשה זו", dialogs[1]);
             Assert.Single(JArray.Parse(File.ReadAllText(Path.Combine(dir, "acts.json"))));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is NetHozlapCommon.UImotion.UIOpenMotion.frmWait);
+
+            // A receiver's appointment (form 224) gives the debtor's name and identity number.
+            doc = new Document(PageSize.A4);
+            w = PdfWriter.GetInstance(doc, new FileStream(Path.Combine(dir, "pdf", "224.pdf"), FileMode.Create));
+            doc.Open();
+            doc.Add(new Paragraph("224"));
+            w.AddAnnotation(new TextField(w, new Rectangle(40, 786, 300, 800), "T18").GetTextField());
+            w.AddAnnotation(new TextField(w, new Rectangle(40, 770, 300, 784), "T19").GetTextField());
+            doc.Close();
+            new BaseMotionPDFView_V2().CreateMotionPdfForEdit(27, 7);
+            timer.Dispose();
+            fields = new PdfReader((string)JArray.Parse(File.ReadAllText(Path.Combine(dir, "acts.json"))).Last["DocPath"]).AcroFields;
+            Assert.Equal(new[] { "משה כהן", "012345678" }, new[] { "T18", "T19" }.Select(fields.GetField));
         }
     }
 }
