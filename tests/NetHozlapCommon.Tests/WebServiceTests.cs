@@ -87,10 +87,15 @@ namespace NetHozlapCommon.Tests
             using (var gz = new System.IO.Compression.GZipStream(File.Create(Path.Combine(inDir, "ev1.net.gz")), System.IO.Compression.CompressionMode.Compress))
             using (var w = new StreamWriter(gz))
                 w.Write(EventFile(lic, "ev1.net", EventXml(lic, "520001-01-24", "פתיחת תיק", 2000)));
+            // A file that opens with an XML declaration.
+            using (var gz = new System.IO.Compression.GZipStream(File.Create(Path.Combine(inDir, "ev2.net.gz")), System.IO.Compression.CompressionMode.Compress))
+            using (var w = new StreamWriter(gz))
+                w.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + EventFile("520009", "ev2.net", EventXml("520009", "520009-01-24", "הודעה", 2000)));
             using (StartService(9090))
             {
                 Task.EventTasks.ReadFiles(inDir, buf, arch);
                 Assert.Equal("פתיחת תיק", LocalRepository.GetEventsListUnread(lic).Single().Description);
+                Assert.Equal("הודעה", LocalRepository.GetEventsListUnread("520009").Single().Description);
                 Assert.True(LocalRepository.ExistNewCases(lic));
                 Assert.True(File.Exists(Path.Combine(arch, "ev1.net")));
                 Assert.Empty(Directory.GetFiles(inDir));
