@@ -184,6 +184,9 @@ namespace NetHozlapCommon.Tests
                 { 7, "input28=1000;input29=01/01/2024;input33=12;input22=600;input37=123" }, { 8, "input31=#1;input34=5;input28=1000;input29=01/01/2024" },
                 { 9, "input28=1000;input26=01/01/2024" }, { 10, "input28=1000;input1=01/01/2024;input6=01/01/2025" }, { 13, "input28=1000;input29=01/01/2024" } })
                 Assert.Contains("<DebtFundTypeID>" + t.Key + "</DebtFundTypeID>", Filed(int.Parse("399999" + t.Key), typeof(P502), t.Value, "סכום", Case).Single());
+            // A rule on an index (9): the index chosen, a rate and a linkage percent pass and go to the rule.
+            Assert.Contains("<IndexTableID>1</IndexTableID><LinkagePercent>100</LinkagePercent>",
+                Filed(39999913, typeof(P502), "input28=1000;input29=01/01/2024;input30=#9;input31=#1;input34=5;input32=100;input43=2", "סכום", Case).Single());
         }
 
         /// Resistance to a note or a claim (46-49): the motion's own message type, the court chosen.
