@@ -138,5 +138,43 @@ namespace NetHozlapCommon.Tests
             }
             finally { WebServiceTests.RestoreHome(); }
         }
+
+        /// A debtor whose city is not in the host's city list; the form's template missing: "send" tells so and sends nothing,
+        /// then with the template the case is sent.
+        [Fact]
+        public void SendStopsWithoutTheFormTemplate()
+        {
+            HostCase(5, 207);
+            var debtor = JObject.FromObject(Party("0", "משה", "כהן"));
+            debtor["CityId"] = "9999";
+            Table("hozlap_parties", Party("1", "דוד", "לוי"), debtor);
+            string template = Path.Combine(dir, "pdf", "207.pdf");
+            File.Move(template, template + ".away");
+            WebServiceTests.UseTempHomeWithCertificate();
+            try
+            {
+                using (WebServiceTests.StartService())
+                {
+                    int queued;
+                    using (var queue = new OpenCaseOut(true)) queued = queue.GetListOpenCaseForSendToHozlap().Count();
+                    var f = (Form)Activator.CreateInstance(typeof(Form207), 7);
+                    f.Show();
+                    WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
+                        d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
+                    Assert.False(f.IsDisposed);
+                    Assert.Contains("לא קיים בליגל", Find<Label>(f, "label7").Text);
+                    using (var queue = new OpenCaseOut(true)) Assert.Equal(queued, queue.GetListOpenCaseForSendToHozlap().Count());
+                    f.Close();
+
+                    File.Move(template + ".away", template);
+                    f = (Form)Activator.CreateInstance(typeof(Form207), 7);
+                    f.Show();
+                    WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
+                        d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
+                    Assert.True(f.IsDisposed);
+                }
+            }
+            finally { WebServiceTests.RestoreHome(); }
+        }
     }
 }
