@@ -143,6 +143,22 @@ namespace NetHozlapCommon.Tests
         }
 
         [Fact]
+        public void AddressPages_OpenForAPartyWhoseCityIsNotListed()
+        {
+            using (WebServiceTests.StartService())
+                // A city id the list no longer holds (the name is then matched), and a city name the list does not hold.
+                foreach (var city in new[] { new { Id = "9999", Name = "חיפה", Key = 4000 }, new { Id = "0", Name = "עכו", Key = 0 } })
+                {
+                    var parties = new[] { Party("1", "בנק", "הפועלים"), Party("0", "משה", "כהן") }.Select(JObject.FromObject).ToArray();
+                    foreach (var p in parties) { p["CityId"] = city.Id; p["City"] = city.Name; }
+                    Table("hozlap_parties", parties);
+                    foreach (var t in new[] { 1, 7, 11, 12, 13, 14, 56 })
+                        using (var f = new LayoutMotion(t, 7, "", 0f))
+                            Assert.Equal(t + ":" + city.Key, t + ":" + In(Pages(f)[0], t == 56 ? "input4" : "input6").SelectedKeyValueItem.Key);
+                }
+        }
+
+        [Fact]
         public void ProceedingPages_CheckTheDelayDatesAndTheCarNumber()
         {
             using (WebServiceTests.StartService())
