@@ -218,6 +218,11 @@ namespace NetHozlapCommon.Tests
         {
             foreach (int type in new[] { 59, 60 })
                 Assert.Contains("<InfoSourceID>5</InfoSourceID><InfoEntityType>1</InfoEntityType>", Filed(type, typeof(P213), "inputCodeGorem=#5", "לא נבחר אף גורם. חובה לבחור גורם .", Case).Single());
+            // A source given for a second information type is offered again, and chosen so, it is sent with that type.
+            new rt_SysTable { Rows = { new rt_SysTable.MessageTable { RowKey = 1, Value = "מידע על חשבונות" }, new rt_SysTable.MessageTable { RowKey = 2, Value = "מידע על נכסים" } } }.Persist(RdTables.rt_InfoEntityType);
+            new rt_InfoTypeToInfoSource { Rows = { new rt_InfoTypeToInfoSource.MessageTable { InfoSourceID = 5, InfoEntityType = 1, IsActive = 1 }, new rt_InfoTypeToInfoSource.MessageTable { InfoSourceID = 5, InfoEntityType = 2, IsActive = 1 } } }.Persist(RdTables.rt_InfoTypeToInfoSource);
+            foreach (int type in new[] { 59, 60 })
+                Assert.Contains("<InfoSourceID>5</InfoSourceID><InfoEntityType>2</InfoEntityType>", Filed(type, typeof(P213), "inputCodeGorem=#-5", "לא נבחר אף גורם. חובה לבחור גורם .", Case).Single());
         }
 
         /// Response to a task for the parties (73, the case's task chosen) and the warning delivery report (75).
