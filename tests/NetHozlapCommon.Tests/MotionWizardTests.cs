@@ -286,6 +286,9 @@ namespace NetHozlapCommon.Tests
                 var cancel = new LayoutMotion(19, 7, "", 0f);
                 var c = Page<MotionFilesUnionCancel>(cancel);
                 Assert.StartsWith("חובה להוסיף מספר תיק פרטני\n", cancel.ValidatePage(0));
+                // A new-style number too short for its number, month and year is refused.
+                In(c, "inputSunCase").Text = "4001";
+                Assert.StartsWith("מספר תיק פרטני לא חוקי\n", cancel.ValidatePage(0));
                 In(c, "inputSunCase").Text = "400001-03-22";
                 In(c, "input4").Text = "התיק נפרד";
                 Assert.Equal("", cancel.ValidatePage(0));
