@@ -143,6 +143,22 @@ namespace NetHozlapCommon.Tests
         }
 
         [Fact]
+        public void AddressPages_OpenForAPartyWhoseCityIsNotListed()
+        {
+            using (WebServiceTests.StartService())
+                // A city id the list no longer holds (the name is then matched), and a city name the list does not hold.
+                foreach (var city in new[] { new { Id = "9999", Name = "חיפה", Key = 4000 }, new { Id = "0", Name = "עכו", Key = 0 } })
+                {
+                    var parties = new[] { Party("1", "בנק", "הפועלים"), Party("0", "משה", "כהן") }.Select(JObject.FromObject).ToArray();
+                    foreach (var p in parties) { p["CityId"] = city.Id; p["City"] = city.Name; }
+                    Table("hozlap_parties", parties);
+                    foreach (var t in new[] { 1, 7, 11, 12, 13, 14, 56 })
+                        using (var f = new LayoutMotion(t, 7, "", 0f))
+                            Assert.Equal(t + ":" + city.Key, t + ":" + In(Pages(f)[0], t == 56 ? "input4" : "input6").SelectedKeyValueItem.Key);
+                }
+        }
+
+        [Fact]
         public void ProceedingPages_CheckTheDelayDatesAndTheCarNumber()
         {
             using (WebServiceTests.StartService())
@@ -270,6 +286,9 @@ namespace NetHozlapCommon.Tests
                 var cancel = new LayoutMotion(19, 7, "", 0f);
                 var c = Page<MotionFilesUnionCancel>(cancel);
                 Assert.StartsWith("חובה להוסיף מספר תיק פרטני\n", cancel.ValidatePage(0));
+                // A new-style number too short for its number, month and year is refused.
+                In(c, "inputSunCase").Text = "4001";
+                Assert.StartsWith("מספר תיק פרטני לא חוקי\n", cancel.ValidatePage(0));
                 In(c, "inputSunCase").Text = "400001-03-22";
                 In(c, "input4").Text = "התיק נפרד";
                 Assert.Equal("", cancel.ValidatePage(0));

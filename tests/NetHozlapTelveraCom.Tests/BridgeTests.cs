@@ -137,6 +137,7 @@ namespace NetHozlapTelveraCom.Tests
             AddEvent(++next, lic, other, "אזהרה", arrived.AddDays(1));
             int raised = 0;
             bridge.AfterFillNews += () => raised++;
+            Assert.Equal("", bridge.GetEventItemsByCaseNumber(cas));
 
             bridge.FillNews(lic);
             Assert.Equal(1, raised);
@@ -174,7 +175,7 @@ namespace NetHozlapTelveraCom.Tests
             AddEvent(ev, lic, cas, "פתיחת תיק", DateTime.Now);
             var row = Rows(bridge.GetEventPreview(lic, new[] { ev })).Single();
             Assert.Equal(ev.ToString(), row[0]);
-            Assert.Contains("כהן", row[1]);
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("כהן"), row[1]);
             Assert.Equal("OK", bridge.GetEntitiesByEventID(ev));
         }
 
@@ -200,10 +201,10 @@ namespace NetHozlapTelveraCom.Tests
             int ev = ++next, caseDbId = AddCase(lic, cas, ev);
             AddEvent(ev, lic, cas, "פתיחת תיק", DateTime.Now);
             LocalRepository.SaveEntity(typeof(ExecutionProceeding), new ExecutionProceeding { SourceCaseSequenceNum = "4242" }, ++next, 0, lic, ev, cas, "41", "4242");
-            Assert.Contains("הפועלים", bridge.GetCaseDetailPreview(lic, cas, 6));
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("הפועלים"), bridge.GetCaseDetailPreview(lic, cas, 6));
             Assert.Contains(">4242<", bridge.GetCaseDetailPreviewExecProc(lic, cas, "41", "4242"));
             Assert.Contains("123", bridge.GetCaseDetailPreviewAccountRow(lic, cas, caseDbId));
-            Assert.Contains("כהן", bridge.GetCaseDetailPreviewInformationRow(lic, cas, ev));
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("כהן"), bridge.GetCaseDetailPreviewInformationRow(lic, cas, ev));
         }
 
         /// Job 6: the licence server refuses the pairing of a station.
@@ -338,13 +339,14 @@ namespace NetHozlapTelveraCom.Tests
             Assert.Equal("SRC-61", Rows(bridge.GetOpenCaseResponseItems(lic, "SRC-61")).Single()[3]);
         }
 
-        /// Job 11: a zip in the city's range passes; one outside gets the message with the range; a city with no range takes any zip.
+        /// Job 11: a zip in the city's range passes; one outside, or none, gets the message with the range; a city with no range takes any zip.
         [Fact]
         public void ValidateZipcode()
         {
             new rt_CityZipCodeRange { Rows = { new rt_CityZipCodeRange.MessageTable { CityID = 4000, ZipCodeRangeMin = 3100000, ZipCodeRangeMax = 3199999 } } }.Persist(RdTables.rt_CityZipCodeRange);
             Assert.Equal("", bridge.ValidateZipcode("100071", "3100000", "חיפה", 4000));
             Assert.Equal("המיקוד 2400000 אינו תואם ליישוב חיפה. טווח המיקוד האפשרי ליישוב הוא: 3100000-3199999", bridge.ValidateZipcode("100071", "2400000", "חיפה", 4000));
+            Assert.StartsWith("המיקוד  אינו תואם", bridge.ValidateZipcode("100071", "", "חיפה", 4000));
             Assert.Equal("", bridge.ValidateZipcode("100071", "2400000", "עכו", 4001));
         }
 

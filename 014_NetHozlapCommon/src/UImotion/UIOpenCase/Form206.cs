@@ -360,7 +360,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 // "03-1234567".
                 vmForm206.Creditor.Add(new BaseOpenCaseCreditor
                 {
-                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name : "",
+                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "" : "",
                     Email = item.Value.MailBox,
                     NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                     NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,
@@ -378,7 +378,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             {
                 vmForm206.Debtors.Add(new BaseOpenCaseDebtor
                 {
-                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID).Name : "",
+                    City = !string.IsNullOrEmpty(item.Value.CityID) && this.ListCity.Count() != 0 ? this.ListCity.FirstOrDefault(m => m.Id.ToString() == item.Value.CityID)?.Name ?? "" : "",
                     Email = item.Value.MailBox,
                     NameFirst = string.IsNullOrEmpty(item.Value.LastName) ? "" : item.Value.FirstName,
                     NameLast = string.IsNullOrEmpty(item.Value.LastName) ? item.Value.FirstName : item.Value.LastName,
@@ -463,9 +463,12 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 }
                 else
                 {
-                    // When the 206 template is missing, the message is written to label7 and no
-                    // fill is done for this page.
+                    // When the 206 template is missing, the message is written to label7 and the
+                    // document is neither merged nor signed.
                     this.label7.Text = string.Format("הטופס המתאים לבקשה \"{0} \" לא קיים בליגל, נא להוריד טפסים בעזרת תוכנת ליגל.", NetHozlapCommon.Data.SysTable.CaseType.caseType.FirstOrDefault(m => m.Key == 1).Value);
+                    new HelperUIMotion().DeleteListTempFile(listPDF);
+                    tapi.Dispose();
+                    return;
                 }
 
                 listPDF.Add(dest);

@@ -45,7 +45,7 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
                 if (input35.SelectedKeyValueItem.Key == 0 && !Helper.validInt(input34.Text))
                     label8.Text = label8.Text + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 17).Value + " או " + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 18).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
 
-                if (input30.SelectedKeyValueItem.Key == 7 || input30.SelectedKeyValueItem.Key == 8 || (input30.SelectedKeyValueItem.Key == 10 && !Helper.validIntTwoDigits(input36.Text)))
+                if ((input30.SelectedKeyValueItem.Key == 7 || input30.SelectedKeyValueItem.Key == 8 || input30.SelectedKeyValueItem.Key == 10) && !Helper.validIntTwoDigits(input36.Text))
                     label8.Text = label8.Text + ErrorMessage.FieldName.FirstOrDefault(m => m.Key == 19).Value + " " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 1).Value + " או " + ErrorMessage.Message.FirstOrDefault(m => m.Key == 4).Value + "\n";
             }
 
@@ -122,10 +122,11 @@ namespace NetHozlapCommon.UImotion.UIOpenCase
             if (!ValidateVerdictCaseDetail())
                 label7.Text += ErrorMessage.ErorrPageName.FirstOrDefault(m => m.Key == 5).Value;
 
-            // Passes only when all three entry pages are back at their initial state and each list
-            // holds at least one entry.
+            // Passes only when all three entry pages are back at their initial state, each list
+            // holds at least one entry and the claim details are valid.
             if (ValidatePageCreditorEmpty() && ValidatePageDebtorEmpty() && ValidatePageDebtFundEmpty()
-                && ListBoxDebtFund.Count != 0 && ListBoxCreditors.Count != 0 && ListBoxDebtors.Count != 0)
+                && ListBoxDebtFund.Count != 0 && ListBoxCreditors.Count != 0 && ListBoxDebtors.Count != 0
+                && label2.Text == string.Empty)
                 return true;
             else
                 return false;

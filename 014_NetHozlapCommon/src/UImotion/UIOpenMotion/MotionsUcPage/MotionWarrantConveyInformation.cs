@@ -49,6 +49,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 // row's index is also the position of its source in the dictionary's enumeration.
                 // Every add, delete and clear updates both together.
                 listBoxDictionaryGorem.Remove(listBoxDictionaryGorem.ElementAt(listBoxCodeAgent.SelectedIndex).Key);
+                listBoxDictionaryGorem = new Dictionary<int, string>(listBoxDictionaryGorem);
                 listBoxCodeAgent.Items.RemoveAt(listBoxCodeAgent.SelectedIndex);
                 
             }
@@ -145,8 +146,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 catch (Exception)
                 {
                     // A source ID that appears a second time in the list gets a negated key, so
-                    // both rows can still be offered in the search input.
-                    listAccountAgentInformation.Add(-item.InfoSourceID, infovalue);
+                    // both rows can still be offered in the search input; a later occurrence of
+                    // the same ID replaces that entry.
+                    listAccountAgentInformation[-item.InfoSourceID] = infovalue;
                 }
             }
             return listAccountAgentInformation;
@@ -275,8 +277,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             {
                 obj.Message.MotionWarrantConveyInformation.InformationSources.Add(new Model.OpenMotion.BaseMotionWarrantConveyInformation.InformationEntity()
                 {
-                    InfoSourceID = item.Key.ToString(),
-                    InfoEntityType = listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key).InfoEntityTypeID.ToString(),
+                    InfoSourceID = Math.Abs(item.Key).ToString(),
+                    InfoEntityType = (item.Key < 0 ? listInfoSource.LastOrDefault(m => m.InfoSourceID == -item.Key) : listInfoSource.FirstOrDefault(m => m.InfoSourceID == item.Key)).InfoEntityTypeID.ToString(),
                     IsPermmitedToWinner = "1"
                 });
             }
