@@ -375,7 +375,7 @@ namespace NetHameshpatDll.Requests
 
                 StreamReader reader = new StreamReader(fsr);
 
-                string sBody = (string)(reader.ReadToEnd());
+                string sBody = reader.ReadToEnd();
 
                 fsr.Close();
 

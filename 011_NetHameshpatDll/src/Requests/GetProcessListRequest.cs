@@ -99,74 +99,74 @@ namespace NetHameshpatDll.Requests
             xmlDocument1.Load(filename);
             XmlNode documentElement = xmlDocument1.DocumentElement;
             XmlElement element1 = xmlDocument1.CreateElement("RequestHeader");
-            documentElement.AppendChild((XmlNode)element1);
+            documentElement.AppendChild(element1);
             XmlElement element2 = xmlDocument1.CreateElement("RequestId");
-            element1.AppendChild((XmlNode)element2);
+            element1.AppendChild(element2);
             XmlText textNode1 = xmlDocument1.CreateTextNode(this.RequestId.ToString());
-            element2.AppendChild((XmlNode)textNode1);
+            element2.AppendChild(textNode1);
             XmlElement element3 = xmlDocument1.CreateElement("UserType");
-            element1.AppendChild((XmlNode)element3);
+            element1.AppendChild(element3);
             XmlText textNode2 = xmlDocument1.CreateTextNode(this.UserType);
-            element3.AppendChild((XmlNode)textNode2);
+            element3.AppendChild(textNode2);
             XmlElement element4 = xmlDocument1.CreateElement("UserId");
-            element1.AppendChild((XmlNode)element4);
+            element1.AppendChild(element4);
             XmlText textNode3 = xmlDocument1.CreateTextNode(this.UserId);
-            element4.AppendChild((XmlNode)textNode3);
+            element4.AppendChild(textNode3);
             XmlElement element5 = xmlDocument1.CreateElement("RequestData");
-            documentElement.AppendChild((XmlNode)element5);
+            documentElement.AppendChild(element5);
             XmlElement element6 = xmlDocument1.CreateElement("CaseIdentification");
-            element5.AppendChild((XmlNode)element6);
+            element5.AppendChild(element6);
             // Only CaseType 0, 1 or 2 adds a child. Any other value leaves CaseIdentification
             // empty. Each branch calls ToString on its fields, so a null field throws
             // NullReferenceException.
             if (this.CaseType == 0)
             {
                 XmlElement element7 = xmlDocument1.CreateElement("CaseID");
-                element6.AppendChild((XmlNode)element7);
+                element6.AppendChild(element7);
                 XmlText textNode4 = xmlDocument1.CreateTextNode(this.CaseID.ToString());
-                element7.AppendChild((XmlNode)textNode4);
+                element7.AppendChild(textNode4);
             }
             if (this.CaseType == 1)
             {
                 XmlElement element7 = xmlDocument1.CreateElement("NewCaseIdentification");
-                element6.AppendChild((XmlNode)element7);
+                element6.AppendChild(element7);
                 XmlElement element8 = xmlDocument1.CreateElement("NumeratorGroupID");
-                element7.AppendChild((XmlNode)element8);
+                element7.AppendChild(element8);
                 XmlText textNode4 = xmlDocument1.CreateTextNode(this.NumeratorGroupID.ToString());
-                element8.AppendChild((XmlNode)textNode4);
+                element8.AppendChild(textNode4);
                 XmlElement element9 = xmlDocument1.CreateElement("CaseNumber");
-                element7.AppendChild((XmlNode)element9);
+                element7.AppendChild(element9);
                 XmlText textNode5 = xmlDocument1.CreateTextNode(this.CaseNumber.ToString());
-                element9.AppendChild((XmlNode)textNode5);
+                element9.AppendChild(textNode5);
                 XmlElement element10 = xmlDocument1.CreateElement("CaseMonth");
-                element7.AppendChild((XmlNode)element10);
+                element7.AppendChild(element10);
                 XmlText textNode6 = xmlDocument1.CreateTextNode(this.CaseMonth.ToString());
-                element10.AppendChild((XmlNode)textNode6);
+                element10.AppendChild(textNode6);
                 XmlElement element11 = xmlDocument1.CreateElement("CaseYear");
-                element7.AppendChild((XmlNode)element11);
+                element7.AppendChild(element11);
                 XmlText textNode7 = xmlDocument1.CreateTextNode(this.CaseYear.ToString());
-                element11.AppendChild((XmlNode)textNode7);
+                element11.AppendChild(textNode7);
             }
             if (this.CaseType == 2)
             {
                 XmlElement element7 = xmlDocument1.CreateElement("OldCaseIdentification");
-                element6.AppendChild((XmlNode)element7);
+                element6.AppendChild(element7);
                 XmlElement element8 = xmlDocument1.CreateElement("PreviousCourtID");
-                element7.AppendChild((XmlNode)element8);
+                element7.AppendChild(element8);
                 XmlText textNode4 = xmlDocument1.CreateTextNode(this.PreviousCourtID.ToString());
-                element8.AppendChild((XmlNode)textNode4);
+                element8.AppendChild(textNode4);
                 XmlElement element9 = xmlDocument1.CreateElement("PreviousCaseTypeID");
-                element7.AppendChild((XmlNode)element9);
+                element7.AppendChild(element9);
                 XmlText textNode5 = xmlDocument1.CreateTextNode(this.PreviousCaseTypeID.ToString());
-                element9.AppendChild((XmlNode)textNode5);
+                element9.AppendChild(textNode5);
                 XmlElement element10 = xmlDocument1.CreateElement("PreviousCaseYear");
-                element7.AppendChild((XmlNode)element10);
+                element7.AppendChild(element10);
                 XmlText textNode6 = xmlDocument1.CreateTextNode(this.PreviousCaseYear.ToString());
-                element10.AppendChild((XmlNode)textNode6);
+                element10.AppendChild(textNode6);
                 XmlElement element11 = xmlDocument1.CreateElement("PreviousCaseNumber");
-                element7.AppendChild((XmlNode)element11);
+                element7.AppendChild(element11);
                 XmlText textNode7 = xmlDocument1.CreateTextNode(this.PreviousCaseNumber.ToString());
-                element11.AppendChild((XmlNode)textNode7);
+                element11.AppendChild(textNode7);
             }
             xmlDocument1.Save(filename);
         }
@@ -239,7 +239,7 @@ namespace NetHameshpatDll.Requests
                 FileInfo fileInfo = new FileInfo(RequestFilePath);
                 long length = fileInfo.Length;
                 FileStream fileStream = new FileStream(RequestFilePath, FileMode.Open, FileAccess.Read);
-                string str1 = new StreamReader((Stream)fileStream).ReadToEnd();
+                string str1 = new StreamReader(fileStream).ReadToEnd();
                 fileStream.Close();
                 fileStream.Dispose();
                 // The proxy is created just before the call and released right after it, so the
@@ -249,7 +249,7 @@ namespace NetHameshpatDll.Requests
                 this.ClearWS();
                 Path.GetFileName(ResponseFilePath);
                 FileStream fileStream1 = new FileStream(ResponseFilePath, FileMode.Create);
-                StreamWriter streamWriter = new StreamWriter((Stream)fileStream1);
+                StreamWriter streamWriter = new StreamWriter(fileStream1);
                 streamWriter.Write(str2);
                 streamWriter.Close();
                 fileStream1.Close();
