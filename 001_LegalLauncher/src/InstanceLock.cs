@@ -3,7 +3,7 @@ using System.IO;
 namespace Legal.Launcher
 {
     /// <summary>
-    /// Mono mend: Mono's named Mutex is seen only inside one process, so the one-instance check holds a lock on the
+    /// On Mono, a named Mutex is seen only inside one process, so the one-instance check holds a lock on the
     /// file &lt;temp&gt;/&lt;name&gt;.lock instead (a file lock is seen by every process).
     /// </summary>
     internal sealed class InstanceLock
