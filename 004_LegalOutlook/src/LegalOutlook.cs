@@ -156,8 +156,7 @@ namespace LegalOutlook
                 // ribbon click handler. Set and ClearProjectError keep the VB Err state in step
                 // with the catch.
                 ProjectData.SetProjectError(E);
-                Exception exception = E;
-                Interaction.MsgBox("תוסף ליגל - שגיאת סרגל\r\n\r\n" + exception.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("תוסף ליגל - שגיאת סרגל\r\n\r\n" + E.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -463,8 +462,7 @@ namespace LegalOutlook
             catch (Exception E)
             {
                 ProjectData.SetProjectError(E);
-                Exception exception = E;
-                Interaction.MsgBox("תוסף ליגל - שגיאת סרגל\r\n\r\n" + exception.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("תוסף ליגל - שגיאת סרגל\r\n\r\n" + E.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -481,8 +479,7 @@ namespace LegalOutlook
             catch (Exception E)
             {
                 ProjectData.SetProjectError(E);
-                Exception exception = E;
-                Interaction.MsgBox("תוסף ליגל - שגיאת סרגל\r\n\r\n" + exception.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("תוסף ליגל - שגיאת סרגל\r\n\r\n" + E.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }

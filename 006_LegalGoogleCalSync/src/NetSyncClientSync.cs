@@ -492,8 +492,7 @@ namespace LegalGoogleCalSync
 				// Any failure from the fetch, the parse or the database update is only written to
 				// the console. Nothing is rethrown, so callers get no signal that the sync failed.
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				Console.WriteLine(e.Message);
+				Console.WriteLine(ex.Message);
 				ProjectData.ClearProjectError();
 			}
 

@@ -205,7 +205,6 @@ namespace LegalNetCourt
             catch (Exception e)
             {
                 ProjectData.SetProjectError(e);
-                Exception ex = e;
                 ProjectData.ClearProjectError();
             }
         }
@@ -299,7 +298,6 @@ namespace LegalNetCourt
             catch (Exception e)
             {
                 ProjectData.SetProjectError(e);
-                Exception ex = e;
                 Interaction.MsgBox("יצירת תיקיות קבצים נכשלה", MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
@@ -372,7 +370,6 @@ namespace LegalNetCourt
             catch (Exception e)
             {
                 ProjectData.SetProjectError(e);
-                Exception ex = e;
                 ProjectData.ClearProjectError();
             }
         }
@@ -474,8 +471,7 @@ namespace LegalNetCourt
             catch (Exception e)
             {
                 ProjectData.SetProjectError(e);
-                Exception ex = e;
-                Interaction.MsgBox("GetDataFromNetCourt, MasTelveraJumper.TelveraJumper" + "\r\n\r\n" + ex.Message, MsgBoxStyle.Exclamation, null);
+                Interaction.MsgBox("GetDataFromNetCourt, MasTelveraJumper.TelveraJumper" + "\r\n\r\n" + e.Message, MsgBoxStyle.Exclamation, null);
                 ProjectData.ClearProjectError();
                 return result;
             }
@@ -616,8 +612,7 @@ namespace LegalNetCourt
             catch (Exception e)
             {
                 ProjectData.SetProjectError(e);
-                Exception ex = e;
-                Interaction.MsgBox("GetDataFromNetCourt, MasTelveraJumper.TelveraJumper" + "\r\n\r\n" + ex.Message, MsgBoxStyle.Exclamation, null);
+                Interaction.MsgBox("GetDataFromNetCourt, MasTelveraJumper.TelveraJumper" + "\r\n\r\n" + e.Message, MsgBoxStyle.Exclamation, null);
                 TOJ = null;
                 ProjectData.ClearProjectError();
                 return TOJ;
@@ -654,8 +649,7 @@ namespace LegalNetCourt
                 catch (Exception e)
                 {
                     ProjectData.SetProjectError(e);
-                    Exception ex = e;
-                    Interaction.MsgBox("GetDataFromNetCourt, MasTelveraJumper.TelveraJumper" + "\r\n\r\n" + ex.Message, MsgBoxStyle.Exclamation, null);
+                    Interaction.MsgBox("GetDataFromNetCourt, MasTelveraJumper.TelveraJumper" + "\r\n\r\n" + e.Message, MsgBoxStyle.Exclamation, null);
                     ProjectData.ClearProjectError();
                     return result;
                 }
@@ -815,8 +809,7 @@ namespace LegalNetCourt
                     catch (Exception e)
                     {
                         ProjectData.SetProjectError(e);
-                        Exception ex = e;
-                        this.PUpdateBar("NetError:" + "Type=" + iType.ToString() + ex.Message);
+                        this.PUpdateBar("NetError:" + "Type=" + iType.ToString() + e.Message);
                         ProjectData.ClearProjectError();
                     }
                 }
