@@ -39,7 +39,7 @@ namespace NetHozlapCommon.Data.SysTableSchema
                         {
                             new InsertItem() { Field = "FinancialAssetTypeID", Value = row.FinancialAssetTypeID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric },
                             new InsertItem() { Field = "FinancialAssetTypeDesc", Value = row.FinancialAssetTypeDesc ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText },
-                            new InsertItem() { Field = "ShortSummery", Value =  row.ShortSummery == null ? "" : row.ShortSummery ?? string.Empty, DataType = BaseCommandItem.enmDataTypes.dtText },
+                            new InsertItem() { Field = "ShortSummery", Value =  row.ShortSummery == null ? "" : row.ShortSummery.ToString(), DataType = BaseCommandItem.enmDataTypes.dtText },
                         },
                     }.ToString();
 

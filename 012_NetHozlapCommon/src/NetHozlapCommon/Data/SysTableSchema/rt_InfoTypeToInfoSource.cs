@@ -36,9 +36,9 @@ namespace NetHozlapCommon.Data.SysTableSchema
                     strInsert.Items.Add(new InsertItem { Field = "InfoSourceID", Value = row.InfoSourceID.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "InfoEntityType", Value = row.InfoEntityType.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
                     strInsert.Items.Add(new InsertItem { Field = "Rate", Value = row.Rate.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
-                    strInsert.Items.Add(new InsertItem { Field = "BankID", Value = (string.IsNullOrEmpty(row.BankID) ? "" : row.BankID ?? string.Empty), DataType = BaseCommandItem.enmDataTypes.dtText });
-                    strInsert.Items.Add(new InsertItem { Field = "BranchID", Value = (string.IsNullOrEmpty(row.BranchID) ? "" : row.BranchID ?? string.Empty), DataType = BaseCommandItem.enmDataTypes.dtText });
-                    strInsert.Items.Add(new InsertItem { Field = "AccountID", Value = (string.IsNullOrEmpty(row.AccountID) ? "" : row.AccountID ?? string.Empty), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "BankID", Value = (string.IsNullOrEmpty(row.BankID) ? "" : row.BankID.ToString()), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "BranchID", Value = (string.IsNullOrEmpty(row.BranchID) ? "" : row.BranchID.ToString()), DataType = BaseCommandItem.enmDataTypes.dtText });
+                    strInsert.Items.Add(new InsertItem { Field = "AccountID", Value = (string.IsNullOrEmpty(row.AccountID) ? "" : row.AccountID.ToString()), DataType = BaseCommandItem.enmDataTypes.dtText });
                     strInsert.Items.Add(new InsertItem { Field = "IsActive", Value = row.IsActive.ToString(), DataType = BaseCommandItem.enmDataTypes.dtNumeric });
 
                     Console.Write("\r{0}/{1}\t{2}", intCount.ToString(), Rows.Count.ToString(), tableName.ToString());

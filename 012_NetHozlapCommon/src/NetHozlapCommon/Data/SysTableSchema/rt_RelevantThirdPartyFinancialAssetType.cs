@@ -44,7 +44,7 @@ using System.Xml.Serialization;
 					{
 						Items = {
 						new InsertItem(){Field="RowKey",Value=row.RowKey ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText},
-						new InsertItem(){Field="Value",Value=row.Value==null?"":row.Value ?? string.Empty, DataType= BaseCommandItem.enmDataTypes.dtText}										
+						new InsertItem(){Field="Value",Value=row.Value==null?"":row.Value.ToString(), DataType= BaseCommandItem.enmDataTypes.dtText}										
 						}
 					}.ToString();
 
