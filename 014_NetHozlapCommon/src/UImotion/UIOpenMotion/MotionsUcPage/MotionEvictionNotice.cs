@@ -215,8 +215,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // A non-zero CityID missing from ListCity leaves input6 as its text set it above.
             if (debtor.CityID != 0)
             {
-                if (ListCity.FirstOrDefault(m => m.Id == debtor.CityID) != null)
-                    input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Id, ListCity.FirstOrDefault(m => m.Id == debtor.CityID).Name);
+                var cityById = ListCity.FirstOrDefault(m => m.Id == debtor.CityID);
+                if (cityById != null)
+                    input6.SelectedKeyValueItem = new KeyValuePair<int, string>(cityById.Id, cityById.Name);
             }
             else
                 if (debtor.City == "ראשון לציו")
@@ -224,8 +225,12 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
                 input6.SelectedKeyValueItem = new KeyValuePair<int, string>(8300, ListCity.FirstOrDefault(m => m.Id == 8300).Name);
                 input6.Text = "ראשון לציון";
             }
-            else if (ListCity.FirstOrDefault(m => m.Name == debtor.City) != null)
-                input6.SelectedKeyValueItem = new KeyValuePair<int, string>(ListCity.FirstOrDefault(m => m.Name == debtor.City).Id, ListCity.FirstOrDefault(m => m.Name == debtor.City).Name);
+            else
+            {
+                var cityByName = ListCity.FirstOrDefault(m => m.Name == debtor.City);
+                if (cityByName != null)
+                    input6.SelectedKeyValueItem = new KeyValuePair<int, string>(cityByName.Id, cityByName.Name);
+            }
         }
 
         private void checkBox4_CheckedChanged(object sender, EventArgs e)
