@@ -70,6 +70,10 @@ namespace NetHozlapCommon.Tests
 
         static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
+        /// Presses "send" and picks the signing certificate when asked for it.
+        static void PressSend(Form f) => WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
+            d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
+
         /// The creditor page refuses an empty first name, a bad ID and a bad zip with the form's messages, and adds a good creditor.
         static void CreditorPageValidates(Form form)
         {
@@ -115,8 +119,7 @@ namespace NetHozlapCommon.Tests
                     var f = (Form)Activator.CreateInstance(formType, 7);
                     Assert.Equal("", Find<Label>(f, "label7").Text);
                     f.Show();
-                    WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
-                        d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
+                    PressSend(f);
                     Assert.True(f.IsDisposed);
                 }
                 var act = JArray.Parse(File.ReadAllText(Path.Combine(dir, "acts.json"))).Single();
@@ -159,8 +162,7 @@ namespace NetHozlapCommon.Tests
                     using (var queue = new OpenCaseOut(true)) queued = queue.GetListOpenCaseForSendToHozlap().Count();
                     var f = (Form)Activator.CreateInstance(typeof(Form207), 7);
                     f.Show();
-                    WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
-                        d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
+                    PressSend(f);
                     Assert.False(f.IsDisposed);
                     Assert.Contains("לא קיים בליגל", Find<Label>(f, "label7").Text);
                     using (var queue = new OpenCaseOut(true)) Assert.Equal(queued, queue.GetListOpenCaseForSendToHozlap().Count());
@@ -169,8 +171,7 @@ namespace NetHozlapCommon.Tests
                     File.Move(template + ".away", template);
                     f = (Form)Activator.CreateInstance(typeof(Form207), 7);
                     f.Show();
-                    WebServiceTests.WithDialogs(() => Find<Button>(f, "btnSendPdf").PerformClick(),
-                        d => { if (d.Name == "X509Certificate2Picker") Find<Button>(d, "ok").PerformClick(); });
+                    PressSend(f);
                     Assert.True(f.IsDisposed);
                 }
             }
