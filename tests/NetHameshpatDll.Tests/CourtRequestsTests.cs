@@ -60,13 +60,17 @@ public class CourtRequestsTests
         Assert.StartsWith("%PDF", File.ReadAllText(saved));
 
         var caseFee = new CaseFeeCalculateRequest(1, 2, 3, 4, 5000, DateTime.Today, 0);
-        Assert.True(new NetMishpatDataAdaptor().Fill(caseFee));
+        var feeAdaptor = new NetMishpatDataAdaptor();
+        Assert.True(feeAdaptor.Fill(caseFee));
         Assert.Equal(1350, caseFee.Res.Sum);
         Assert.True(caseFee.Res.IsSecondHalfFeeExist);
+        // The source id goes out as the caller set it.
+        Assert.Contains("<SourceID>0</SourceID>", File.ReadAllText(feeAdaptor.RequestPath));
 
         var motionFee = new MotionFeeCalculateRequest(1, 2, 3, 4, true, DateTime.Today, 0);
-        Assert.True(new NetMishpatDataAdaptor().Fill(motionFee));
+        Assert.True(feeAdaptor.Fill(motionFee));
         Assert.Equal(420, motionFee.Res.Sum);
+        Assert.Contains("<SourceID>0</SourceID>", File.ReadAllText(feeAdaptor.RequestPath));
 
         var law = new LawClause().GetLawClauseByID(1).Single();
         Assert.Equal("הגדרות", law.LawClauseDesc);

@@ -134,9 +134,6 @@ namespace NetHameshpatDll.Requests
             text = xdoc.CreateTextNode(this.CalcDate.ToString("dd-MM-yyyy"));
             CalcDate.AppendChild(text);
 
-            // SourceID is raised by one each time the file is built, so building twice from the
-            // same object sends a value two higher than the one passed in.
-            this.SourceID++;
             XmlElement SourceID = xdoc.CreateElement("SourceID");
             RequestData.AppendChild(SourceID);
             text = xdoc.CreateTextNode(this.SourceID.ToString());

@@ -120,10 +120,6 @@ namespace NetHameshpatDll.Requests
             T_1 = xmlDoc.CreateTextNode(CalcDate.ToString("dd-MM-yyyy"));
             el_calcdate.AppendChild(T_1);
 
-            // SourceID is incremented on the object itself, so each build sends a value one higher
-            // than the last. For example, a SourceID of 3 is sent as 4, and a second build sends
-            // 5.
-            SourceID++;
             XmlElement el_sourceid = xmlDoc.CreateElement("SourceID");
             el_data.AppendChild(el_sourceid);
             T_1 = xmlDoc.CreateTextNode(SourceID.ToString());
