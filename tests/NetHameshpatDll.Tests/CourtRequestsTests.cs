@@ -58,6 +58,10 @@ public class CourtRequestsTests
         Assert.Equal("כתב תביעה 188065094", document.Res.DocumentList.Single().DocumentOriginName);
         string saved = document.Res.SaveAs(TestEnv.Root, document.Res.DocumentList[0]);
         Assert.StartsWith("%PDF", File.ReadAllText(saved));
+        // Envelopes that follow one another are each read.
+        var attachments = new DocumentRequest(188065200);
+        Assert.True(new NetMishpatDataAdaptor().Fill(attachments));
+        Assert.Equal(new[] { "נספח א", "נספח ב" }, attachments.Res.DocumentList.Select(d => d.DocumentOriginName));
 
         var caseFee = new CaseFeeCalculateRequest(1, 2, 3, 4, 5000, DateTime.Today, 0);
         var feeAdaptor = new NetMishpatDataAdaptor();

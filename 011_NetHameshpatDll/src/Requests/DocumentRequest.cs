@@ -421,9 +421,8 @@ namespace NetHameshpatDll.Requests
                             // d is never null here, so every envelope is added even when none of
                             // its fields matched.
                             if (d != null) Res.DocumentList.Add(d);
-                            // Steps past the closing DocumentEnvelope tag before the outer loop
-                            // reads on.
-                            reader.Read();
+                            // The outer loop's next read steps past the closing DocumentEnvelope
+                            // tag, so an envelope right after this one is still read.
                             break;
                     }
                 }
