@@ -62,6 +62,8 @@ public class CourtRequestsTests
         var attachments = new DocumentRequest(188065200);
         Assert.True(new NetMishpatDataAdaptor().Fill(attachments));
         Assert.Equal(new[] { "נספח א", "נספח ב" }, attachments.Res.DocumentList.Select(d => d.DocumentOriginName));
+        Assert.Equal(new[] { "חבילה 1", "חבילה 2" }, attachments.Res.DocumentList.Select(d => d.SignaturePackage));
+        Assert.Equal(new[] { "2018-06-09T10:00:00", "2018-06-10T11:00:00" }, attachments.Res.DocumentList.Select(d => d.DocumentCreationDate));
 
         var caseFee = new CaseFeeCalculateRequest(1, 2, 3, 4, 5000, DateTime.Today, 0);
         var feeAdaptor = new NetMishpatDataAdaptor();

@@ -373,10 +373,7 @@ namespace NetHameshpatDll.Requests
                                             reader.Read();
                                             if (reader.NodeType != XmlNodeType.Text)
                                                 break;
-                                            // The creation date is stored in SignaturePackage, so
-                                            // when both elements are present the value read last
-                                            // is the one kept.
-                                            d.SignaturePackage = reader.Value;
+                                            d.DocumentCreationDate = reader.Value;
                                             break;
 
                                         case "documentcontent":

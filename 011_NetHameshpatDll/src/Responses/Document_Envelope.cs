@@ -4,7 +4,7 @@ namespace NetHameshpatDll.Responses
     public class Document_Envelope
     {
         public string SignaturePackage, Signature, SignedInfo, SignatureValue, KeyInfo, Object;
-        public string DocumentOriginName, DocumentExtension, DocumentContent;
+        public string DocumentOriginName, DocumentExtension, DocumentCreationDate, DocumentContent;
         public string Certificate, Subject, Issuer, CertBase64;
     }
 }
