@@ -224,8 +224,8 @@ namespace NetHameshpatDll
             var oCert = new CertificateClass();
             // This may return null. The requests are then sent with no client certificate.
             var X509CertificateObj = oCert.GetCertificateTelveraFile();
-            // The endpoint assigned here replaces the proxy's default Url for every call below.
-            ws.Url = "https://ngcs-test.court.gov.il/NGCS.GeneralServices.ExternalServices/SystemTables.asmx";
+            // Every call below goes to the configured SystemTables service.
+            ws.Url = Properties.Settings.Default.NetHameshpatDll_WSSystemTableRequest_SystemTables;
             Thread.Sleep(1500);
             if (X509CertificateObj != null)
             {

@@ -43,16 +43,24 @@ public class ReferenceTablesTests
             con.Open();
             Assert.Equal(new[] { 3, 2 }, new[] { "", " WHERE LawClauseExpireDate IS NULL" }.Select(w => System.Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM rt_LawClause" + w, con).ExecuteScalar())));
         }
-        // Read directly, a field missing or empty in one row does not take the row before's value or lose the next field.
-        var clauses = new NetHameshpatDll.Requests.LawClause().GetLawClauseByID(2);
-        Assert.Equal(new[] { "", "א", "" }, clauses.Select(c => c.LawSubClause));
-        Assert.Equal(new[] { "", "2099-12-31T00:00:00", "" }, clauses.Select(c => c.LawClauseExpireDate));
-        Assert.Equal("2000-01-01T00:00:00", clauses[0].LawClauseStartDate);
+        // From here on the calls go to the configured SystemTables service, with no redirect to the stand-in.
+        var settings = NetHameshpatDll.Properties.Settings.Default;
+        settings["NetHameshpatDll_WSSystemTableRequest_SystemTables"] = TestEnv.CourtUrl + "SystemTables.asmx";
+        settings.CourtServerUrl = "";
+        try
+        {
+            // Read directly, a field missing or empty in one row does not take the row before's value or lose the next field.
+            var clauses = new NetHameshpatDll.Requests.LawClause().GetLawClauseByID(2);
+            Assert.Equal(new[] { "", "א", "" }, clauses.Select(c => c.LawSubClause));
+            Assert.Equal(new[] { "", "2099-12-31T00:00:00", "" }, clauses.Select(c => c.LawClauseExpireDate));
+            Assert.Equal("2000-01-01T00:00:00", clauses[0].LawClauseStartDate);
 
-        // A second update replaces the rows instead of adding to them.
-        var form = new ProgressBarForm();
-        form.Show();
-        form.UpdateTablesFun();
-        Assert.Equal(counts, RowCounts());
+            // A second update replaces the rows instead of adding to them.
+            var form = new ProgressBarForm();
+            form.Show();
+            form.UpdateTablesFun();
+            Assert.Equal(counts, RowCounts());
+        }
+        finally { settings.CourtServerUrl = TestEnv.CourtUrl; }
     }
 }

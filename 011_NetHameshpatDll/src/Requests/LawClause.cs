@@ -78,9 +78,8 @@ namespace NetHameshpatDll.Requests
 
             SystemTables st = new SystemTables();
 
-            // This always goes to the test host over http with no client certificate, whatever the
-            // demo setting is.
-            st.Url = "http://ngcs-test.court.gov.il/NGCS.GeneralServices.ExternalServices/SystemTables.asmx";
+            // The configured SystemTables service, with no client certificate.
+            st.Url = Properties.Settings.Default.NetHameshpatDll_WSSystemTableRequest_SystemTables;
 
             string Ret = st.GetSystemTable(Data);
 
