@@ -30,9 +30,6 @@ namespace NetHameshpatDll.Requests
             // create a web request to the URL of the web service
             HttpWebRequest webRequest = CreateWebRequest(tempUrl, tempSoapAction);
 
-            // insert the SOAP XML into the webrequest
-            InsertSoapEnvelopeIntoWebRequest(soapEnvelopeXml, webRequest);
-
             string soapResult;
 
             // attach certificate to the request in order to authenticate for the webService if necessary
@@ -47,6 +44,11 @@ namespace NetHameshpatDll.Requests
             // every other HTTP connection this process opens afterwards.
             System.Net.ServicePointManager.Expect100Continue = true;
             System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+
+            // insert the SOAP XML into the webrequest; this opens the connection, so it comes
+            // after the certificate and the protocol are set
+            InsertSoapEnvelopeIntoWebRequest(soapEnvelopeXml, webRequest);
+
             // get the response from the webservice, and wait for it
             using (WebResponse webResponse = webRequest.GetResponse())
             {
