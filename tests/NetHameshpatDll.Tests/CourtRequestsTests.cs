@@ -58,15 +58,25 @@ public class CourtRequestsTests
         Assert.Equal("כתב תביעה 188065094", document.Res.DocumentList.Single().DocumentOriginName);
         string saved = document.Res.SaveAs(TestEnv.Root, document.Res.DocumentList[0]);
         Assert.StartsWith("%PDF", File.ReadAllText(saved));
+        // Envelopes that follow one another are each read.
+        var attachments = new DocumentRequest(188065200);
+        Assert.True(new NetMishpatDataAdaptor().Fill(attachments));
+        Assert.Equal(new[] { "נספח א", "נספח ב" }, attachments.Res.DocumentList.Select(d => d.DocumentOriginName));
+        Assert.Equal(new[] { "חבילה 1", "חבילה 2" }, attachments.Res.DocumentList.Select(d => d.SignaturePackage));
+        Assert.Equal(new[] { "2018-06-09T10:00:00", "2018-06-10T11:00:00" }, attachments.Res.DocumentList.Select(d => d.DocumentCreationDate));
 
         var caseFee = new CaseFeeCalculateRequest(1, 2, 3, 4, 5000, DateTime.Today, 0);
-        Assert.True(new NetMishpatDataAdaptor().Fill(caseFee));
+        var feeAdaptor = new NetMishpatDataAdaptor();
+        Assert.True(feeAdaptor.Fill(caseFee));
         Assert.Equal(1350, caseFee.Res.Sum);
         Assert.True(caseFee.Res.IsSecondHalfFeeExist);
+        // The source id goes out as the caller set it.
+        Assert.Contains("<SourceID>0</SourceID>", File.ReadAllText(feeAdaptor.RequestPath));
 
         var motionFee = new MotionFeeCalculateRequest(1, 2, 3, 4, true, DateTime.Today, 0);
-        Assert.True(new NetMishpatDataAdaptor().Fill(motionFee));
+        Assert.True(feeAdaptor.Fill(motionFee));
         Assert.Equal(420, motionFee.Res.Sum);
+        Assert.Contains("<SourceID>0</SourceID>", File.ReadAllText(feeAdaptor.RequestPath));
 
         var law = new LawClause().GetLawClauseByID(1).Single();
         Assert.Equal("הגדרות", law.LawClauseDesc);

@@ -373,10 +373,7 @@ namespace NetHameshpatDll.Requests
                                             reader.Read();
                                             if (reader.NodeType != XmlNodeType.Text)
                                                 break;
-                                            // The creation date is stored in SignaturePackage, so
-                                            // when both elements are present the value read last
-                                            // is the one kept.
-                                            d.SignaturePackage = reader.Value;
+                                            d.DocumentCreationDate = reader.Value;
                                             break;
 
                                         case "documentcontent":
@@ -421,9 +418,8 @@ namespace NetHameshpatDll.Requests
                             // d is never null here, so every envelope is added even when none of
                             // its fields matched.
                             if (d != null) Res.DocumentList.Add(d);
-                            // Steps past the closing DocumentEnvelope tag before the outer loop
-                            // reads on.
-                            reader.Read();
+                            // The outer loop's next read steps past the closing DocumentEnvelope
+                            // tag, so an envelope right after this one is still read.
                             break;
                     }
                 }
