@@ -407,6 +407,12 @@ namespace NetHozlapCommon.Tests
                 Assert.Contains("<StreetAndBuilding>ויצמן 5</StreetAndBuilding>", xml);
                 Assert.Contains("<IsStreetAndBuildingChanged>1</IsStreetAndBuildingChanged>", xml);
                 Assert.Contains("<IsFirstNameChanged>0</IsFirstNameChanged>", xml);
+                // A case with only a creditor or only a debtor on record still opens the page.
+                foreach (var party in new[] { Party("1", "בנק", "הפועלים"), Party("0", "משה", "כהן") })
+                {
+                    Table("hozlap_parties", party);
+                    Page<MotionChangeFactorDetailsNotRep>(new LayoutMotion(56, 7, "", 0f));
+                }
             }
         }
     }

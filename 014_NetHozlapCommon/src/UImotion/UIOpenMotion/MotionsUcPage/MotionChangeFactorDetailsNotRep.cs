@@ -242,8 +242,8 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             ListDebtor = debtor;
             SetCreditorDebtorToInput();
 
-            Creditor = creditor.First();
-            Debtor = debtor.First();
+            Creditor = creditor.FirstOrDefault() ?? new TelveraCaseParty();
+            Debtor = debtor.FirstOrDefault() ?? new TelveraCaseParty();
 
             if (this.radioButton1.Checked)
             {
@@ -279,9 +279,9 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // Keyed by OrdinalNumber, the same key GetCreditorDebtor returns and the list-change
             // handlers look up.
             this.inputCreditor1.SelectedKeyValueItem =
-                new KeyValuePair<int, string>(ListCreditor.First().OrdinalNumber, inputCreditor1.Text);
+                new KeyValuePair<int, string>(ListCreditor.Count() == 0 ? 0 : ListCreditor.First().OrdinalNumber, inputCreditor1.Text);
             this.inputDebtor2.SelectedKeyValueItem = new KeyValuePair<int, string>(
-                ListDebtor.First().OrdinalNumber,
+                ListDebtor.Count() == 0 ? 0 : ListDebtor.First().OrdinalNumber,
                 inputDebtor2.Text);
         }
 
