@@ -253,6 +253,11 @@ namespace NetHozlapCommon.Tests
                 string signedXml = null;
                 WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(pdf), answer);
                 Assert.Contains("SignatureValue", signedXml);
+                // A TIFF is signed as a TIFF.
+                string tif = Path.Combine(Data, "scan.tif");
+                File.WriteAllBytes(tif, new byte[] { 0x49, 0x49, 0x2A, 0 });
+                WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(tif), answer);
+                Assert.Contains(">tif</DocumentExtension>", signedXml);
             }
             finally { RestoreHome(); opener.Dispose(); }
         }

@@ -680,12 +680,14 @@ namespace NetHozlapCommon.DocSign
 
             if (!fi.Exists) return null;
 
-            // Every accepted input goes to a uniquely named temp file with a .pdf extension. The
-            // original file is never signed or deleted in place.
+            // Every accepted input goes to a uniquely named temp file: a copied PDF or TIFF keeps its
+            // own extension, a converted file gets .pdf. The original file is never signed or
+            // deleted in place.
             string targetFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".pdf");
 
             if (fi.Extension.ToLower() == ".tiff" | fi.Extension.ToLower() == ".tif" | fi.Extension.ToLower() == ".pdf")
             {
+                targetFile = Path.ChangeExtension(targetFile, fi.Extension.ToLower());
                 FileIO.CopyFileSafe(sourceFile, targetFile);
             }
             else if (fi.Extension.ToLower() == ".jpg" || fi.Extension.ToLower() == ".png" || fi.Extension.ToLower() == ".jpeg")
@@ -922,13 +924,12 @@ namespace NetHozlapCommon.DocSign
             xmlWriter.WriteStartElement("Object");
             xmlWriter.WriteAttributeString("Id", "SignedDoc");
             xmlWriter.WriteStartElement("DocumentOriginName", "");
-            // sourceFile is always the temp copy named with a Guid plus ".pdf", so this name is a
-            // Guid string rather than the user's file name.
+            // sourceFile is always the temp copy named with a Guid, so this name is a Guid string
+            // rather than the user's file name.
             xmlWriter.WriteString(sourceFile.Name.Substring(0, sourceFile.Name.LastIndexOf(".")));
             xmlWriter.WriteEndElement();
             xmlWriter.WriteStartElement("DocumentExtension", "");
-            // The temp copy always has a ".pdf" extension, even when the source was a .tif or
-            // .tiff copied unchanged. So this element reads "pdf" for TIFF input too.
+            // The temp copy of a .tif or .tiff keeps that extension; a converted file is a ".pdf".
             xmlWriter.WriteString(sourceFile.Extension.Substring(1).ToLower());
             xmlWriter.WriteEndElement();
             xmlWriter.WriteStartElement("DocumentCreationDate", "");
