@@ -111,6 +111,11 @@ namespace NetHozlapCommon.Tests
             timer.Dispose();
             fields = new PdfReader((string)JArray.Parse(File.ReadAllText(Path.Combine(dir, "acts.json"))).Last["DocPath"]).AcroFields;
             Assert.Equal(new[] { "משה כהן", "012345678" }, new[] { "T18", "T19" }.Select(fields.GetField));
+
+            // The older seizure-at-holders form: the lawyer's one-digit account fails the bank check, so no direct debit is declared.
+            using (var rep = new Data.TelveraRepository())
+                Assert.False(((ObroRix.ViewModel.P300)new PDFMotionView.Motions.MotionThirdPartySeizure().InsertPdfP300(new UImotion.UIOpenMotion.UIModelMotion { CurrentCase = rep.GetTelveraHozalpCases(7).First(),
+                    Creditor = rep.GetTelveraHozalpCaseParties(7, true).First(), Debtor = rep.GetTelveraHozalpCaseParties(7, false).First(), AttorneyPower = rep.GetTelveraAttorneyPower(7) })).IsDirectDebitAuthorization);
         }
     }
 }

@@ -41,11 +41,9 @@ namespace NetHozlapCommon.PDFMotionView.Motions
                 // BankBranchId as it is.
                 currentViewModel.BankBranchId = Helper.nzInt(model.AttorneyPower.BankBranchId).ToString();
                 currentViewModel.AccountNumber = model.AttorneyPower.BankAccountNum;
+                currentViewModel.IsDirectDebitAuthorization = true;
             }
             currentViewModel.Signature = string.Empty;
-            // The direct-debit flag is set even when the bank guard fails and no bank details were
-            // filled.
-            currentViewModel.IsDirectDebitAuthorization = true;
 
 
             return currentViewModel;
