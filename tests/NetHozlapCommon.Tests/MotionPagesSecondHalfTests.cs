@@ -206,8 +206,8 @@ namespace NetHozlapCommon.Tests
         public void ReceivershipAndSettlement()
         {
             Assert.Contains("<WarningDate>2024-01-01T00:00:00</WarningDate>", Filed(50, typeof(P405), "input2=01/01/2024;input1=נימוק", "", Case).Single());
-            Assert.Contains("<CarNumber>1234567</CarNumber><PurchaseAuthenticationTypeID>1</PurchaseAuthenticationTypeID><PurchaserIdentificationNumber>000000018",
-                Filed(52, typeof(P227), "input5=1234567;input2=דוד;input3=לוי;input4=000000018;input1=נימוק", "חסר מספר רכב.", "1234567").Single());
+            Assert.Contains("<CarNumber>1234567</CarNumber><CarType>2</CarType><PurchaseAuthenticationTypeID>1</PurchaseAuthenticationTypeID><PurchaserIdentificationNumber>000000018",
+                Filed(52, typeof(P227), "input5=1234567;input7=#2;input2=דוד;input3=לוי;input4=000000018;input1=נימוק", "חסר מספר רכב.", "1234567").Single());
             Assert.Contains("<CarNumber>1234567</CarNumber>", Filed(53, typeof(P226), "input2=1234567;input3=נימוק", "חובה להוסיף מספר רכב.", "1234567").Single());
             Assert.Contains("<CarNumber>1234567</CarNumber>", Filed(54, typeof(P229), "input2=1234567;input3=נימוק", "חובה להוסיף מספר רכב.", "1234567").Single());
         }

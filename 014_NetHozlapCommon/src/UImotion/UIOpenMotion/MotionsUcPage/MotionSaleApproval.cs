@@ -99,6 +99,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             obj.Message.MotionDetailsMotionDetailsSaleApproval = new BaseMotionSaleApproval
             {
                 CarNumber = input5.Text,
+                CarType = input7.SelectedKeyValueItem.Key,
                 PurchaseAuthenticationTypeID = input6.SelectedKeyValueItem.Key.ToString(),
                 PurchaserFirstName = input2.Text,
                 PurchaserLastName = input3.Text,

@@ -10,6 +10,8 @@ namespace NetHozlapCommon.Model.OpenMotion
     {
         public string CarNumber { get; set; }
 
+        public int CarType { get; set; }
+
         public String PurchaseAuthenticationTypeID { get; set; }
 
         public String PurchaserIdentificationNumber { get; set; }
