@@ -381,6 +381,10 @@ namespace NetHozlapCommon.Tests
                 In(o, "input2").Text = "מניות";
                 other.ValidatePage(0);
                 Assert.Contains("<OtherAssetTypeID>3</OtherAssetTypeID>", o.GetXmlMotionDetailsOtherAssetOfficialReceiver(new BaseOpenMotion()).Single());
+                // An attached proof of delivery (document type 213) ticks the form's proof of delivery, not its before-warning box.
+                var docs = new AttachDocs { AttachDoc = { { 1, new TelveraRepository.AttachMotionDoc { DocTypeHozlap = 213 } } } };
+                var p224 = (ObroRix.ViewModel.P224)o.InsertPdfP224_Other(new ObroRix.ViewModel.BaseMotion(), new UIModelMotion { AttorneyPower = new TelveraRepository.TelveraAttorneyPower() }, docs, 1);
+                Assert.Equal(new[] { true, false }, new[] { p224.IsProofOfDelivery, p224.IsBeforeWarning });
             }
         }
 

@@ -155,7 +155,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             }
             // Each flag is true when at least one attached document has the given type.
             model.IsMortgage = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 271).ToList().Count > 0;
-            model.IsProofOfDelivery = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 249).ToList().Count > 0;
+            model.IsProofOfDelivery = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 213).ToList().Count > 0;
             model.IsDepositionCreditor = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 50).ToList().Count > 0;
             model.IsRecentStatement = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 294).ToList().Count > 0;
             model.IsLetterCommitmentCreditor = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 297).ToList().Count > 0;

@@ -106,7 +106,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
 
 
             p224.IsMortgage = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 271).ToList().Count > 0;
-            p224.IsProofOfDelivery = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 249).ToList().Count > 0;
+            p224.IsProofOfDelivery = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 213).ToList().Count > 0;
             p224.IsDepositionCreditor = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 50).ToList().Count > 0;
             p224.IsRecentStatement = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 294).ToList().Count > 0;
             p224.IsLetterCommitmentCreditor = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 297).ToList().Count > 0;

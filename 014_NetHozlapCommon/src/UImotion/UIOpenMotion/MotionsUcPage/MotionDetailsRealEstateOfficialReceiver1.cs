@@ -143,7 +143,7 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             // Each flag is true when at least one attached document has the given DocTypeHozlap
             // code.
             obj.IsMortgage = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 271).ToList().Count > 0 ? true : false;
-            obj.IsProofOfDelivery = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 249).ToList().Count > 0 ? true : false;
+            obj.IsProofOfDelivery = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 213).ToList().Count > 0 ? true : false;
             obj.IsDepositionCreditor = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 50).ToList().Count > 0 ? true : false;
             obj.IsRecentStatement = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 294).ToList().Count > 0 ? true : false;
             obj.IsLetterCommitmentCreditor = attachDocs.AttachDoc.Where(m => m.Value.DocTypeHozlap == 297).ToList().Count > 0 ? true : false;
