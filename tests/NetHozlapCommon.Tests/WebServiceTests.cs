@@ -258,6 +258,10 @@ namespace NetHozlapCommon.Tests
                 File.WriteAllBytes(tif, new byte[] { 0x49, 0x49, 0x2A, 0 });
                 WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(tif), answer);
                 Assert.Contains(">tif</DocumentExtension>", signedXml);
+                // No certificate chosen: the failure's alert opens once the wait screen is gone.
+                bool waitShown = true;
+                WithDialogs(() => Task.DocSignTask.SignForNetCourt(pdf), f => { if (f is UIMotions.UISignDoc.frmAlert) { waitShown = Application.OpenForms.OfType<UImotion.UIOpenMotion.frmWait>().Any(); f.Close(); } else f.DialogResult = DialogResult.Cancel; });
+                Assert.False(waitShown);
             }
             finally { RestoreHome(); opener.Dispose(); }
         }

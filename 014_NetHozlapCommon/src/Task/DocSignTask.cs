@@ -107,11 +107,11 @@ namespace NetHozlapCommon.Task
             }
             catch (Exception errGeneral)
             {
+                // The wait screen is hidden here as well because the failure may happen before it
+                // was hidden in the normal path; as there, it goes before the dialog opens.
+                WaitScreenMaker.Hide();
                 UIMotions.UISignDoc.frmAlert alert = new UIMotions.UISignDoc.frmAlert(errGeneral.Message);
                 alert.ShowDialog();
-                // The wait screen is hidden here as well because the failure may happen before it
-                // was hidden in the normal path.
-                WaitScreenMaker.Hide();
                 Helper.ErrLog(errGeneral);
             }
         }
