@@ -253,6 +253,15 @@ namespace NetHozlapCommon.Tests
                 string signedXml = null;
                 WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(pdf), answer);
                 Assert.Contains("SignatureValue", signedXml);
+                // A TIFF is signed as a TIFF.
+                string tif = Path.Combine(Data, "scan.tif");
+                File.WriteAllBytes(tif, new byte[] { 0x49, 0x49, 0x2A, 0 });
+                WithDialogs(() => signedXml = Task.DocSignTask.GetSignDoc(tif), answer);
+                Assert.Contains(">tif</DocumentExtension>", signedXml);
+                // No certificate chosen: the failure's alert opens once the wait screen is gone.
+                bool waitShown = true;
+                WithDialogs(() => Task.DocSignTask.SignForNetCourt(pdf), f => { if (f is UIMotions.UISignDoc.frmAlert) { waitShown = Application.OpenForms.OfType<UImotion.UIOpenMotion.frmWait>().Any(); f.Close(); } else f.DialogResult = DialogResult.Cancel; });
+                Assert.False(waitShown);
             }
             finally { RestoreHome(); opener.Dispose(); }
         }
