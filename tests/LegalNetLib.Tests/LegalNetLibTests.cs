@@ -165,6 +165,12 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
             Assert.Equal(new[] { b.ToString() }, found.Split(',').Distinct());
             Assert.Equal("0", new Matters(db).GetCaseSearchCaseIdList("אין-כזה"));
         }
+        using (LegalEnv.OnAccess())
+        {
+            int c = LegalEnv.AddCase("7003", "DAN'S");
+            using (DataAccess db = new DataAccess())
+                Assert.Equal(c.ToString(), new Matters(db).GetCaseSearchCaseIdList("DAN'S"));
+        }
     }
 
     [Fact]

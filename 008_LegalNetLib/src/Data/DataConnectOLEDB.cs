@@ -39,7 +39,8 @@ namespace LegalNetLib.Data
 
         string ConvertToAnsiSQL(string sql)
         {
-            return sql.Replace("N'", "'").Replace(" + '", " & '").Replace("' + ", "' & ").Replace("DELETE ", "DELETE *");
+            // Only the N prefix of a literal is dropped; an N inside a literal (as in N'DAN''S') stays.
+            return System.Text.RegularExpressions.Regex.Replace(sql, @"(?:\bN)?('(?:[^']|'')*')", "$1").Replace(" + '", " & '").Replace("' + ", "' & ").Replace("DELETE ", "DELETE *");
         }
 
         public System.Data.IDataReader ExecuteReader(string SQL, int commandTimeout = 0)
