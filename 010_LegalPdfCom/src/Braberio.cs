@@ -252,8 +252,6 @@ namespace LegalPdfCom
 
             options.DocumentNames = outputFileNamesLst;
             options.DocumentEnumbers = outputEnumberLst;
-            options.RenderTOC = true;
-            options.RenderPageDivider = true;
 
             var optionsJson = options.GetAsJsonSerialize();
             var filesPath = outputFilesLst.JoinAsString(";");

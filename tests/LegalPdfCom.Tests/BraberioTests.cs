@@ -96,6 +96,18 @@ public class BraberioTests : IDisposable
         }));
         Assert.Equal(1 + 2 + 41 * 2, Files.Pages(plain));
         Assert.Equal("5", SimpleBookmark.GetBookmark(new PdfReader(plain))[2]["Page"].ToString().Split(' ')[0]);
+
+        // a zip pack whose settings turn the TOC and the dividers off gets neither: main 2 pages + appendix 1
+        using (var zip = ZipFile.Open(f["pack.zip"], ZipArchiveMode.Create))
+        {
+            zip.CreateEntryFromFile(main, "main.pdf");
+            zip.CreateEntryFromFile(docs[0], "d0.pdf");
+            using (var w = new StreamWriter(zip.CreateEntry("sourcedata.json").Open(), Encoding.GetEncoding("windows-1255")))
+                w.Write(JsonConvert.SerializeObject(new Dictionary<string, string> { ["table"] = "1!@!כתב תביעה!@!!@!!@!!@!!@!main.pdf!$!2!@!חוזה!@!!@!1!@!!@!!@!d0.pdf",
+                    ["renderdocviamsword"] = "false", ["addpagetoc"] = "false", ["addpagedivider"] = "false", ["renderpagenumbers"] = "false",
+                    ["pagenumberpositionselect"] = "0", ["appendixheaderpositionselect"] = "0" }));
+        }
+        Assert.Equal(3, Files.Pages(b.ConvertFilesWithPageRangeToSinglePdfFromZipPack(f["pack.zip"], f["pack.pdf"])));
     }
 
     [Fact]
