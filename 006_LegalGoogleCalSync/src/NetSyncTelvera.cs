@@ -13,8 +13,8 @@ namespace LegalGoogleCalSync
     using System.Xml.Serialization;
      
     /// <summary>
-    /// Holds the case list built by FillCaseList; it is replaced with a new list on each fill and
-    /// stays as it was when no connection string is set.
+    /// Holds the case list built by FillCaseList; it is replaced with a new list on each fill (null
+    /// when the fill fails) and stays as it was when no connection string is set.
     /// </summary>
     public class NetSyncTelvera
     {
@@ -539,9 +539,9 @@ namespace LegalGoogleCalSync
 
         /// <summary>
         /// Loads matching cases, normalizes each one and adds it to Cases. It also inserts each
-        /// case ID into tblBankNetSyncCases, so a later query skips it. Any exception is swallowed,
-        /// which can leave Cases partly filled while the cases already added stay marked in the
-        /// database.
+        /// case ID into tblBankNetSyncCases, so a later query skips it. On any exception Cases is
+        /// set to null, which the caller reports as an error; the cases already added stay marked
+        /// in the database.
         /// </summary>
         public void FillCaseList()
         {
@@ -556,7 +556,7 @@ namespace LegalGoogleCalSync
 
                     String strQuery = this.GetSQL();
                     // ExecuteReader returns null when it fails, and then the Read call throws into
-                    // the empty catch below.
+                    // the catch below.
                     System.Data.IDataReader dr = this.ExecuteReader(strQuery);
 
 
@@ -623,9 +623,10 @@ namespace LegalGoogleCalSync
                 }
                 catch (Exception)
                 {
+                    this.Cases = null;
                 }
 
-                // This runs after both success and a swallowed exception, so the connection is
+                // This runs after both success and a caught exception, so the connection is
                 // released either way. It is skipped only when no connection string is set.
                 Disconnect();
             }

@@ -61,6 +61,10 @@ namespace LegalGoogleCalSync.Tests
                 }
                 Assert.Contains("no new cases found", r.Run("NETSYNCCASESEND"));
                 Assert.Single(Queue(r));
+
+                // a query that fails is reported as an error, not as "no new cases"
+                Sql(sql, "DROP TABLE tblBankNetSyncCases");
+                Assert.Contains("telvera connection error", r.Run("NETSYNCCASESEND"));
             }
         }
 
