@@ -14,7 +14,7 @@ namespace LegalGoogleCalSync
      
     /// <summary>
     /// Holds the case list built by FillCaseList; it is replaced with a new list on each fill (null
-    /// when the fill fails) and stays as it was when no connection string is set.
+    /// when the fill fails before any case) and stays as it was when no connection string is set.
     /// </summary>
     public class NetSyncTelvera
     {
@@ -539,9 +539,9 @@ namespace LegalGoogleCalSync
 
         /// <summary>
         /// Loads matching cases, normalizes each one and adds it to Cases. It also inserts each
-        /// case ID into tblBankNetSyncCases, so a later query skips it. On any exception Cases is
-        /// set to null, which the caller reports as an error; the cases already added stay marked
-        /// in the database.
+        /// case ID into tblBankNetSyncCases, so a later query skips it. An exception before any case
+        /// is added sets Cases to null, which the caller reports as an error; after that the cases
+        /// already added, which stay marked in the database, are kept to be sent.
         /// </summary>
         public void FillCaseList()
         {
@@ -623,7 +623,7 @@ namespace LegalGoogleCalSync
                 }
                 catch (Exception)
                 {
-                    this.Cases = null;
+                    if (this.Cases.Items.Count == 0) { this.Cases = null; }
                 }
 
                 // This runs after both success and a caught exception, so the connection is
