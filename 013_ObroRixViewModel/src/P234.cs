@@ -31,7 +31,7 @@ namespace ObroRix.ViewModel
 
         /// <summary>
         /// Motion309Node and Motion308Node have the same shape but map to different field codes
-        /// (T1–T7 here, T9–T14 there). That is why each keeps its own class and attributes.
+        /// (T1–T7 here, T8–T14 there). That is why each keeps its own class and attributes.
         /// </summary>
         public class Motion309Node
         {
@@ -98,7 +98,7 @@ namespace ObroRix.ViewModel
             }
 
 
-            [Display(Name = "18", ShortName = "סוג זיהוי")]
+            [Display(Name = "T8", ShortName = "סוג זיהוי")]
             public string TypeIdentification { get; set; }
 
             [Display(Name = "T9", ShortName = "מס' מזהה")]

@@ -93,4 +93,15 @@ public class PdfTasksTests : IDisposable
         try { Assert.Equal("Yes", Fields(new PdfTasks().CreateAndFillPdfFromObject(new P209 { IsAMandatoryOrderEvacuation = true }, src209, "209out.pdf", true)).GetField("C18")); }
         finally { Environment.CurrentDirectory = cwd; }
     }
+
+    [Fact]
+    public void Fill_gives_each_form_value_its_own_field()
+    {
+        var src = Template(Path.Combine(dir, "234.pdf"), new[] { "T8", "T9" });
+        var p234 = new P234 { IsMotion308 = true };
+        p234.Motion308.TypeIdentification = "ID";
+        p234.Motion308.NumberIdentification = "012345678";
+        var f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p234, src, Path.Combine(dir, "234out.pdf"), true));
+        Assert.Equal(new[] { "ID", "012345678" }, new[] { "T8", "T9" }.Select(f.GetField));
+    }
 }
