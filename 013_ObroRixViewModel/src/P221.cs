@@ -11,16 +11,15 @@ namespace ObroRix.ViewModel
     {
         public P221()
         {
-            // Arguments is created up front so callers can set its members without a null check.
+            // Arguments and both motion nodes are created up front so callers can set their members
+            // without a null check, and the form fill, which walks every node, finds none null.
             Arguments = new BaseMotionArguments();
+            Motion310 = new Motion310Node();
+            Motion311 = new Motion311Node();
         }
         public BaseMotionArguments Arguments { get; set; }
         [Display(Name = "C1", ShortName = "הגבלות חייב בתיק")]
         public Boolean IsMotion310 { get; set; }
-        /// <summary>
-        /// Motion310 is never created by the constructor, so it stays null unless set; check
-        /// IsMotion310 or null before reading its fields.
-        /// </summary>
         public Motion310Node Motion310 { get; set; }
         
         public class Motion310Node
@@ -47,9 +46,6 @@ namespace ObroRix.ViewModel
 
         [Display(Name = "C5", ShortName = "בקשה לביטול הגבלה")]
         public Boolean IsMotion311 { get; set; }
-        /// <summary>
-        /// Motion311 is likewise left null by the constructor, independent of IsMotion311.
-        /// </summary>
         public Motion311Node Motion311 { get; set; }
         
         public class Motion311Node

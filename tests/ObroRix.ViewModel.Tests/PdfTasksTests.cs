@@ -103,5 +103,10 @@ public class PdfTasksTests : IDisposable
         p234.Motion308.NumberIdentification = "012345678";
         var f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p234, src, Path.Combine(dir, "234out.pdf"), true));
         Assert.Equal(new[] { "ID", "012345678" }, new[] { "T8", "T9" }.Select(f.GetField));
+        // A restriction form for motion 311 alone: the fill walked the unset motion-310 node and threw.
+        var p221 = new P221 { IsMotion311 = true };
+        p221.Motion311.PassportId = "12345678";
+        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p221, Template(Path.Combine(dir, "221.pdf"), new[] { "T6" }), Path.Combine(dir, "221out.pdf"), true));
+        Assert.Equal("12345678", f.GetField("T6"));
     }
 }
