@@ -72,13 +72,9 @@ namespace ObroRix.ViewModel
             public String LastNameForeign { get; set; }
             [Display(Name = "T6", ShortName = "מסי דרכון") ]
             public String PassportId { get; set; }
-            /// <summary>
-            /// Name "T6" is shared by PassportId, DateOfPassport and PassportExpiryDate, so a fill
-            /// keyed on Display.Name cannot tell these three apart.
-            /// </summary>
-            [Display(Name = "T6", ShortName = "תאריך הוצאת דרכון") ]
+            [Display(Name = "T7", ShortName = "תאריך הוצאת דרכון") ]
             public DateTime DateOfPassport { get; set; }            
-            [Display(Name = "T6", ShortName = "תאריך תוקף דרכון")]
+            [Display(Name = "T8", ShortName = "תאריך תוקף דרכון")]
             public DateTime PassportExpiryDate { get; set; }
       
         }

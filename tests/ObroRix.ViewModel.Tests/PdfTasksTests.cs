@@ -106,7 +106,10 @@ public class PdfTasksTests : IDisposable
         // A restriction form for motion 311 alone: the fill walked the unset motion-310 node and threw.
         var p221 = new P221 { IsMotion311 = true };
         p221.Motion311.PassportId = "12345678";
-        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p221, Template(Path.Combine(dir, "221.pdf"), new[] { "T6" }), Path.Combine(dir, "221out.pdf"), true));
-        Assert.Equal("12345678", f.GetField("T6"));
+        // Passport number, issue date and expiry date all went to T6: the first one stayed, the dates were lost.
+        p221.Motion311.DateOfPassport = new DateTime(2020, 1, 2);
+        p221.Motion311.PassportExpiryDate = new DateTime(2030, 1, 2);
+        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p221, Template(Path.Combine(dir, "221.pdf"), new[] { "T6", "T7", "T8" }), Path.Combine(dir, "221out.pdf"), true));
+        Assert.Equal(new[] { "12345678", "02/01/2020", "02/01/2030" }, new[] { "T6", "T7", "T8" }.Select(f.GetField));
     }
 }
