@@ -130,13 +130,8 @@ namespace ObroRix.ViewModel
             /// </summary>
             [System.ComponentModel.DataAnnotations.Display(Name = "t40", ShortName = "אחר פירוט")]
             public bool OtherDesc { get; set; }            
-            /// <summary>
-            /// AmountCredit is a float while the car amount t18 is a string; float keeps about
-            /// seven significant digits, so a large sum can lose its last digits, and a float
-            /// prints in a different form than a string would.
-            /// </summary>
             [System.ComponentModel.DataAnnotations.Display(Name = "t5", ShortName = "סכום ההלוואה")]
-            public float AmountCredit { get; set; }            
+            public string AmountCredit { get; set; }            
             [System.ComponentModel.DataAnnotations.Display(Name = "t29", ShortName = "סכום המוגש ")]
             public string AmountSubmitted { get; set; }            
             [System.ComponentModel.DataAnnotations.Display(Name = "t41", ShortName = "כתובת הנכס / תיאור הכתובת")]

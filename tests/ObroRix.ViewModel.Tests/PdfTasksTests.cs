@@ -111,5 +111,10 @@ public class PdfTasksTests : IDisposable
         p221.Motion311.PassportExpiryDate = new DateTime(2030, 1, 2);
         f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p221, Template(Path.Combine(dir, "221.pdf"), new[] { "T6", "T7", "T8" }), Path.Combine(dir, "221out.pdf"), true));
         Assert.Equal(new[] { "12345678", "02/01/2020", "02/01/2030" }, new[] { "T6", "T7", "T8" }.Select(f.GetField));
+        // A realty loan amount kept only float's seven digits: 1234567.89 reached the form as 1234568.
+        var p201 = new P201();
+        p201.RealtyModel.AmountCredit = "1234567.89";
+        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p201, Template(Path.Combine(dir, "201.pdf"), new[] { "t5" }), Path.Combine(dir, "201out.pdf"), true));
+        Assert.Equal("1234567.89", f.GetField("t5"));
     }
 }
