@@ -124,12 +124,8 @@ namespace ObroRix.ViewModel
             public string HostingCompanyDesc { get; set; }            
             [System.ComponentModel.DataAnnotations.Display(Name = "c35", ShortName = "אחר")]
             public bool IsOther { get; set; }            
-            /// <summary>
-            /// OtherDesc is a bool even though its label and the code t40 suggest a text box, so
-            /// only true or false can reach that field.
-            /// </summary>
             [System.ComponentModel.DataAnnotations.Display(Name = "t40", ShortName = "אחר פירוט")]
-            public bool OtherDesc { get; set; }            
+            public string OtherDesc { get; set; }            
             [System.ComponentModel.DataAnnotations.Display(Name = "t5", ShortName = "סכום ההלוואה")]
             public string AmountCredit { get; set; }            
             [System.ComponentModel.DataAnnotations.Display(Name = "t29", ShortName = "סכום המוגש ")]

@@ -114,7 +114,9 @@ public class PdfTasksTests : IDisposable
         // A realty loan amount kept only float's seven digits: 1234567.89 reached the form as 1234568.
         var p201 = new P201();
         p201.RealtyModel.AmountCredit = "1234567.89";
-        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p201, Template(Path.Combine(dir, "201.pdf"), new[] { "t5" }), Path.Combine(dir, "201out.pdf"), true));
-        Assert.Equal("1234567.89", f.GetField("t5"));
+        // The 'other' registration place's description (t40) could only be "Yes" or "No".
+        p201.RealtyModel.OtherDesc = "Kibbutz register";
+        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p201, Template(Path.Combine(dir, "201.pdf"), new[] { "t5", "t40" }), Path.Combine(dir, "201out.pdf"), true));
+        Assert.Equal(new[] { "1234567.89", "Kibbutz register" }, new[] { "t5", "t40" }.Select(f.GetField));
     }
 }
