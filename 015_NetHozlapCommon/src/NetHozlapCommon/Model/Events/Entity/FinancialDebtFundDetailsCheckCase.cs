@@ -21,11 +21,8 @@ namespace NetHozlapCommon.Model.Events.Entity
             [Display(Name = "דגל שיק/שטר")]
             public int IsPromissoryNoteCheck;
 
-            /// <summary>
-            /// A Single, so long numbers lose digits; the other cheque identifiers are strings.
-            /// </summary>
             [Display(Name = "מספר שיק/שטר")]
-            public Single PromissoryNoteCheckNumber;
+            public String PromissoryNoteCheckNumber;
 
             [Display(Name = "דגל ריבית הסכמית")]
             public Boolean IsInterest;
