@@ -59,6 +59,15 @@ namespace NetHozlapCommon.Tests
             Assert.Equal(new DateTime(2024, 1, 2), stored.CaseOpenDate);
             Assert.Equal(new[] { "Case", "CasePartyDebtor", "CasePartyCreditor" },
                 LocalRepository.GetEntityZipList(ev).Select(m => m.EntityTypeString.Split('.').Last()));
+            // The entity filter's WHERE keeps to its case and its entity and event date ranges.
+            using (var db = new DataAccess())
+            {
+                Func<EntityFilter, string> count = f => db.ExecuteScalar("SELECT COUNT(*) FROM EntityDB " + f.GetWhereStatment());
+                Assert.Equal("3", count(new EntityFilter { EventRowID = ev, CaseIdentifier = caseNumber, DateEntityStart = DateTime.Today.AddDays(-1), DateEventStart = DateTime.Today.AddDays(-1) }));
+                Assert.Equal("0", count(new EntityFilter { EventRowID = ev, CaseIdentifier = "510009-01-24" }));
+                Assert.Equal("0", count(new EntityFilter { EventRowID = ev, DateEntityEnd = DateTime.Today.AddDays(-1) }));
+                Assert.Equal("0", count(new EntityFilter { EventRowID = ev, DateEventEnd = DateTime.Today.AddDays(-1) }));
+            }
 
             using (var ic = new ItemCase(true))
             {

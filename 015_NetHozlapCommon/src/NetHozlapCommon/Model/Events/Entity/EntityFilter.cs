@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
+using NetHozlapCommon.Shared;
 
 namespace NetHozlapCommon.Model.Events.Entity
 {
@@ -30,14 +31,25 @@ namespace NetHozlapCommon.Model.Events.Entity
             List<string> conditions = new List<string>();
 
 
-            // EventRowID is the only property that reaches the clause. CaseIdentifier, the date
-            // ranges and SqlFilter are not used here.
+            // The columns are EntityDB's; the event dates are those of the entity's row in Events.
+            // SqlFilter is not used here.
             if (EventRowID.HasValue)
             {
                 // Concatenating the nullable int renders it as its numeric text, for example 42
                 // gives "EventRowID = 42".
                 conditions.Add("EventRowID = " + EventRowID);
             }
+
+            if (!String.IsNullOrEmpty(CaseIdentifier))
+                conditions.Add("CaseNumber = '" + Helper.SqlSafe(CaseIdentifier) + "'");
+            if (DateEntityStart.HasValue)
+                conditions.Add("DateCreated >= '" + Helper.ToMsSqlDateTime(DateEntityStart.Value) + "'");
+            if (DateEntityEnd.HasValue)
+                conditions.Add("DateCreated <= '" + Helper.ToMsSqlDateTime(DateEntityEnd.Value) + "'");
+            if (DateEventStart.HasValue)
+                conditions.Add("EventRowID IN (SELECT RowID FROM Events WHERE EventDate >= '" + Helper.ToMsSqlDateTime(DateEventStart.Value) + "')");
+            if (DateEventEnd.HasValue)
+                conditions.Add("EventRowID IN (SELECT RowID FROM Events WHERE EventDate <= '" + Helper.ToMsSqlDateTime(DateEventEnd.Value) + "')");
 
             // With one condition there is no separator. With none, Join returns an empty string.
             string whereStatment = String.Join(" AND ", conditions);
