@@ -93,4 +93,30 @@ public class PdfTasksTests : IDisposable
         try { Assert.Equal("Yes", Fields(new PdfTasks().CreateAndFillPdfFromObject(new P209 { IsAMandatoryOrderEvacuation = true }, src209, "209out.pdf", true)).GetField("C18")); }
         finally { Environment.CurrentDirectory = cwd; }
     }
+
+    [Fact]
+    public void Fill_gives_each_form_value_its_own_field()
+    {
+        var src = Template(Path.Combine(dir, "234.pdf"), new[] { "T8", "T9" });
+        var p234 = new P234 { IsMotion308 = true };
+        p234.Motion308.TypeIdentification = "ID";
+        p234.Motion308.NumberIdentification = "012345678";
+        var f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p234, src, Path.Combine(dir, "234out.pdf"), true));
+        Assert.Equal(new[] { "ID", "012345678" }, new[] { "T8", "T9" }.Select(f.GetField));
+        // A restriction form for motion 311 alone: the fill walked the unset motion-310 node and threw.
+        var p221 = new P221 { IsMotion311 = true };
+        p221.Motion311.PassportId = "12345678";
+        // Passport number, issue date and expiry date all went to T6: the first one stayed, the dates were lost.
+        p221.Motion311.DateOfPassport = new DateTime(2020, 1, 2);
+        p221.Motion311.PassportExpiryDate = new DateTime(2030, 1, 2);
+        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p221, Template(Path.Combine(dir, "221.pdf"), new[] { "T6", "T7", "T8" }), Path.Combine(dir, "221out.pdf"), true));
+        Assert.Equal(new[] { "12345678", "02/01/2020", "02/01/2030" }, new[] { "T6", "T7", "T8" }.Select(f.GetField));
+        // A realty loan amount kept only float's seven digits: 1234567.89 reached the form as 1234568.
+        var p201 = new P201();
+        p201.RealtyModel.AmountCredit = "1234567.89";
+        // The 'other' registration place's description (t40) could only be "Yes" or "No".
+        p201.RealtyModel.OtherDesc = "Kibbutz register";
+        f = Fields(new PdfTasks().CreateAndFillPdfFromObject(p201, Template(Path.Combine(dir, "201.pdf"), new[] { "t5", "t40" }), Path.Combine(dir, "201out.pdf"), true));
+        Assert.Equal(new[] { "1234567.89", "Kibbutz register" }, new[] { "t5", "t40" }.Select(f.GetField));
+    }
 }
