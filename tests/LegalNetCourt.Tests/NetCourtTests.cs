@@ -32,6 +32,8 @@ public class NetCourtTests
         Assert.True(court.GetDataFromNetCourtALL());
         Assert.Equal(new[] { 2, 1, 1, 2, 1, 1 }, new[] { "pleas", "processes", "decisions", "sides", "tasks", "sittings" }.Select(t => Rows("netcourt_" + t)));
         Assert.Equal("15/07/2018 16:45", Store.Get(Store.Rows("netcourt_decisions")[0], "Date"));
+        Assert.Contains("10/06/2018 14:30", Store.Rows("netcourt_pleas").Select(r => Store.Get(r, "Date")));
+        Assert.Equal("10/06/2018 14:30", Store.Get(Store.Rows("netcourt_processes")[0], "Date"));
         Assert.Equal("השופט כהן", Store.Get(Store.Rows("netcourt_sittings")[0], "JudgeName"));
         Assert.Equal(new[] { "188065094", "188065120", "188070001" }, Store.Rows("netcourt_docs").Select(r => Store.Get(r, "DocID")).OrderBy(x => x));
         Assert.All(Store.Rows("acts"), a => Assert.StartsWith("%PDF", File.ReadAllText(Store.Get(a, "DocPath"))));

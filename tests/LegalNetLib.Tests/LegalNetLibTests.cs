@@ -177,10 +177,10 @@ public class LegalNetLibTests : IClassFixture<LegalEnvCleanup>
     public void Permissions_ReadEachFlagFromItsOwnColumn()
     {
         using (DataAccess db = new DataAccess())
-            db.Execute("INSERT INTO tblBankOwner (OwenrName, AuthOptionsDeny, BlockInOutEdit, AuthAlertRetainer) VALUES ('tester', 1, 0, 0)");
+            db.Execute("INSERT INTO tblBankOwner (OwenrName, AuthOptionsDeny, BlockInOutEdit, AuthAlertRetainer) VALUES ('tester', 1, 0, 1)");
         Assert.True(Authorize.GetAuthValue(Authorize.enumAuthKey.AuthOptionsDeny));
         Assert.False(Authorize.GetAuthValue(Authorize.enumAuthKey.BlockInOutEdit));
-        Assert.False(Authorize.GetAuthValue(Authorize.enumAuthKey.AuthAlertRetainer));
+        Assert.True(Authorize.GetAuthValue(Authorize.enumAuthKey.AuthAlertRetainer));
     }
 
     [Fact]
