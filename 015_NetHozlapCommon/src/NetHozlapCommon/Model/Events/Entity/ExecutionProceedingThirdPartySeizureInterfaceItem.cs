@@ -97,12 +97,8 @@ namespace NetHozlapCommon.Model.Events.Entity
         [Display(Name = "תאריך ביצוע העיקול")]
         public DateTime SeizureDate;
 
-        /// <summary>
-        /// Single keeps about seven significant digits, so larger sums may not hold their exact
-        /// cents.
-        /// </summary>
         [Display(Name = "סכום מעוקל")]
-        public Single SeizedAmount;
+        public Double SeizedAmount;
 
         [Display(Name = "סוג מטבע", GroupName = "rt_FinancialAssetCurrencyType", Description = "Value")]
         public int CurrencyTypeId;
