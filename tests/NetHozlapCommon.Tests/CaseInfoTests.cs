@@ -58,7 +58,7 @@ namespace NetHozlapCommon.Tests
             Assert.Contains(enc("הפועלים"), home);
 
             var account = new AccountPage().GetAccounts(cas, lic);
-            Assert.Equal(new[] { 1000f, 750f }, account.Select(m => m.CalculationBalance));
+            Assert.Equal(new[] { 1000d, 750d }, account.Select(m => m.CalculationBalance));
             Assert.Contains("750.00", index.GetCaseDetails(1, "", cas, lic));
             Assert.Contains("250.00", index.GetCaseDetails(3, "", cas, lic));
             string orders = index.GetCaseDetails(4, "", cas, lic);

@@ -89,7 +89,9 @@ namespace NetHozlapCommon.Tests
                 w.Write(EventFile(lic, "ev1.net", EventXml(lic, "520001-01-24", "פתיחת תיק", 2000).Replace("</EventDataList>",
                     "<EventData xsi:type=\"FinancialDebtFundDetailsCheckCase\"><CheckCaseDebtFundList><CheckCaseDebtFund><PromissoryNoteCheckNumber>123456789</PromissoryNoteCheckNumber>" +
                     "</CheckCaseDebtFund></CheckCaseDebtFundList></EventData>" +
-                    "<EventData xsi:type=\"ExecutionProceedingThirdPartySeizureInterfaceItem\"><SeizedAmount>123456.78</SeizedAmount></EventData></EventDataList>")));
+                    "<EventData xsi:type=\"ExecutionProceedingThirdPartySeizureInterfaceItem\"><SeizedAmount>123456.78</SeizedAmount></EventData>" +
+                    "<EventData xsi:type=\"AccountActivityPageForLawyer\"><DebtFundCredit>123456.78</DebtFundCredit><DecreaseSum>123456.78</DecreaseSum>" +
+                    "<DebtFundsList><DebtFund><DebtFundBalance>123456.78</DebtFundBalance></DebtFund></DebtFundsList></EventData></EventDataList>")));
             // A file that opens with an XML declaration.
             using (var gz = new System.IO.Compression.GZipStream(File.Create(Path.Combine(inDir, "ev2.net.gz")), System.IO.Compression.CompressionMode.Compress))
             using (var w = new StreamWriter(gz))
@@ -104,6 +106,10 @@ namespace NetHozlapCommon.Tests
                 Assert.Equal("123456789", LocalRepository.GetEntityList<Model.Events.Entity.FinancialDebtFundDetailsCheckCase>(lic, "520001-01-24").Single().CheckCaseDebtFundList.Single().PromissoryNoteCheckNumber);
                 // A seized sum keeps its agorot (as a Single it came back as 123456.78125 and showed as 123,456.80).
                 Assert.Equal(123456.78, LocalRepository.GetEntityList<Model.Events.Entity.ExecutionProceedingThirdPartySeizureInterfaceItem>(lic, "520001-01-24").Single().SeizedAmount);
+                // So do the account page's amounts, and the credit page shows them whole.
+                var account = LocalRepository.GetEntityList<Model.Events.Entity.AccountActivityPageForLawyer>(lic, "520001-01-24").Single();
+                Assert.Equal(new double[] { 123456.78, 123456.78, 123456.78 }, new double[] { account.DebtFundCredit, account.DecreaseSum, account.DebtFundsList.Single().DebtFundBalance });
+                Assert.Contains("123,456.78", new Data.ExtractData.CaseInfo.CreditPage().GetCreditPage("520001-01-24", lic));
                 Assert.True(File.Exists(Path.Combine(arch, "ev1.net")));
                 Assert.Empty(Directory.GetFiles(inDir));
                 using (var db = new DataAccess()) Assert.Equal(new DateTime(2024, 3, 5, 10, 0, 0), Shared.Helper.nzDateTime(db.ExecuteScalar("SELECT CreationDate FROM FilesIN WHERE FileName='ev1.net' AND DateInData IS NOT NULL")));

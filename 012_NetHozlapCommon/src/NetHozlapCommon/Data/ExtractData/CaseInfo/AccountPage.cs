@@ -17,7 +17,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
         {
             public int ID;
             public string ActivityDate, ValueDate, SourceCaseSequenceNum, Reason, DebtEntryType;
-            public float DebtFundCredit, DebtFundDebt, CalculationBalance;
+            public double DebtFundCredit, DebtFundDebt, CalculationBalance;
             public int OrdinalNumber;
             public bool IsNew;
         }
@@ -40,7 +40,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             CaseInfoIndex.counterStatus = items.Count;
 
             var accounts = new List<AccountPageLawyer>();
-            float balance = 0.0f;
+            double balance = 0.0;
             int id = 0;
             foreach (var item in items.OrderBy(m => m.ActivityDate))
             {
@@ -73,7 +73,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             return accounts;
         }
 
-        private static string Amount(float value)
+        private static string Amount(double value)
         {
             return value == default(float) ? "<td style=\"border:1px solid gray\"></td>"
                 : "<td dir=\"ltr\" style=\"text-align:right;border:1px solid;\">" + String.Format("{0:#,0.00}", value) + "</td>";

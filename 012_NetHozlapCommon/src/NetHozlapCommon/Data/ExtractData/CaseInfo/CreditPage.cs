@@ -143,7 +143,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             // The balance is accumulated from the oldest entry, which has the highest ID, to the
             // newest. For example, credits of 100, 50 and 25, oldest first, give balances of 100,
             // 150 and 175, so the newest row shows the total.
-            float balance = 0.0f;
+            double balance = 0.0;
             foreach (var item in accounts.OrderByDescending(m => m.ID))
             {
                 item.CalculationBalance = balance + item.DebtFundCredit;

@@ -5,8 +5,7 @@ using NetHozlapCommon.Shared.Enum;
 namespace NetHozlapCommon.Model.Events.Entity
 {
     /// <summary>
-    /// Account activity row in the newer layout, with debit and credit kept in separate float
-    /// fields.
+    /// Account activity row in the newer layout, with debit and credit kept in separate fields.
     /// </summary>
     public class AccountActivityPageForLawyer
     {
@@ -24,14 +23,11 @@ namespace NetHozlapCommon.Model.Events.Entity
         [Display(Name="תאריך ביצוע התנועה")]
         public System.DateTime   ActivityDate      ;
 
-        /// <summary>
-        /// Float amounts carry about seven significant digits, so large sums can lose agorot.
-        /// </summary>
         [Display(Name="סכום התנועה חובה")]
-        public float     DebtFundDebt   ;
+        public double    DebtFundDebt   ;
 
         [Display(Name="סכום התנועה זכות")]
-        public float     DebtFundCredit ;
+        public double    DebtFundCredit ;
         
         /// <summary>
         /// Empty caption, unlike ActivityTypeId, which carries a lookup.
@@ -107,7 +103,7 @@ namespace NetHozlapCommon.Model.Events.Entity
         public string                                    PayeeName                      ;
         
         [Display(Name="סכום הפקדה מקורי")]
-        public float             DecreaseSum                    ;
+        public double            DecreaseSum                    ;
         
         [Display(Name="תאריך הפקדה מקורי")]
         public System.DateTime         DecreaseDate                   ;
@@ -129,7 +125,7 @@ namespace NetHozlapCommon.Model.Events.Entity
             public int              CaseDebtFundNumber           ;
 
             [Display(Name="יתרת קרן חוב עדכנית בתיק", ShortName = "יתרה")]
-            public float DebtFundBalance              ;
+            public double DebtFundBalance             ;
         };
 
         /// <summary>
