@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using NetHozlapCommon.Data;
 using NetHozlapCommon.Data.ExtractData;
 using NetHozlapCommon.Data.ExtractData.CaseInfo;
+using NetHozlapCommon.Data.SysTableSchema;
 using NetHozlapCommon.Model.Events.Entity;
 using Xunit;
 
@@ -102,6 +104,25 @@ namespace NetHozlapCommon.Tests
             Assert.Equal(united, new UnitedCase().GetUnitedCase(cas, lic));
             Assert.Equal(cas, new UnitedCase().GetIndividualCasesByUnitedNum(united, lic).Single());
             Assert.Contains(united, index.GetCaseDetails(6, "", cas, lic));
+        }
+
+        /// Job 6: the case report, one row per listed case of the license.
+        [Fact]
+        public void ReportListsEachCaseWithItsBalances()
+        {
+            string lic = "600002", cas = "510008-01-24";
+            int ev = EntityStoreTests.NewId();
+            EntityStoreTests.AddCase(lic, cas, ev);
+            var cases = new List<string> { cas };
+            // Before the case statuses are loaded the query fails, and the caller sees the failure.
+            using (var db = new NetHozlapCommon.Data.DataAccess()) db.DropTable("rt_CaseStatus");
+            Assert.ThrowsAny<Exception>(() => new ReportingCase().GetReportionCases(cases, lic));
+            new rt_CaseType { Rows = { new rt_CaseType.MessageTable { CaseTypeID = 2, CaseTypeName = "תביעה" } } }.Persist(RdTables.rt_CaseType);
+            new rt_SysTable { Rows = { new rt_SysTable.MessageTable { RowKey = 1, Value = "פתוח" } } }.Persist(RdTables.rt_CaseStatus);
+            LocalRepository.SaveEntity(typeof(Motion), new Motion { MotionTypeId = 7, PerceptionDate = new DateTime(2024, 4, 1) }, EntityStoreTests.NewId(), 0, lic, ev, cas);
+
+            var rows = new ReportingCase().GetReportionCases(cases, lic);
+            Assert.Equal(7, rows.Single(m => m.CaseNumber == cas).MotionType);
         }
 
         /// The property bag lists the [Display] fields in order; item rows keep empty cells so their columns line up.

@@ -39,7 +39,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             public float DebtCaseBalance { get; set; }
         }
         /// <summary>
-        /// Any exception returns an empty list, so one failing case hides the whole report.
+        /// Any exception reaches the caller, so a failed report is not shown as an empty one.
         /// </summary>
         public List<ReportingModel> GetReportionCases(List<string> caseNumbers, string licID)
         {
@@ -49,7 +49,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             }
             catch (Exception)
             {
-                return new List<ReportingCase.ReportingModel>();
+                throw;
             }
         }
         private List<ReportingModel> CreateReportingModel(List<string> caseNumbers, string licID)
