@@ -110,10 +110,11 @@ namespace NetHozlapCommon.Tests
         [Fact]
         public void ReportListsEachCaseWithItsBalances()
         {
-            string lic = "600002", cas = "510008-01-24";
+            string lic = "600002", cas = "510008-01-24", old = "510009-01-24";
             int ev = EntityStoreTests.NewId();
             EntityStoreTests.AddCase(lic, cas, ev);
-            var cases = new List<string> { cas };
+            EntityStoreTests.AddCase(lic, old, ev);
+            var cases = new List<string> { cas, old };
             // Before the case statuses are loaded the query fails, and the caller sees the failure.
             using (var db = new NetHozlapCommon.Data.DataAccess()) db.DropTable("rt_CaseStatus");
             Assert.ThrowsAny<Exception>(() => new ReportingCase().GetReportionCases(cases, lic));
@@ -123,6 +124,9 @@ namespace NetHozlapCommon.Tests
 
             var rows = new ReportingCase().GetReportionCases(cases, lic);
             Assert.Equal(7, rows.Single(m => m.CaseNumber == cas).MotionType);
+            // A case with no motion yet is listed with empty motion fields.
+            var oldRow = rows.Single(m => m.CaseNumber == old);
+            Assert.Null(oldRow.MotionName);
         }
 
         /// The property bag lists the [Display] fields in order; item rows keep empty cells so their columns line up.

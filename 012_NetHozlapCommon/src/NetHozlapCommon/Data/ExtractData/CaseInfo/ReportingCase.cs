@@ -141,13 +141,10 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     }
                     catch (Exception)
                     {
-                        // A case whose motion is missing or cannot be parsed is dropped from the
-                        // report entirely, not added with empty motion fields.
-                        continue;
+                        // A case whose motion is missing or cannot be parsed is listed with empty
+                        // motion fields.
                     }
 
-                    // dict is disposed only on the path that keeps the row. Skipped rows leave it
-                    // undisposed.
                     dict.Dispose();
                     caseModelreadingCase.CaseNumber = reader["CaseNumber"].nzStr();
                     caseModelreadingCase.CaseStatus = reader["CaseStatus"].nzStr();
