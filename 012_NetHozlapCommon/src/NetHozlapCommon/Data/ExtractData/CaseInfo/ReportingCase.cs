@@ -36,7 +36,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             public DateTime LastMotionDateCreated { get; set; }
             public int MotionType { get; set; }
             public string MotionName { get; set; }
-            public float DebtCaseBalance { get; set; }
+            public double DebtCaseBalance { get; set; }
         }
         /// <summary>
         /// Any exception reaches the caller, so a failed report is not shown as an empty one.
@@ -123,10 +123,10 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     }
                     catch (Exception)
                     {
-                        // The old-format object is parsed but not used, so such a case keeps zero
-                        // fund balances. If this parse throws, the exception is not caught here
-                        // and reaches GetReportionCases.
+                        // The old format holds one balance and no fund list, so only the case
+                        // balance is taken; a case with no account entity keeps zero.
                         objOldAccount = (Model.Events.Entity.AccountActivityOldPageForLawyer)Helper.DesrializeJson(reader["EntityAccount"].nzStr(), typeof(Model.Events.Entity.AccountActivityOldPageForLawyer));
+                        caseModelreadingCase.DebtCaseBalance = objOldAccount?.DebtBalance ?? 0;
                     }
 
                     Model.Events.Entity.Motion objMotion;
