@@ -121,11 +121,16 @@ namespace NetHozlapCommon.Tests
             new rt_CaseType { Rows = { new rt_CaseType.MessageTable { CaseTypeID = 2, CaseTypeName = "תביעה" } } }.Persist(RdTables.rt_CaseType);
             new rt_SysTable { Rows = { new rt_SysTable.MessageTable { RowKey = 1, Value = "פתוח" } } }.Persist(RdTables.rt_CaseStatus);
             LocalRepository.SaveEntity(typeof(Motion), new Motion { MotionTypeId = 7, PerceptionDate = new DateTime(2024, 4, 1) }, EntityStoreTests.NewId(), 0, lic, ev, cas);
+            LocalRepository.SaveEntity(typeof(AccountActivityPageForLawyer), new AccountActivityPageForLawyer { ActivityDate = new DateTime(2024, 2, 5), DebtFundsList = {
+                new AccountActivityPageForLawyer.DebtFund { CaseDebtFundNumber = 1, DebtFundBalance = 1000 }, new AccountActivityPageForLawyer.DebtFund { CaseDebtFundNumber = 3, DebtFundBalance = 500 } } },
+                EntityStoreTests.NewId(), 0, lic, ev, cas);
             // An account stored in the older layout, under the current entity type.
             LocalRepository.SaveEntity(typeof(AccountActivityPageForLawyer), new AccountActivityOldPageForLawyer { DebtFundID = 1, DebtBalance = 123456.78 },
                 EntityStoreTests.NewId(), 0, lic, ev, old);
 
             var rows = new ReportingCase().GetReportionCases(cases, lic);
+            // Two principal funds add up in their category.
+            Assert.Equal(1500, rows.Single(m => m.CaseNumber == cas).DebtFunds);
             Assert.Equal(7, rows.Single(m => m.CaseNumber == cas).MotionType);
             // A case with no motion yet is listed with empty motion fields.
             var oldRow = rows.Single(m => m.CaseNumber == old);

@@ -96,25 +96,24 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                         }
                         caseModelreadingCase.DebtCaseBalance = objAccount.DebtCaseBalance;
 
-                        // A fund category that appears more than once keeps the balance of its
-                        // last fund in the list. Fund numbers outside the listed ranges fall to
-                        // DebtFunds. For example, funds 501 and 550 both go to DebtFundExp, and
-                        // the value of 550 wins if it comes last.
+                        // Each fund's balance is added to its category. Fund numbers outside the
+                        // listed ranges fall to DebtFunds. For example, funds 501 and 550 both go
+                        // to DebtFundExp, which holds their sum.
                         foreach (var item in objAccount.DebtFundsList)
                         {
                             switch (item.CaseDebtFundNumber)
                             {
                                 case int n when (n == 2 || n == 30):
-                                    caseModelreadingCase.DebtFundMasav = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFundMasav += item.DebtFundBalance;
                                     break;
                                 case int n when (n >= 501 && n <= 599 || n == 38 || n == 39):
-                                    caseModelreadingCase.DebtFundExp = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFundExp += item.DebtFundBalance;
                                     break;
                                 case int n when (n >= 601 && n <= 699 || n == 34):
-                                    caseModelreadingCase.DebtFundFees = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFundFees += item.DebtFundBalance;
                                     break;
                                 default:
-                                    caseModelreadingCase.DebtFunds = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFunds += item.DebtFundBalance;
                                     break;
                             }
 
