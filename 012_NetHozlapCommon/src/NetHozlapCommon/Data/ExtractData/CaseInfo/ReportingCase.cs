@@ -36,10 +36,10 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             public DateTime LastMotionDateCreated { get; set; }
             public int MotionType { get; set; }
             public string MotionName { get; set; }
-            public float DebtCaseBalance { get; set; }
+            public double DebtCaseBalance { get; set; }
         }
         /// <summary>
-        /// Any exception returns an empty list, so one failing case hides the whole report.
+        /// Any exception reaches the caller, so a failed report is not shown as an empty one.
         /// </summary>
         public List<ReportingModel> GetReportionCases(List<string> caseNumbers, string licID)
         {
@@ -49,7 +49,7 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
             }
             catch (Exception)
             {
-                return new List<ReportingCase.ReportingModel>();
+                throw;
             }
         }
         private List<ReportingModel> CreateReportingModel(List<string> caseNumbers, string licID)
@@ -96,25 +96,24 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                         }
                         caseModelreadingCase.DebtCaseBalance = objAccount.DebtCaseBalance;
 
-                        // A fund category that appears more than once keeps the balance of its
-                        // last fund in the list. Fund numbers outside the listed ranges fall to
-                        // DebtFunds. For example, funds 501 and 550 both go to DebtFundExp, and
-                        // the value of 550 wins if it comes last.
+                        // Each fund's balance is added to its category. Fund numbers outside the
+                        // listed ranges fall to DebtFunds. For example, funds 501 and 550 both go
+                        // to DebtFundExp, which holds their sum.
                         foreach (var item in objAccount.DebtFundsList)
                         {
                             switch (item.CaseDebtFundNumber)
                             {
                                 case int n when (n == 2 || n == 30):
-                                    caseModelreadingCase.DebtFundMasav = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFundMasav += item.DebtFundBalance;
                                     break;
                                 case int n when (n >= 501 && n <= 599 || n == 38 || n == 39):
-                                    caseModelreadingCase.DebtFundExp = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFundExp += item.DebtFundBalance;
                                     break;
                                 case int n when (n >= 601 && n <= 699 || n == 34):
-                                    caseModelreadingCase.DebtFundFees = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFundFees += item.DebtFundBalance;
                                     break;
                                 default:
-                                    caseModelreadingCase.DebtFunds = item.DebtFundBalance;
+                                    caseModelreadingCase.DebtFunds += item.DebtFundBalance;
                                     break;
                             }
 
@@ -123,10 +122,10 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     }
                     catch (Exception)
                     {
-                        // The old-format object is parsed but not used, so such a case keeps zero
-                        // fund balances. If this parse throws, the exception is not caught here
-                        // and reaches GetReportionCases.
+                        // The old format holds one balance and no fund list, so only the case
+                        // balance is taken; a case with no account entity keeps zero.
                         objOldAccount = (Model.Events.Entity.AccountActivityOldPageForLawyer)Helper.DesrializeJson(reader["EntityAccount"].nzStr(), typeof(Model.Events.Entity.AccountActivityOldPageForLawyer));
+                        caseModelreadingCase.DebtCaseBalance = objOldAccount?.DebtBalance ?? 0;
                     }
 
                     Model.Events.Entity.Motion objMotion;
@@ -141,13 +140,10 @@ namespace NetHozlapCommon.Data.ExtractData.CaseInfo
                     }
                     catch (Exception)
                     {
-                        // A case whose motion is missing or cannot be parsed is dropped from the
-                        // report entirely, not added with empty motion fields.
-                        continue;
+                        // A case whose motion is missing or cannot be parsed is listed with empty
+                        // motion fields.
                     }
 
-                    // dict is disposed only on the path that keeps the row. Skipped rows leave it
-                    // undisposed.
                     dict.Dispose();
                     caseModelreadingCase.CaseNumber = reader["CaseNumber"].nzStr();
                     caseModelreadingCase.CaseStatus = reader["CaseStatus"].nzStr();
