@@ -154,7 +154,12 @@ namespace NetHozlapCommon.Tests
                     Table("hozlap_parties", parties);
                     foreach (var t in new[] { 1, 7, 11, 12, 13, 14, 56 })
                         using (var f = new LayoutMotion(t, 7, "", 0f))
+                        {
                             Assert.Equal(t + ":" + city.Key, t + ":" + In(Pages(f)[0], t == 56 ? "input4" : "input6").SelectedKeyValueItem.Key);
+                            // An untouched city is not sent as changed, listed or not.
+                            if (t == 56)
+                                Assert.Contains("<IsCityChanged>0</IsCityChanged>", ((MotionChangeFactorDetailsNotRep)Pages(f)[0]).GetXmlChangeFactorDetailsNotRep(new BaseOpenMotion()).Single());
+                        }
                 }
         }
 

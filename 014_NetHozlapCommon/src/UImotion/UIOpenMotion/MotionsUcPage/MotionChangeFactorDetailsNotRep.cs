@@ -192,13 +192,14 @@ namespace NetHozlapCommon.UImotion.UIOpenMotion.MotionsUcPage
             obj.Message.MotionChangeFactorDetailsNotRep.AddressData.IsStreetAndBuildingChanged =
                 this.SelectParty.Address != this.input3.Text ? "1" : "0";
 
-            // Compared by city name, but the city Id (the combo key) is what gets sent.
+            // Compared by city name, but the city Id (the combo key) is what gets sent. With no city
+            // selected (a stored name the list does not hold), the city is unchanged.
             obj.Message.MotionChangeFactorDetailsNotRep.AddressData.CityID =
-                this.SelectParty.City != this.input4.SelectedKeyValueItem.Value
+                this.input4.SelectedKeyValueItem.Key != 0 && this.SelectParty.City != this.input4.SelectedKeyValueItem.Value
                     ? this.input4.SelectedKeyValueItem.Key.ToString()
                     : "";
             obj.Message.MotionChangeFactorDetailsNotRep.AddressData.IsCityChanged =
-                this.SelectParty.City != this.input4.SelectedKeyValueItem.Value ? "1" : "0";
+                this.input4.SelectedKeyValueItem.Key != 0 && this.SelectParty.City != this.input4.SelectedKeyValueItem.Value ? "1" : "0";
 
             obj.Message.MotionChangeFactorDetailsNotRep.AddressData.ZipCode =
                 this.SelectParty.ZipCode != this.input5.Text ? this.input5.Text : "";
