@@ -90,7 +90,7 @@ namespace NetHozlapCommon.Tests
                     "<EventData xsi:type=\"FinancialDebtFundDetailsCheckCase\"><CheckCaseDebtFundList><CheckCaseDebtFund><PromissoryNoteCheckNumber>123456789</PromissoryNoteCheckNumber>" +
                     "</CheckCaseDebtFund></CheckCaseDebtFundList></EventData>" +
                     "<EventData xsi:type=\"ExecutionProceedingThirdPartySeizureInterfaceItem\"><SeizedAmount>123456.78</SeizedAmount></EventData>" +
-                    "<EventData xsi:type=\"AccountActivityPageForLawyer\"><DebtFundCredit>123456.78</DebtFundCredit><DecreaseSum>123456.78</DecreaseSum>" +
+                    "<EventData xsi:type=\"AccountActivityPageForLawyer\"><DebtFundCredit>123456.78</DebtFundCredit><DecreaseSum>123456.78</DecreaseSum><DebtCaseBalance>123456.78</DebtCaseBalance>" +
                     "<DebtFundsList><DebtFund><DebtFundBalance>123456.78</DebtFundBalance></DebtFund></DebtFundsList></EventData></EventDataList>")));
             // A file that opens with an XML declaration.
             using (var gz = new System.IO.Compression.GZipStream(File.Create(Path.Combine(inDir, "ev2.net.gz")), System.IO.Compression.CompressionMode.Compress))
@@ -108,7 +108,7 @@ namespace NetHozlapCommon.Tests
                 Assert.Equal(123456.78, LocalRepository.GetEntityList<Model.Events.Entity.ExecutionProceedingThirdPartySeizureInterfaceItem>(lic, "520001-01-24").Single().SeizedAmount);
                 // So do the account page's amounts, and the credit page shows them whole.
                 var account = LocalRepository.GetEntityList<Model.Events.Entity.AccountActivityPageForLawyer>(lic, "520001-01-24").Single();
-                Assert.Equal(new double[] { 123456.78, 123456.78, 123456.78 }, new double[] { account.DebtFundCredit, account.DecreaseSum, account.DebtFundsList.Single().DebtFundBalance });
+                Assert.Equal(new double[] { 123456.78, 123456.78, 123456.78, 123456.78 }, new double[] { account.DebtFundCredit, account.DecreaseSum, account.DebtCaseBalance, account.DebtFundsList.Single().DebtFundBalance });
                 Assert.Contains("123,456.78", new Data.ExtractData.CaseInfo.CreditPage().GetCreditPage("520001-01-24", lic));
                 Assert.True(File.Exists(Path.Combine(arch, "ev1.net")));
                 Assert.Empty(Directory.GetFiles(inDir));

@@ -383,7 +383,7 @@ namespace NetHozlapCommon.Data.Information
                     lst.Add((NetHozlapCommon.Model.Events.Entity.AccountActivityPageForLawyer)entity);
                 }
 
-                return lst.OrderByDescending(m => m.ActivityDate).ToList().First().DebtCaseBalance;
+                return (float)lst.OrderByDescending(m => m.ActivityDate).ToList().First().DebtCaseBalance;
             }
             catch 
             {

@@ -97,7 +97,7 @@ namespace NetHozlapCommon.Model.Events.Entity
         public int                               PaymentOrderId                 ;
         
         [Display(Name="יתרת חוב עדכנית בתיק")]
-        public float             DebtCaseBalance                ;
+        public double            DebtCaseBalance                ;
         
         [Display(Name="שם המשלם ")]
         public string                                    PayeeName                      ;
